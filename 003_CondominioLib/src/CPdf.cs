@@ -1,4 +1,3 @@
-using Hanako.SDK;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 

@@ -1,4 +1,3 @@
-using Contr_Net.CtrAcessos;
 
 namespace Condominio_Lib
 {

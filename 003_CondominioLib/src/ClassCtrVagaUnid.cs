@@ -1,4 +1,3 @@
-using Contr_Net.CtrAcessos;
 using System.Collections;
 using System.IO.Ports;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using cEvent;
+using static Condominio_Lib.cEvent;
 using Condominio_Lib;
 using System.Drawing;
 

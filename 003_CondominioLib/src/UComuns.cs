@@ -599,6 +599,61 @@ namespace Condominio_Lib
             return ret;
         }
 
+        /// <summary>
+        /// Like SelectToDT, with the values passed as parameters (@name in the SQL); errors are
+        /// logged and give an empty table.
+        /// </summary>
+        static public DataTable SelectToDTPar(string sql, params SqlParameter[] pars)
+        {
+            DataTable dt = new DataTable();
+            try
+            {
+                using (SqlConnection cnn = new SqlConnection(ClassStatics.BdString))
+                using (SqlCommand cmdSql = new SqlCommand(sql, cnn))
+                {
+                    cmdSql.Parameters.AddRange(pars);
+                    cnn.Open();
+                    dt.Load(cmdSql.ExecuteReader());
+                }
+            }
+            catch (Exception myerror)
+            {
+                Logs ObjLog = new Logs();
+                ObjLog.GravaLogTxt(myerror.ToString(), sql);
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// Like UpInsDel, with the values passed as parameters (@name in the SQL), in a transaction
+        /// that is rolled back on error; returns the rows affected (0 on error, which is logged).
+        /// </summary>
+        static public int UpInsDelPar(string sql, params SqlParameter[] pars)
+        {
+            int ret = 0;
+            try
+            {
+                using (SqlConnection cnn = new SqlConnection(ClassStatics.BdString))
+                {
+                    cnn.Open();
+                    using (SqlTransaction tr = cnn.BeginTransaction())
+                    using (SqlCommand cmdSql = new SqlCommand(sql, cnn, tr))
+                    {
+                        cmdSql.Parameters.AddRange(pars);
+                        ret = cmdSql.ExecuteNonQuery();
+                        tr.Commit();
+                    }
+                }
+            }
+            catch (Exception myerror)
+            {
+                Logs ObjLog = new Logs();
+                ObjLog.GravaLogTxt(myerror.ToString(), sql);
+                ret = 0;
+            }
+            return ret;
+        }
+
         static public void HideAllTabsOnTabControl(TabControl theTabControl)
         {
             theTabControl.Appearance = TabAppearance.FlatButtons;

@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using Condominio_Lib;
+using Xunit;
+
+namespace Condominio.Tests
+{
+    public class LibTests
+    {
+        [Fact]
+        public void ConvTag_converte_decimal_do_leitor_em_tag_de_8_digitos()
+        {
+            // 1715004 = 0x1A2B3C: high byte 26, low 16 bits 11068.
+            Assert.Equal("02611068", UComuns.ConvTag("1715004"));
+            // Low part with leading zeros (0x0A0123) keeps them between the two halves.
+            Assert.Equal("00100291", UComuns.ConvTag(Convert.ToUInt64("0A0123", 16).ToString()));
+            Assert.Equal("", UComuns.ConvTag("   "));
+            Assert.Equal("", UComuns.ConvTag("abc"));
+        }
+
+        [Fact]
+        public void ConvTagHex_descarta_o_byte_alto_de_8_digitos()
+        {
+            Assert.Equal(UComuns.ConvTagHex("1A2B3C"), UComuns.ConvTagHex("FF1A2B3C"));
+        }
+
+        [Fact]
+        public void ConvTagHexa_so_converte_texto_com_letras()
+        {
+            Assert.Equal("00000255", UComuns.ConvTagHexa("FF"));
+            Assert.Equal("-1", UComuns.ConvTagHexa("1234"));
+            Assert.Equal("-1", UComuns.ConvTagHexa("XYZ"));
+        }
+    }
+}
