@@ -289,6 +289,7 @@ namespace Condominio_Adm
                 Logs logsys = new Logs();
                 // The close is logged only after the user confirms it.
                 logsys.GravaLogUser(ClassStatics.Usu, "Fechamento do sistema", ClassStatics.IpLocal.ToString(), "", 0, 3, 0);
+                ClassControladoras.StopEscuta();
             }
         }
 

@@ -219,7 +219,7 @@ namespace Condominio_Lib
             byte[] pdfBytes = pdfGen.GeneratePdf(pdf._Text);
             pdfName = Path.Combine(_filename, pdfName);
             File.WriteAllBytes(pdfName, pdfBytes);
-            Process.Start(pdfName);
+            UComuns.AbreNoHost(pdfName);
 
             return pdfName;
         }

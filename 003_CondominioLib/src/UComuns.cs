@@ -959,7 +959,7 @@ namespace Condominio_Lib
                     // logged instead of launched.
                     if (Uri.TryCreate(resVer.PathDown, UriKind.Absolute, out Uri downUri) &&
                         (downUri.Scheme == Uri.UriSchemeHttps || downUri.Scheme == Uri.UriSchemeHttp))
-                        System.Diagnostics.Process.Start(downUri.AbsoluteUri);
+                        AbreNoHost(downUri.AbsoluteUri);
                     else
                     {
                         Logs objLog = new Logs();
@@ -968,6 +968,18 @@ namespace Condominio_Lib
                 }
 
             }
+        }
+
+        /// <summary>
+        /// Opens a file or link with the host's default program. Mono's shell execute cannot
+        /// start the desktop opener, so off Windows it runs xdg-open itself.
+        /// </summary>
+        public static void AbreNoHost(string alvo)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + alvo + "\"") { UseShellExecute = false });
+            else
+                System.Diagnostics.Process.Start(alvo);
         }
 
         public static string FormatStrDate(string v)

@@ -390,6 +390,7 @@ namespace Condominio_Srv
             this.btLimpaEv.TabIndex = 1;
             this.btLimpaEv.Text = "Limpar Eventos";
             this.btLimpaEv.UseVisualStyleBackColor = true;
+            this.btLimpaEv.Click += new System.EventHandler(this.btLimpaEv_Click);
             // 
             // FrmPrincipalSrv
             // 

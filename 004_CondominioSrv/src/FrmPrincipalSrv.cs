@@ -106,7 +106,7 @@ namespace Condominio_Srv
         }
         private void zKTecoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            MostraForm(new FrmConfZKT());
         }
 
         private void mnConfCr2017_Click(object sender, EventArgs e)
@@ -192,7 +192,14 @@ namespace Condominio_Srv
             {
                 Logs log = new Logs();
                 log.GravaLogUser(ClassStatics.Usu, "Fechamento do sistema", ClassStatics.IpLocal.ToString(), "", 0, 3, 0);
+                ClassControladoras.StopEscuta();
             }
+        }
+
+        private void btLimpaEv_Click(object sender, EventArgs e)
+        {
+            while (flpnTagsIn.Controls.Count > 0)
+                flpnTagsIn.Controls[0].Dispose();
         }
         private void ToFull()
         {

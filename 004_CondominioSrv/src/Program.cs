@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using Condominio_Lib;
 using Condominio_Srv;
 using Microsoft.AspNet.SignalR;
-using Microsoft.AspNet.SignalR.Infrastructure;
-using Microsoft.AspNet.SignalR.Messaging;
 using Condominio_Desk;
-using Condominio_Lib.cEvent;
+using static Condominio_Lib.cEvent;
 
 namespace Condominio_Srv
 {

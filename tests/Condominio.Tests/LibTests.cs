@@ -7,6 +7,11 @@ namespace Condominio.Tests
 {
     public class LibTests
     {
+        public LibTests()
+        {
+            TestDb.Ambiente();
+        }
+
         [Fact]
         public void ConvTag_converte_decimal_do_leitor_em_tag_de_8_digitos()
         {

@@ -10,6 +10,7 @@ namespace Condominio.Tests
         [Fact]
         public void GeraDocumento_gera_pdf_dos_modelos_e_abre()
         {
+            TestDb.Ambiente();
             var linha = new MensAnos { ano = "2026", anomes = "202612", situacao = "Pago", cor = "Green", qtdtot = 3, qtdpg = 2, vltot = 300, vlpago = 200 };
             var pdf = new CPdfAnos
             {

@@ -14,14 +14,20 @@ namespace Condominio.Tests
         private static readonly object trava = new object();
         private static bool pronto;
 
+        /// <summary>The program's working folders (Logs, Scripts, temp), as Program.Main prepares them.</summary>
+        public static void Ambiente()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            UComuns.PreparaAmbiente();
+        }
+
         public static void Init()
         {
             lock (trava)
             {
                 if (pronto)
                     return;
-                Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-                UComuns.PreparaAmbiente();
+                Ambiente();
                 string bd = UComuns.GetStringBD();
                 Type settings = Type.GetType("Condominio_Desk.Properties.Settings, Condominio_Desk");
                 if (settings != null)

@@ -402,8 +402,7 @@ namespace Condominio_Lib.CoreZKTC3
                                     {
                                         lock (RealTimeList.SyncRoot)
                                         {
-                                            // Enqueues the whole poll text, not only this line.
-                                            RealTimeList.Enqueue(result);
+                                            RealTimeList.Enqueue(aux[i]);
                                         }
 
                                         if (array[4].Equals("8"))

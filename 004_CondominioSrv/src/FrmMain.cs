@@ -1,0 +1,77 @@
+using Condominio_Lib;
+using Condominio_Lib.Telas;
+
+using System;
+using System.Windows.Forms;
+using static Condominio_Lib.cEvent;
+
+namespace Condominio_Srv
+{
+    /// <summary>
+    /// The server's live screen: each tick listens to the controllers, shows every read as a card in
+    /// the main window's event panel, lists the reads blocked by anti-passback and now and then
+    /// writes the reader log.
+    /// </summary>
+    public partial class FrmMain : Form
+    {
+        private DateTime proxFlush = DateTime.Now.AddMinutes(1);
+
+        public FrmMain()
+        {
+            InitializeComponent();
+        }
+
+        private void FrmMain_Load(object sender, EventArgs e)
+        {
+            ClassAntiPB.Inicializa();
+            ClassCtrVaga.Inicializa();
+            tmrEscuta.Enabled = true;
+        }
+
+        private void tmrEscuta_Tick(object sender, EventArgs e)
+        {
+            // The grid is shared with FrmSync and FrmVarredura, which hand it back when they close.
+            if (ClassControladoras.dgvControllers.Parent == null)
+            {
+                ClassControladoras.dgvControllers.Dock = DockStyle.Fill;
+                ClassControladoras.dgvControllers.Parent = pnlCtrs;
+            }
+            ClassControladoras.Escuta();
+            FrmPrincipalSrv principal = MdiParent as FrmPrincipalSrv;
+            while (ClassControladoras.qEvts.Count > 0 && principal != null)
+            {
+                CevtMidia evt;
+                lock (ClassControladoras.qEvts)
+                    evt = ClassControladoras.qEvts.Dequeue();
+                CtrEvtTag tag = new CtrEvtTag();
+                principal.flpnTagsIn.Controls.Add(tag);
+                tag.SetLeitura(evt);
+                principal.flpnTagsIn.ScrollControlIntoView(tag);
+            }
+            while (ClassControladoras.qEvtBlocks.Count > 0)
+            {
+                CevtMidia evt;
+                lock (ClassControladoras.qEvtBlocks)
+                    evt = ClassControladoras.qEvtBlocks.Dequeue();
+                lstBlocks.Items.Insert(0, string.Format("{0:dd/MM HH:mm:ss} - {1}[{2}] - {3} - {4}", evt.dhleitura, evt.IP, evt.leitora, evt.emidia.smidia, evt.APB));
+            }
+            if (DateTime.Now >= proxFlush)
+            {
+                new Logs().GravaLogFlush(DateTime.Now);
+                proxFlush = DateTime.Now.AddMinutes(1);
+            }
+        }
+
+        private void btOcorrencia_Click(object sender, EventArgs e)
+        {
+            FrmOcorrencia ocorrencia = new FrmOcorrencia();
+            ocorrencia.txtTags.Text = "";
+            if (MdiParent is FrmPrincipalSrv principal)
+                foreach (Control c in principal.flpnTagsIn.Controls)
+                    if (c is CtrEvtTag tag)
+                        ocorrencia.txtTags.AppendText(string.Format("{0} - {1} - {2}\r\n", tag.Event.dhleitura, tag.Event.PA.localPA, tag.Event.emidia.smidia));
+            ocorrencia.ShowDialog();
+            ocorrencia.Dispose();
+        }
+    }
+}
