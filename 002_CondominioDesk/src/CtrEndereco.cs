@@ -9,18 +9,18 @@ namespace Condominio_Desk
     /// </summary>
     public class CtrEndereco : UserControl
     {
-        private class enderecosDataTable : DsTable
+        private class Tabela : DsTable
         {
-            public enderecosDataTable() : base("enderecos", "+id_endereco id_pessoa:int logradouro numero complemento bairro cidade uf cep") { }
+            public Tabela() : base("enderecos", "+id_endereco id_pessoa:int logradouro numero complemento bairro cidade uf cep") { }
         }
-        private class enderecosTableAdapter : DsAdapter
+        private class Adaptador : DsAdapter
         {
-            public enderecosTableAdapter() : base("enderecos") { }
+            public Adaptador() : base("enderecos") { }
             public int Fill(DataTable t, int id_pessoa) => FillBy(t, "where id_pessoa = @p0", id_pessoa);
         }
 
-        private enderecosDataTable enderecos = new enderecosDataTable();
-        private enderecosTableAdapter enderecosTableAdapter = new enderecosTableAdapter();
+        private Tabela enderecos = new Tabela();
+        private Adaptador enderecosTableAdapter = new Adaptador();
         private DataGridView dgvEnds;
 
         public CtrEndereco()

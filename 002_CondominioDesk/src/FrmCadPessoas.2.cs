@@ -7,9 +7,6 @@ using System.Drawing.Imaging;
 using AForge.Video;
 using AForge.Video.DirectShow;
 using Condominio_Lib;
-using Condominio_Lib.dsCadTableAdapters;
-using Condominio_Lib.dsTipoTableAdapters;
-using static Condominio_Desk.ControleResidencial;
 
 namespace Condominio_Desk
 {

@@ -66,7 +66,7 @@ namespace Condominio_Desk
 
         private void btIpCam_Click(object sender, EventArgs e)
         {
-            var pic = ClassIpCam.GetPicHik("192.168.25.64", "80", "Streaming/channels/1/picture?snapShotImageType=JPEG", "admin", "<camera-password>");
+            var pic = ClassIpCam.GetPicHik(System.Configuration.ConfigurationManager.AppSettings["IpCamHost"], System.Configuration.ConfigurationManager.AppSettings["IpCamPort"], "Streaming/channels/1/picture?snapShotImageType=JPEG", "admin", "<camera-password>");
             pbxCaptura.Image = pic;
         }
 

@@ -9,8 +9,6 @@ using Condominio_Desk.DataSource.DsAdminTableAdapters;
 using AForge.Video;
 using AForge.Video.DirectShow;
 using System.Drawing.Drawing2D;
-using Microsoft.Reporting.WinForms;
-using Condominio_Desk.DataSource.DsContasTableAdapters;
 
 namespace Condominio_Desk
 {

@@ -19,23 +19,24 @@ namespace Condominio_Desk
         public int id_veiculo;
         public bool Add;
 
-        private class midiasDataTable : DsTable
+        private class Tabela : DsTable
         {
-            public midiasDataTable() : base("midias", "+id_midia midia id_tipo_midia:int id_veiculo:int ativo:bool master:bool motivo") { }
+            public Tabela() : base("midias", "+id_midia midia id_tipo_midia:int id_veiculo:int ativo:bool master:bool motivo") { }
         }
-        private class midiasTableAdapter : DsAdapter
+        private class Adaptador : DsAdapter
         {
-            public midiasTableAdapter() : base("midias") { }
+            public Adaptador() : base("midias") { }
             public int Fill(DataTable t, int id_veiculo) => FillBy(t, "where id_veiculo = @p0 order by midia", id_veiculo);
         }
-        private midiasDataTable midias = new midiasDataTable();
-        private midiasTableAdapter midiasTableAdapter = new midiasTableAdapter();
+        private Tabela midias = new Tabela();
+        private Adaptador midiasTableAdapter = new Adaptador();
 
         public FrmCadVeiculo()
         {
             InitializeComponent();
             midias.Columns["ativo"].DefaultValue = true;
             midias.Columns["master"].DefaultValue = false;
+            midias.Columns["id_tipo_midia"].DefaultValue = 2;
         }
 
         private void FrmCadVeiculo_Load(object sender, EventArgs e)

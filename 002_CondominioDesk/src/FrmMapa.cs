@@ -64,15 +64,24 @@ namespace Condominio_Desk
             foreach (BindingSource bs in new[] { localBindingSource, controladorasBindingSource, leitorasBindingSource })
                 bs.EndEdit();
             string msg = Grava(localTableAdapter, dsMapa.local);
-            foreach (DataRow r in dsMapa.local.Rows)
-                if (r.RowState != DataRowState.Deleted && r["id_local_vinc"] is int v && localTableAdapter.ChavesNovas.ContainsKey(v))
-                    r["id_local_vinc"] = localTableAdapter.ChavesNovas[v];
-            msg += " | " + Grava(localTableAdapter, dsMapa.local).Replace("Gravado: 0 registro(s) de local", "").TrimStart() + Grava(controladorasTableAdapter, dsMapa.controladoras);
-            foreach (DataRow r in dsMapa.leitoras.Rows)
-                if (r.RowState != DataRowState.Deleted && r["id_controladora"] is int c && controladorasTableAdapter.ChavesNovas.ContainsKey(c))
-                    r["id_controladora"] = controladorasTableAdapter.ChavesNovas[c];
+            if (Remapeia(dsMapa.local, "id_local_vinc", localTableAdapter))
+                Grava(localTableAdapter, dsMapa.local);
+            msg += " | " + Grava(controladorasTableAdapter, dsMapa.controladoras);
+            Remapeia(dsMapa.leitoras, "id_controladora", controladorasTableAdapter);
             lblStatus.Text = msg + " | " + Grava(leitorasTableAdapter, dsMapa.leitoras);
             Carrega();
+        }
+
+        private static bool Remapeia(DataTable tabela, string coluna, TabelaTableAdapter pai)
+        {
+            bool mudou = false;
+            foreach (DataRow r in tabela.Rows)
+                if (r.RowState != DataRowState.Deleted && r[coluna] is int k && pai.ChavesNovas.ContainsKey(k))
+                {
+                    r[coluna] = pai.ChavesNovas[k];
+                    mudou = true;
+                }
+            return mudou;
         }
 
         private void btExcluir_Click(object sender, EventArgs e)

@@ -166,7 +166,7 @@ namespace Condominio_Lib
             this.Cursor = Cursors.WaitCursor;
             lbSysOutputInfo.Clear();
             if (_zK_PullSdk.ModifyIP(this.txtNovoIp.Text,
-                this.lblMac.Text,
+                this.MAC,
                 this.txtPort.Text,
                 "255.255.255.0",
                 "127.0.0.1") == 0)

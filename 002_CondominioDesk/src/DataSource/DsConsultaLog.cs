@@ -18,7 +18,7 @@ namespace Condominio_Desk.DataSource
 
         public class vw_ConsLogDataTable : DsTable
         {
-            public vw_ConsLogDataTable() : base("vw_ConsLog", "id_evento:long data hora ip tabela controladora leitora local PA midia descricao pessoa placa usuario locanduni data_hora:date id_tipo_evento:int id_midia:int id_pessoa:int id_veiculo:int id_controladora:int porta:int iswipe:int icat_evt:int app id_usuario:int id_local:int id_leitora:int id_ponto_acesso:int ip_machine") { }
+            public vw_ConsLogDataTable() : base("vw_ConsLog", "id_evento:int data hora ip tabela controladora leitora local PA midia descricao pessoa placa usuario locanduni data_hora:date id_tipo_evento:int id_midia:int id_pessoa:int id_veiculo:int id_controladora:int porta:int iswipe:int icat_evt:int app id_usuario:int id_local:int id_leitora:int id_ponto_acesso:int ip_machine") { }
         }
     }
 }

@@ -24,11 +24,11 @@ namespace Condominio_Desk.DataSource
 
         public class cons_ponto_acessoDataTable : DsTable
         {
-            public cons_ponto_acessoDataTable() : base("cons_ponto_acesso", "id_ponto_acesso:int local PA id_local:int") { }
+            public cons_ponto_acessoDataTable() : base("cons_ponto_acesso", "id_ponto_acesso:int local PA localPA id_local:int") { }
         }
         public class Cons_Pacote_AcessoDataTable : DsTable
         {
-            public Cons_Pacote_AcessoDataTable() : base("Cons_Pacote_Acesso", "id_pacote_acesso:int id_pacote:int id_pessoa:int id_veiculo:int id_unidade:int pacote pg:bool data_venc:date data_pg:date valor:dec diadasemana local dt_ini_val:date dt_fim_val:date dias_semana:int horario_ini horario_fim ini_anterior") { }
+            public Cons_Pacote_AcessoDataTable() : base("Cons_Pacote_Acesso", "id_pacote_acesso:int id_pacote:int id_pessoa:int id_veiculo:int id_unidade:int pacote pg:bool data_venc:date data_pg:date valor:dec diadasemana local dt_ini_val:date dt_fim_val:date dias_semana:int horario_ini:time horario_fim:time ini_anterior:date") { }
         }
         public class cons_pacotesDataTable : DsTable
         {
@@ -40,7 +40,7 @@ namespace Condominio_Desk.DataSource
         }
         public class cons_acessos_pessDataTable : DsTable
         {
-            public cons_acessos_pessDataTable() : base("cons_acessos_pess", "id_acesso:int id_pessoa:int id_veiculo:int id_ponto_acesso:int local PA permitido:bool horario_ini horario_fim rele:int dias_semana:int dias_semana1 data_ini:date data_fim:date tipo id_tipo_pessoa:int id_tipo_veiculo:int id_local:int id_andar:int id_unidade:int") { }
+            public cons_acessos_pessDataTable() : base("cons_acessos_pess", "id_acesso:int id_pessoa:int id_veiculo:int id_ponto_acesso:int local PA permitido:bool horario_ini:time horario_fim:time rele:int dias_semana:int dias_semana1 data_ini:date data_fim:date tipo id_tipo_pessoa:int id_tipo_veiculo:int id_local:int id_andar:int id_unidade:int") { }
         }
         public class cons_pessoa_unidadeDataTable : DsTable
         {

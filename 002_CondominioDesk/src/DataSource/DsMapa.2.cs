@@ -2,13 +2,13 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
-using System.Reflection;
 
 namespace Condominio_Desk.DataSource
 {
     /// <summary>
     /// The rest of the typed dataset of the installation map: the tables, columns and relations
-    /// DsMapa.Designer.cs names. Each table is built from a column list (see Colunas).
+    /// DsMapa.Designer.cs names, the tables built on DsTable (see DsBase.cs) but local, whose
+    /// generated half is in DsMapa.Designer.cs.
     /// </summary>
     public partial class DsMapa
     {
@@ -87,58 +87,6 @@ namespace Condominio_Desk.DataSource
         public consLeitorasDataTable consLeitoras => tableconsLeitoras;
         public departamentoDataTable departamento => tabledepartamento;
 
-        /// <summary>
-        /// Adds the columns of a comma-separated list: a plain name is an int, "*" marks the int
-        /// identity key (new rows get -1, -2, ... until saved), "$" text, "?" bit, "@" date and
-        /// time, "#" decimal.
-        /// </summary>
-        internal static void Colunas(DataTable t, string lista)
-        {
-            foreach (string item in lista.Split(','))
-            {
-                string nome = item.Trim().TrimEnd('*', '$', '?', '@', '#');
-                char tipo = item.Trim()[item.Trim().Length - 1];
-                Type tp = tipo == '$' ? typeof(string) : tipo == '?' ? typeof(bool) : tipo == '@' ? typeof(DateTime) : tipo == '#' ? typeof(decimal) : typeof(int);
-                DataColumn col = new DataColumn(nome, tp);
-                t.Columns.Add(col);
-                if (tipo == '*')
-                {
-                    col.AutoIncrement = true;
-                    col.AutoIncrementSeed = -1;
-                    col.AutoIncrementStep = -1;
-                    col.AllowDBNull = false;
-                    col.Unique = true;
-                    t.PrimaryKey = new DataColumn[] { col };
-                }
-            }
-        }
-
-        /// <summary>A table of the map: its name and columns (see Colunas), rows of type TRow.</summary>
-        public abstract class TabelaMapa<TRow> : TypedTableBase<TRow> where TRow : DataRow
-        {
-            protected TabelaMapa(string nome, string colunas)
-            {
-                this.TableName = nome;
-                this.BeginInit();
-                Colunas(this, colunas);
-                this.EndInit();
-            }
-
-            internal void InitVars()
-            {
-            }
-
-            protected override Type GetRowType()
-            {
-                return typeof(TRow);
-            }
-
-            protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
-            {
-                return (TRow)Activator.CreateInstance(typeof(TRow), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { builder }, null);
-            }
-        }
-
         public partial class localDataTable
         {
             internal void InitVars()
@@ -149,8 +97,11 @@ namespace Condominio_Desk.DataSource
 
             private void InitClass()
             {
-                Colunas(this, "id_local*,descricao$,id_local_vinc");
-                this.InitVars();
+                this.columnid_local = new DataColumn("id_local", typeof(int)) { AutoIncrement = true, AutoIncrementSeed = -1, AutoIncrementStep = -1, AllowDBNull = false };
+                base.Columns.Add(this.columnid_local);
+                this.columndescricao = base.Columns.Add("descricao", typeof(string));
+                base.Columns.Add("id_local_vinc", typeof(int));
+                this.PrimaryKey = new[] { this.columnid_local };
             }
 
             protected override Type GetRowType()
@@ -164,152 +115,155 @@ namespace Condominio_Desk.DataSource
             }
         }
 
-        public class localRow : DataRow { internal localRow(DataRowBuilder rb) : base(rb) { } }
-
-        public class ponto_acessoDataTable : TabelaMapa<ponto_acessoRow>
+        public class localRow : DataRow
         {
-            public ponto_acessoDataTable() : base("ponto_acesso", "id_ponto_acesso*,descricao$,id_local,id_controladora,porta,id_tipo_acesso") { }
+            internal localRow(DataRowBuilder rb) : base(rb) { }
+        }
+
+        public class ponto_acessoDataTable : DsTable
+        {
+            public ponto_acessoDataTable() : base("ponto_acesso", "+id_ponto_acesso descricao id_local:int id_controladora:int porta:int id_tipo_acesso:int") { }
+            internal void InitVars() { }
             public DataColumn id_localColumn => Columns["id_local"];
             public DataColumn id_controladoraColumn => Columns["id_controladora"];
             public DataColumn id_tipo_acessoColumn => Columns["id_tipo_acesso"];
         }
-        public class ponto_acessoRow : DataRow { internal ponto_acessoRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class controladorasDataTable : TabelaMapa<controladorasRow>
+        public class controladorasDataTable : DsTable
         {
-            public controladorasDataTable() : base("controladoras", "id_controladora*,id_modelo_controladora,id_tipo_controladora,serial$,ip$,mac$,porta,qtd_portas,qtd_reles,ip_portaria$") { }
+            public controladorasDataTable() : base("controladoras", "+id_controladora id_modelo_controladora:int id_tipo_controladora:int descricao ip ip_portaria mac serial porta:int qtd_portas:int qtd_reles:int") { }
+            internal void InitVars() { }
             public DataColumn id_controladoraColumn => Columns["id_controladora"];
             public DataColumn id_tipo_controladoraColumn => Columns["id_tipo_controladora"];
             public DataColumn id_modelo_controladoraColumn => Columns["id_modelo_controladora"];
         }
-        public class controladorasRow : DataRow { internal controladorasRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class cancelasDataTable : TabelaMapa<cancelasRow>
+        public class cancelasDataTable : DsTable
         {
-            public cancelasDataTable() : base("cancelas", "id_cancela*,id_controladora,id_modelo_cancela") { }
+            public cancelasDataTable() : base("cancelas", "+id_cancela id_controladora:int id_modelo_cancela:int descricao rele:int") { }
+            internal void InitVars() { }
             public DataColumn id_controladoraColumn => Columns["id_controladora"];
             public DataColumn id_modelo_cancelaColumn => Columns["id_modelo_cancela"];
         }
-        public class cancelasRow : DataRow { internal cancelasRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class catracasDataTable : TabelaMapa<catracasRow>
+        public class catracasDataTable : DsTable
         {
-            public catracasDataTable() : base("catracas", "id_catraca*,id_controladora,id_modelo_catraca") { }
+            public catracasDataTable() : base("catracas", "+id_catraca id_controladora:int id_modelo_catraca:int descricao rele:int") { }
+            internal void InitVars() { }
             public DataColumn id_controladoraColumn => Columns["id_controladora"];
             public DataColumn id_modelo_catracaColumn => Columns["id_modelo_catraca"];
         }
-        public class catracasRow : DataRow { internal catracasRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class leitorasDataTable : TabelaMapa<leitorasRow>
+        public class leitorasDataTable : DsTable
         {
-            public leitorasDataTable() : base("leitoras", "id_leitora*,id_tipo_leitora,id_controladora,id_modelo_leitora,porta,anti_pb?,conta_vaga?,id_leitora_prox,anti_pb_prox?,tempo_anti_pb") { }
+            public leitorasDataTable() : base("leitoras", "+id_leitora id_tipo_leitora:int id_controladora:int id_modelo_leitora:int porta:int anti_pb:bool conta_vaga:bool id_leitora_prox:int anti_pb_prox:bool tempo_anti_pb:int") { }
+            internal void InitVars() { }
             public DataColumn id_leitoraColumn => Columns["id_leitora"];
             public DataColumn id_controladoraColumn => Columns["id_controladora"];
             public DataColumn id_tipo_leitoraColumn => Columns["id_tipo_leitora"];
             public DataColumn id_modelo_leitoraColumn => Columns["id_modelo_leitora"];
         }
-        public class leitorasRow : DataRow { internal leitorasRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class modelo_catracaDataTable : TabelaMapa<modelo_catracaRow>
+        public class modelo_catracaDataTable : DsTable
         {
-            public modelo_catracaDataTable() : base("modelo_catraca", "id_modelo_catraca*,descricao$") { }
+            public modelo_catracaDataTable() : base("modelo_catraca", "+id_modelo_catraca descricao") { }
+            internal void InitVars() { }
             public DataColumn id_modelo_catracaColumn => Columns["id_modelo_catraca"];
         }
-        public class modelo_catracaRow : DataRow { internal modelo_catracaRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class modelo_cancelaDataTable : TabelaMapa<modelo_cancelaRow>
+        public class modelo_cancelaDataTable : DsTable
         {
-            public modelo_cancelaDataTable() : base("modelo_cancela", "id_modelo_cancela*,descricao$") { }
+            public modelo_cancelaDataTable() : base("modelo_cancela", "+id_modelo_cancela descricao") { }
+            internal void InitVars() { }
             public DataColumn id_modelo_cancelaColumn => Columns["id_modelo_cancela"];
         }
-        public class modelo_cancelaRow : DataRow { internal modelo_cancelaRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class tipo_leitoraDataTable : TabelaMapa<tipo_leitoraRow>
+        public class tipo_leitoraDataTable : DsTable
         {
-            public tipo_leitoraDataTable() : base("tipo_leitora", "id_tipo_leitora*,descricao$,tempo_anti_pb") { }
+            public tipo_leitoraDataTable() : base("tipo_leitora", "+id_tipo_leitora descricao tempo_anti_pb:int") { }
+            internal void InitVars() { }
             public DataColumn id_tipo_leitoraColumn => Columns["id_tipo_leitora"];
         }
-        public class tipo_leitoraRow : DataRow { internal tipo_leitoraRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class modelo_leitoraDataTable : TabelaMapa<modelo_leitoraRow>
+        public class modelo_leitoraDataTable : DsTable
         {
-            public modelo_leitoraDataTable() : base("modelo_leitora", "id_modelo_leitora*,descricao$") { }
+            public modelo_leitoraDataTable() : base("modelo_leitora", "+id_modelo_leitora descricao") { }
+            internal void InitVars() { }
             public DataColumn id_modelo_leitoraColumn => Columns["id_modelo_leitora"];
         }
-        public class modelo_leitoraRow : DataRow { internal modelo_leitoraRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class tipo_controladoraDataTable : TabelaMapa<tipo_controladoraRow>
+        public class tipo_controladoraDataTable : DsTable
         {
-            public tipo_controladoraDataTable() : base("tipo_controladora", "id_tipo_controladora*,descricao$") { }
+            public tipo_controladoraDataTable() : base("tipo_controladora", "+id_tipo_controladora descricao") { }
+            internal void InitVars() { }
             public DataColumn id_tipo_controladoraColumn => Columns["id_tipo_controladora"];
         }
-        public class tipo_controladoraRow : DataRow { internal tipo_controladoraRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class modelo_controladoraDataTable : TabelaMapa<modelo_controladoraRow>
+        public class modelo_controladoraDataTable : DsTable
         {
-            public modelo_controladoraDataTable() : base("modelo_controladora", "id_modelo_controladora*,descricao$") { }
+            public modelo_controladoraDataTable() : base("modelo_controladora", "+id_modelo_controladora descricao") { }
+            internal void InitVars() { }
             public DataColumn id_modelo_controladoraColumn => Columns["id_modelo_controladora"];
         }
-        public class modelo_controladoraRow : DataRow { internal modelo_controladoraRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class tipo_acessoDataTable : TabelaMapa<tipo_acessoRow>
+        public class tipo_acessoDataTable : DsTable
         {
-            public tipo_acessoDataTable() : base("tipo_acesso", "id_tipo_acesso*,descricao$") { }
+            public tipo_acessoDataTable() : base("tipo_acesso", "+id_tipo_acesso descricao") { }
+            internal void InitVars() { }
             public DataColumn id_tipo_acessoColumn => Columns["id_tipo_acesso"];
         }
-        public class tipo_acessoRow : DataRow { internal tipo_acessoRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class Cons_LeitorasDataTable : TabelaMapa<Cons_LeitorasRow>
+        public class Cons_LeitorasDataTable : DsTable
         {
-            public Cons_LeitorasDataTable() : base("Cons_Leitoras", "id_leitora*,id_controladora,id_tipo_leitora,id_modelo_leitora") { }
+            public Cons_LeitorasDataTable() : base("Cons_Leitoras", "+id_leitora id_controladora:int ip porta:int id_tipo_leitora:int tipo_leitora id_modelo_leitora:int modelo_leitora anti_pb:bool conta_vaga:bool id_ponto_acesso:int PA") { }
+            internal void InitVars() { }
             public DataColumn id_leitoraColumn => Columns["id_leitora"];
             public DataColumn id_controladoraColumn => Columns["id_controladora"];
             public DataColumn id_tipo_leitoraColumn => Columns["id_tipo_leitora"];
             public DataColumn id_modelo_leitoraColumn => Columns["id_modelo_leitora"];
         }
-        public class Cons_LeitorasRow : DataRow { internal Cons_LeitorasRow(DataRowBuilder rb) : base(rb) { } }
 
-        /// <summary>Places with the place each is tied to and how many floors each has.</summary>
-        public class Cons_localDataTable : TabelaMapa<Cons_localRow>
+        /// <summary>Places with the place each belongs to and how many floors each has.</summary>
+        public class Cons_localDataTable : DsTable
         {
-            public Cons_localDataTable() : base("Cons_local", "id_local*,descricao$,id_local_vinc,local_vinc$,andares") { }
+            public Cons_localDataTable() : base("Cons_local", "+id_local descricao id_local_vinc:int local_vinc andares:int") { }
+            internal void InitVars() { }
             public DataColumn id_localColumn => Columns["id_local"];
             public DataColumn id_local_vincColumn => Columns["id_local_vinc"];
         }
-        public class Cons_localRow : DataRow { internal Cons_localRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class leitora_relesDataTable : TabelaMapa<leitora_relesRow>
+        public class leitora_relesDataTable : DsTable
         {
-            public leitora_relesDataTable() : base("leitora_reles", "id_leitora_rele*,id_leitora,id_controladora,rele") { }
+            public leitora_relesDataTable() : base("leitora_reles", "+id_leitora_rele id_leitora:int id_controladora:int rele:int") { }
+            internal void InitVars() { }
             public DataColumn id_leitoraColumn => Columns["id_leitora"];
             public DataColumn id_controladoraColumn => Columns["id_controladora"];
         }
-        public class leitora_relesRow : DataRow { internal leitora_relesRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class consControladorasDataTable : TabelaMapa<consControladorasRow>
+        public class consControladorasDataTable : DsTable
         {
-            public consControladorasDataTable() : base("consControladoras", "id_controladora*,id_tipo_controladora,id_modelo_controladora") { }
+            public consControladorasDataTable() : base("consControladoras", "+id_controladora id_modelo_controladora:int modelo id_tipo_controladora:int tipo descricao ip") { }
+            internal void InitVars() { }
             public DataColumn id_controladoraColumn => Columns["id_controladora"];
-            public DataColumn id_tipo_controladoraColumn => Columns["id_tipo_controladora"];
             public DataColumn id_modelo_controladoraColumn => Columns["id_modelo_controladora"];
+            public DataColumn id_tipo_controladoraColumn => Columns["id_tipo_controladora"];
         }
-        public class consControladorasRow : DataRow { internal consControladorasRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class consLeitorasDataTable : TabelaMapa<consLeitorasRow>
+        public class consLeitorasDataTable : DsTable
         {
-            public consLeitorasDataTable() : base("consLeitoras", "id_leitora*,id_controladora,id_tipo_leitora,id_modelo_leitora") { }
+            public consLeitorasDataTable() : base("consLeitoras", "+id_leitora id_controladora:int id_tipo_leitora:int id_modelo_leitora:int porta:int leitora") { }
+            internal void InitVars() { }
             public DataColumn id_leitoraColumn => Columns["id_leitora"];
             public DataColumn id_controladoraColumn => Columns["id_controladora"];
             public DataColumn id_tipo_leitoraColumn => Columns["id_tipo_leitora"];
             public DataColumn id_modelo_leitoraColumn => Columns["id_modelo_leitora"];
         }
-        public class consLeitorasRow : DataRow { internal consLeitorasRow(DataRowBuilder rb) : base(rb) { } }
 
-        public class departamentoDataTable : TabelaMapa<departamentoRow>
+        public class departamentoDataTable : DsTable
         {
-            public departamentoDataTable() : base("departamento", "id_departamento*,descricao$") { }
+            public departamentoDataTable() : base("departamento", "+id_departamento descricao") { }
+            internal void InitVars() { }
         }
-        public class departamentoRow : DataRow { internal departamentoRow(DataRowBuilder rb) : base(rb) { } }
     }
 }
 
@@ -317,9 +271,9 @@ namespace Condominio_Desk.DataSource.DsMapaTableAdapters
 {
     /// <summary>
     /// Table adapter: fills a table from its query (with @parameters) and writes the columns of
-    /// the table back to `tabela` with parameterized commands (every column but the key, which
-    /// a new row gets from the database's identity). The screens of the map use it for the tables
-    /// DsMapa has no typed table for.
+    /// the table back to `tabela` with parameterized commands: a new row all columns but the key,
+    /// which it gets from the database's identity; a changed row all but the key and the
+    /// read-only ones. The screens of the map also use it for tables DsMapa has no typed table for.
     /// </summary>
     [DesignerCategory("code")]
     public class TabelaTableAdapter : Component
@@ -355,8 +309,9 @@ namespace Condominio_Desk.DataSource.DsMapaTableAdapters
 
         private static SqlParameter Par(DataColumn col, DataRowVersion versao = DataRowVersion.Current)
         {
-            SqlDbType tp = col.DataType == typeof(string) ? SqlDbType.NVarChar : col.DataType == typeof(bool) ? SqlDbType.Bit
-                : col.DataType == typeof(DateTime) ? SqlDbType.DateTime : col.DataType == typeof(decimal) ? SqlDbType.Decimal : SqlDbType.Int;
+            Type t = col.DataType;
+            SqlDbType tp = t == typeof(string) ? SqlDbType.NVarChar : t == typeof(bool) ? SqlDbType.Bit : t == typeof(DateTime) ? SqlDbType.DateTime
+                : t == typeof(decimal) ? SqlDbType.Decimal : t == typeof(TimeSpan) ? SqlDbType.Time : t == typeof(byte[]) ? SqlDbType.VarBinary : SqlDbType.Int;
             return new SqlParameter("@" + col.ColumnName, tp) { SourceColumn = col.ColumnName, SourceVersion = versao };
         }
 
@@ -380,8 +335,10 @@ namespace Condominio_Desk.DataSource.DsMapaTableAdapters
                         continue;
                     cols += (cols == "" ? "" : ", ") + col.ColumnName;
                     vals += (vals == "" ? "" : ", ") + "@" + col.ColumnName;
-                    sets += (sets == "" ? "" : ", ") + col.ColumnName + " = @" + col.ColumnName;
                     da.InsertCommand.Parameters.Add(Par(col));
+                    if (col.ReadOnly)
+                        continue;
+                    sets += (sets == "" ? "" : ", ") + col.ColumnName + " = @" + col.ColumnName;
                     da.UpdateCommand.Parameters.Add(Par(col));
                 }
                 da.InsertCommand.CommandText = $"insert into {tabela} ({cols}) values ({vals}); select SCOPE_IDENTITY() {chave}";
@@ -401,56 +358,51 @@ namespace Condominio_Desk.DataSource.DsMapaTableAdapters
 
     public class Cons_localTableAdapter : TabelaTableAdapter
     {
-        public Cons_localTableAdapter() : base("local", "id_local",
-            "select l.id_local, l.descricao, l.id_local_vinc, v.descricao local_vinc, (select count(1) from andar a where a.id_local = l.id_local) andares " +
-            "from local l left join local v on v.id_local = l.id_local_vinc order by l.descricao") { }
+        public Cons_localTableAdapter() : base("local", "id_local", "select * from Cons_local order by descricao") { }
     }
 
     public class localTableAdapter : TabelaTableAdapter
     {
-        public localTableAdapter() : base("local", "id_local", "select id_local, descricao, id_local_vinc from local order by descricao") { }
+        public localTableAdapter() : base("local", "id_local", "select * from local order by descricao") { }
     }
 
     public class ponto_acessoTableAdapter : TabelaTableAdapter
     {
-        public ponto_acessoTableAdapter() : base("ponto_acesso", "id_ponto_acesso",
-            "select id_ponto_acesso, descricao, id_local, id_controladora, porta, id_tipo_acesso from ponto_acesso order by id_local, descricao") { }
+        public ponto_acessoTableAdapter() : base("ponto_acesso", "id_ponto_acesso", "select * from ponto_acesso order by id_local, descricao") { }
     }
 
     public class controladorasTableAdapter : TabelaTableAdapter
     {
-        public controladorasTableAdapter() : base("controladoras", "id_controladora",
-            "select id_controladora, id_modelo_controladora, id_tipo_controladora, serial, ip, mac, porta, qtd_portas, qtd_reles, ip_portaria from controladoras order by ip") { }
+        public controladorasTableAdapter() : base("controladoras", "id_controladora", "select * from controladoras order by ip") { }
     }
 
     public class leitorasTableAdapter : TabelaTableAdapter
     {
-        public leitorasTableAdapter() : base("leitoras", "id_leitora",
-            "select id_leitora, id_tipo_leitora, id_controladora, id_modelo_leitora, porta, anti_pb, conta_vaga, id_leitora_prox, anti_pb_prox, tempo_anti_pb from leitoras order by id_controladora, porta") { }
+        public leitorasTableAdapter() : base("leitoras", "id_leitora", "select * from leitoras order by id_controladora, porta") { }
     }
 
     public class tipo_leitoraTableAdapter : TabelaTableAdapter
     {
-        public tipo_leitoraTableAdapter() : base("tipo_leitora", "id_tipo_leitora", "select id_tipo_leitora, descricao, tempo_anti_pb from tipo_leitora") { }
+        public tipo_leitoraTableAdapter() : base("tipo_leitora", "id_tipo_leitora", "select * from tipo_leitora") { }
     }
 
     public class modelo_leitoraTableAdapter : TabelaTableAdapter
     {
-        public modelo_leitoraTableAdapter() : base("modelo_leitora", "id_modelo_leitora", "select id_modelo_leitora, descricao from modelo_leitora") { }
+        public modelo_leitoraTableAdapter() : base("modelo_leitora", "id_modelo_leitora", "select * from modelo_leitora") { }
     }
 
     public class tipo_controladoraTableAdapter : TabelaTableAdapter
     {
-        public tipo_controladoraTableAdapter() : base("tipo_controladora", "id_tipo_controladora", "select id_tipo_controladora, descricao from tipo_controladora") { }
+        public tipo_controladoraTableAdapter() : base("tipo_controladora", "id_tipo_controladora", "select * from tipo_controladora") { }
     }
 
     public class modelo_controladoraTableAdapter : TabelaTableAdapter
     {
-        public modelo_controladoraTableAdapter() : base("modelo_controladora", "id_modelo_controladora", "select id_modelo_controladora, descricao from modelo_controladora") { }
+        public modelo_controladoraTableAdapter() : base("modelo_controladora", "id_modelo_controladora", "select * from modelo_controladora") { }
     }
 
     public class tipo_acessoTableAdapter : TabelaTableAdapter
     {
-        public tipo_acessoTableAdapter() : base("tipo_acesso", "id_tipo_acesso", "select id_tipo_acesso, descricao from tipo_acesso") { }
+        public tipo_acessoTableAdapter() : base("tipo_acesso", "id_tipo_acesso", "select * from tipo_acesso") { }
     }
 }
