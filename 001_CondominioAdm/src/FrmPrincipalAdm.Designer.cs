@@ -126,7 +126,6 @@ namespace Condominio_Adm
             this.logDeMídiasToolStripMenuItem.Name = "logDeMídiasToolStripMenuItem";
             this.logDeMídiasToolStripMenuItem.Size = new System.Drawing.Size(161, 22);
             this.logDeMídiasToolStripMenuItem.Text = "Log de mídias";
-            this.logDeMídiasToolStripMenuItem.Visible = false;
             this.logDeMídiasToolStripMenuItem.Click += new System.EventHandler(this.logDeMídiasToolStripMenuItem_Click);
             // 
             // mnConsultaLog
@@ -156,11 +155,9 @@ namespace Condominio_Adm
             // 
             // mnCadVisitantes
             // 
-            this.mnCadVisitantes.Enabled = false;
             this.mnCadVisitantes.Name = "mnCadVisitantes";
             this.mnCadVisitantes.Size = new System.Drawing.Size(151, 22);
             this.mnCadVisitantes.Text = "Visitantes";
-            this.mnCadVisitantes.Visible = false;
             this.mnCadVisitantes.Click += new System.EventHandler(this.mnCadVisitantes_Click);
             // 
             // biometriaToolStripMenuItem
@@ -190,7 +187,6 @@ namespace Condominio_Adm
             this.mnVagas.Name = "mnVagas";
             this.mnVagas.Size = new System.Drawing.Size(197, 22);
             this.mnVagas.Text = "Consulta vagas";
-            this.mnVagas.Visible = false;
             this.mnVagas.Click += new System.EventHandler(this.mnVagas_Click);
             // 
             // mnPerms

@@ -58,8 +58,8 @@ namespace Condominio_Adm
         {
             try
             {
-                oform.Show();
                 oform.MdiParent = this;
+                oform.Show();
                 oform.BringToFront();
                 // The screen is maximised after it is attached to this MDI container, so it fills
                 // the container's client area.

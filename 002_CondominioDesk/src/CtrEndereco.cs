@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Condominio_Desk.DataSource;
 
@@ -25,24 +26,9 @@ namespace Condominio_Desk
 
         public CtrEndereco()
         {
-            Panel pnl = new Panel { Dock = DockStyle.Bottom, Height = 32 };
-            Controls.Add(pnl);
-            dgvEnds = Tela.Grade(this);
-            dgvEnds.ReadOnly = false;
-            dgvEnds.AllowUserToAddRows = true;
-            dgvEnds.AutoGenerateColumns = false;
-            foreach (string c in new[] { "logradouro:Logradouro", "numero:Número", "complemento:Complemento", "bairro:Bairro", "cidade:Cidade", "uf:UF", "cep:CEP" })
-                dgvEnds.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = c.Split(':')[0], HeaderText = c.Split(':')[1] });
-            dgvEnds.DataSource = enderecos;
-            Tela.Botao(pnl, "Gravar", 3, 3, (s, e) => Gravar());
-            Tela.Botao(pnl, "Excluir", 99, 3, (s, e) =>
-            {
-                if (dgvEnds.CurrentRow != null && !dgvEnds.CurrentRow.IsNewRow)
-                {
-                    dgvEnds.Rows.Remove(dgvEnds.CurrentRow);
-                    Gravar();
-                }
-            });
+            DataGridViewColumn[] cols = new[] { "logradouro:Logradouro", "numero:Número", "complemento:Complemento", "bairro:Bairro", "cidade:Cidade", "uf:UF", "cep:CEP" }
+                .Select(c => new DataGridViewTextBoxColumn { DataPropertyName = c.Split(':')[0], HeaderText = c.Split(':')[1] }).ToArray();
+            dgvEnds = Tela.GradeEdicao(this, enderecos, Gravar, out Panel barra, cols);
             Name = "ctEnd";
         }
 
@@ -54,8 +40,7 @@ namespace Condominio_Desk
 
         private void Gravar()
         {
-            Validate();
-            dgvEnds.EndEdit();
+            Tela.Confirma(dgvEnds);
             enderecosTableAdapter.Update(enderecos);
         }
     }

@@ -106,7 +106,7 @@ namespace Condominio_Desk
 
         public void Carrega()
         {
-            Tela.Lista(cboTipoVeiculo, "select id_tipo_veiculo, descricao from tipo_veiculo order by descricao");
+            Tela.Lista(cboTipoVeiculo, "select id_tipo_veiculo, descricao from tipo_veiculo order by id_tipo_veiculo");
             Tela.Lista(cboModelo, "select md.id_modelo, m.marca + ' - ' + md.modelo descricao from modelo_veiculo md inner join marca_veiculo m on m.id_marca = md.id_marca order by m.marca, md.modelo");
         }
     }

@@ -22,7 +22,6 @@ namespace Condominio_Desk
         {
             dgvMidias.DataSource = UComuns.SelectToDTPar("select m.id_midia, m.midia [Mídia], tm.descricao Tipo, isnull(v.placa, '') Placa, m.ativo Ativa, m.motivo Motivo from midias m inner join tipo_midia tm on tm.id_tipo_midia = m.id_tipo_midia left join veiculos v on v.id_veiculo = m.id_veiculo where m.id_pessoa = @p or v.id_pessoa = @p order by m.midia",
                 new SqlParameter("@p", id_pessoa));
-            dgvMidias.Columns["id_midia"].Visible = false;
         }
     }
 }

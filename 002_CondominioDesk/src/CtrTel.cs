@@ -1,8 +1,7 @@
-using System;
-using System.Data;
 using System.Windows.Forms;
 using Condominio_Desk.DataSource;
 using Condominio_Desk.DataSource.DsTelsTableAdapters;
+using Condominio_Lib;
 
 namespace Condominio_Desk
 {
@@ -18,40 +17,22 @@ namespace Condominio_Desk
 
         public CtrTel()
         {
-            Panel pnl = new Panel { Dock = DockStyle.Bottom, Height = 32 };
-            Controls.Add(pnl);
-            dgvTels = Tela.Grade(this);
-            dgvTels.ReadOnly = false;
-            dgvTels.AllowUserToAddRows = true;
-            dgvTels.AutoGenerateColumns = false;
-            dgvTels.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
-            dgvTels.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "DDD", HeaderText = "DDD", Width = 50 });
-            dgvTels.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "numero", HeaderText = "Número", Width = 140 });
-            dgvTels.Columns.Add(colTipo);
-            dgvTels.DataSource = dsTels.telefones;
-            Tela.Botao(pnl, "Gravar", 3, 3, (s, e) => Gravar());
-            Tela.Botao(pnl, "Excluir", 99, 3, (s, e) =>
-            {
-                if (dgvTels.CurrentRow != null && !dgvTels.CurrentRow.IsNewRow)
-                {
-                    dgvTels.Rows.Remove(dgvTels.CurrentRow);
-                    Gravar();
-                }
-            });
+            dgvTels = Tela.GradeEdicao(this, dsTels.telefones, Gravar, out Panel barra,
+                new DataGridViewTextBoxColumn { DataPropertyName = "DDD", HeaderText = "DDD", Width = 50 },
+                new DataGridViewTextBoxColumn { DataPropertyName = "numero", HeaderText = "Número", Width = 140 }, colTipo);
             Name = "ctTel";
         }
 
         public void Carrega(int id_pessoa)
         {
-            colTipo.DataSource = Condominio_Lib.UComuns.SelectToDTPar("select id_tipo_telefone, descricao from tipo_telefone order by id_tipo_telefone");
+            colTipo.DataSource = UComuns.SelectToDTPar("select id_tipo_telefone, descricao from tipo_telefone order by id_tipo_telefone");
             dsTels.telefones.Columns["id_pessoa"].DefaultValue = id_pessoa;
             telefonesTableAdapter.Fill(dsTels.telefones, id_pessoa);
         }
 
         private void Gravar()
         {
-            Validate();
-            dgvTels.EndEdit();
+            Tela.Confirma(dgvTels);
             telefonesTableAdapter.Update(dsTels.telefones);
         }
     }

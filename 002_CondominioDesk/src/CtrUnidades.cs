@@ -18,6 +18,7 @@ namespace Condominio_Desk
         public ComboBox cmbAndar = new ComboBox();
         public ComboBox cmbUnidade = new ComboBox();
         public ComboBox cmbDepto = new ComboBox();
+        private Label[] rotulo = new Label[4];
         private Label lblUnidade;
         private Label lblDepto;
         private bool carregado;
@@ -33,28 +34,38 @@ namespace Condominio_Desk
         public CtrUnidades()
         {
             SuspendLayout();
-            int x = 3;
-            foreach (ComboBox c in new[] { cmbLocal, cmbAndar, cmbUnidade, cmbDepto })
+            string[] rotulos = { "Local", "Andar", "Unidade", "Departamento" };
+            ComboBox[] cmbs = { cmbLocal, cmbAndar, cmbUnidade, cmbDepto };
+            for (int i = 0; i < 4; i++)
             {
-                c.DropDownStyle = ComboBoxStyle.DropDownList;
-                c.Location = new Point(x, 19);
-                c.Size = new Size(150, 21);
-                Controls.Add(c);
-                x += 156;
+                cmbs[i].DropDownStyle = ComboBoxStyle.DropDownList;
+                cmbs[i].Name = "cmb" + (i == 3 ? "Depto" : rotulos[i]);
+                cmbs[i].Width = 150;
+                Controls.Add(rotulo[i] = new Label { Text = rotulos[i], AutoSize = true });
+                Controls.Add(cmbs[i]);
             }
-            Controls.Add(new Label { Text = "Local", Location = new Point(3, 3), AutoSize = true });
-            Controls.Add(new Label { Text = "Andar", Location = new Point(159, 3), AutoSize = true });
-            Controls.Add(lblUnidade = new Label { Text = "Unidade", Location = new Point(315, 3), AutoSize = true });
-            Controls.Add(lblDepto = new Label { Text = "Departamento", Location = new Point(471, 3), AutoSize = true });
-            cmbLocal.Name = "cmbLocal";
-            cmbAndar.Name = "cmbAndar";
-            cmbUnidade.Name = "cmbUnidade";
-            cmbDepto.Name = "cmbDepto";
+            lblUnidade = rotulo[2];
+            lblDepto = rotulo[3];
             cmbLocal.SelectedIndexChanged += (s, e) => Lista(cmbAndar, "select id_andar, descricao from andar where id_local = @p order by descricao", cmbLocal.SelectedValue);
             cmbAndar.SelectedIndexChanged += (s, e) => Lista(cmbUnidade, "select id_unidade, descricao from unidade where id_andar = @p order by descricao", cmbAndar.SelectedValue);
             Name = "CtrUnidades";
             Size = new Size(630, 44);
             ResumeLayout(false);
+        }
+
+        /// <summary>The four pickers side by side when there is room, otherwise two by two.</summary>
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            if (rotulo[3] == null)
+                return;
+            ComboBox[] cmbs = { cmbLocal, cmbAndar, cmbUnidade, cmbDepto };
+            int colunas = Width >= 620 ? 4 : 2;
+            for (int i = 0; i < 4; i++)
+            {
+                rotulo[i].Location = new Point(3 + 156 * (i % colunas), 3 + 42 * (i / colunas));
+                cmbs[i].Location = new Point(rotulo[i].Left, rotulo[i].Top + 16);
+            }
         }
 
         protected override void OnLoad(EventArgs e)

@@ -61,10 +61,9 @@ namespace Condominio_Desk
             acessoTableAdapter.Fill(acesso, id_pessoa);
         }
 
-        private void btGravar_Click(object sender, EventArgs e)
+        private void Gravar()
         {
-            Validate();
-            dgvAcessos.EndEdit();
+            Tela.Confirma(dgvAcessos);
             acessoTableAdapter.Update(acesso);
             acessoTableAdapter.Fill(acesso, id_pessoa);
         }
@@ -77,28 +76,17 @@ namespace Condominio_Desk
 
         private void InitializeComponent()
         {
-            Panel pnl = new Panel { Dock = DockStyle.Bottom, Height = 34 };
             this.colPA = new DataGridViewComboBoxColumn { DataPropertyName = "id_ponto_acesso", HeaderText = "Ponto de acesso", DisplayMember = "descricao", ValueMember = "id_ponto_acesso", Width = 220 };
             this.SuspendLayout();
-            this.Controls.Add(pnl);
-            this.dgvAcessos = Tela.Grade(this);
-            this.dgvAcessos.Name = "dgvAcessos";
-            this.dgvAcessos.ReadOnly = false;
-            this.dgvAcessos.AllowUserToAddRows = true;
-            this.dgvAcessos.AllowUserToDeleteRows = true;
-            this.dgvAcessos.AutoGenerateColumns = false;
-            this.dgvAcessos.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
-            this.dgvAcessos.Columns.AddRange(new DataGridViewColumn[] {
-                this.colPA,
+            this.dgvAcessos = Tela.GradeEdicao(this, this.acesso, this.Gravar, out Panel barra, this.colPA,
                 new DataGridViewCheckBoxColumn { DataPropertyName = "permitido", HeaderText = "Permitido", Width = 60 },
                 new DataGridViewTextBoxColumn { DataPropertyName = "data_ini", HeaderText = "Data inicial", Width = 80 },
                 new DataGridViewTextBoxColumn { DataPropertyName = "data_fim", HeaderText = "Data final", Width = 80 },
                 new DataGridViewTextBoxColumn { DataPropertyName = "horario_ini", HeaderText = "Hora inicial", Width = 70 },
-                new DataGridViewTextBoxColumn { DataPropertyName = "horario_fim", HeaderText = "Hora final", Width = 70 }});
-            this.dgvAcessos.DataSource = this.acesso;
-            Tela.Botao(pnl, "Gravar", 4, 4, this.btGravar_Click).Name = "btGravar";
-            Tela.Botao(pnl, "Regras padrão", 100, 4, this.btPadrao_Click, 100).Name = "btPadrao";
-            Tela.Botao(pnl, "Fechar", 206, 4, (s, e) => Close()).Name = "btFechar";
+                new DataGridViewTextBoxColumn { DataPropertyName = "horario_fim", HeaderText = "Hora final", Width = 70 });
+            this.dgvAcessos.Name = "dgvAcessos";
+            Tela.Botao(barra, "Regras padrão", 291, 3, this.btPadrao_Click, 100).Name = "btPadrao";
+            Tela.Botao(barra, "Fechar", 397, 3, (s, e) => Close()).Name = "btFechar";
             this.ClientSize = new Size(640, 360);
             this.Name = "FrmAcessos";
             this.StartPosition = FormStartPosition.CenterParent;

@@ -74,6 +74,7 @@ namespace Condominio_Desk
                         foreach (DataRow item in listas[abrangencias[i, 0]].Select("id = " + Convert.ToInt32(r[abrangencias[i, 1]])))
                             r["quem"] = item["descricao"];
             regrasBindingSource.DataSource = dt;
+            FrmMapa.Religa(dgvRegras);
         }
 
         private void cmbAbrange_SelectedIndexChanged(object sender, EventArgs e)

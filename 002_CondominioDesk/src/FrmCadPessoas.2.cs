@@ -477,7 +477,7 @@ namespace Condominio_Desk
         {
             FrmConsultaGeral load = new FrmConsultaGeral();
 
-            drSel = (DataRowView)conspessoaunidadeBindingSource.Current;
+            DataRowView drSel = (DataRowView)conspessoaunidadeBindingSource.Current;
             load.modalSelect(Convert.ToInt32(drSel["id_unidade"]));
             load.ShowDialog();load.Dispose();
             id_master = load.id_pessoaSel;
@@ -795,7 +795,7 @@ namespace Condominio_Desk
         private void BtGravaDoc_Click(object sender, EventArgs e)
         {
             DataRowView dr = ((DataRowView)documentosBindingSource.Current);
-            
+            dr["id_pessoa"] = id_pessoa;
             dr["id_tipo_documento"] = cmbTipoDoc.SelectedValue;
             dr["numero"] = tbNumero.Text.ToString();
             dr["emissor"] = tbEmissor.Text.ToString();

@@ -32,8 +32,10 @@ namespace Condominio_Desk
             this.iddepartamentoDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.obsDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.conspessoaunidadeBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.dsMainBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.dSMain = new Condominio_Desk.DataSource.DsMain();
+            // Given its DataSet before BeginInit: under Mono the binding sources chained to this one
+            // resolve their tables only if it already holds it then.
+            this.dsMainBindingSource = new System.Windows.Forms.BindingSource(this.components) { DataSource = this.dSMain };
             this.pnlUnid = new System.Windows.Forms.Panel();
             this.btRemoverUnid = new System.Windows.Forms.Button();
             this.btGravaUnid = new System.Windows.Forms.Button();

@@ -413,6 +413,7 @@ namespace Condominio_Desk
             // until InitializeComponent creates and wires it, so no control may be used before
             // this call.
             InitializeComponent();
+            Tela.PosicionaNovos(components);
         }
 
         /// <summary>

@@ -36,7 +36,6 @@ namespace Condominio_Desk
             // dgvTipoPessoa
             // 
             this.dgvTipoPessoa.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.dgvTipoPessoa.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvTipoPessoa.Location = new System.Drawing.Point(12, 27);
             this.dgvTipoPessoa.Name = "dgvTipoPessoa";
             this.dgvTipoPessoa.Size = new System.Drawing.Size(520, 380);
@@ -51,7 +50,6 @@ namespace Condominio_Desk
             // dgvTipoVeiculo
             // 
             this.dgvTipoVeiculo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.dgvTipoVeiculo.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvTipoVeiculo.Location = new System.Drawing.Point(545, 27);
             this.dgvTipoVeiculo.Name = "dgvTipoVeiculo";
             this.dgvTipoVeiculo.Size = new System.Drawing.Size(300, 380);

@@ -1,4 +1,7 @@
 using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using Condominio_Desk.DataSource;
 using Condominio_Desk.DataSource.DsTiposTableAdapters;
@@ -43,6 +46,8 @@ namespace Condominio_Desk
             dgvTipoPessoa.Columns["tipo_int"].HeaderText = "tipo_int (1 morador, 0 visitante)";
             dgvTipoPessoa.Columns["tempo_perm"].HeaderText = "tempo_perm (min)";
             dgvTipoPessoa.Columns["tempo_tole"].HeaderText = "tempo_tole (min)";
+            dgvTipoPessoa.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+            dgvTipoVeiculo.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
         }
 
         private void Carrega()
@@ -51,9 +56,27 @@ namespace Condominio_Desk
             tipoVeiculoAdapter.Fill(tipoVeiculo);
         }
 
+        /// <summary>
+        /// The first deleted row whose type a person or vehicle still has (the server reads each
+        /// person through its type), or null.
+        /// </summary>
+        private static DataRow EmUso(DataTable t, string chave, string tabela)
+        {
+            return t.Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState == DataRowState.Deleted &&
+                UComuns.SelectToDTPar("select count(1) from " + tabela + " where " + chave + " = @id", new SqlParameter("@id", r[chave, DataRowVersion.Original])).Rows[0][0].ToString() != "0");
+        }
+
         private void btGravar_Click(object sender, EventArgs e)
         {
-            Validate();
+            dgvTipoPessoa.EndEdit();
+            dgvTipoVeiculo.EndEdit();
+            DataRow uso = EmUso(tipoPessoa, "id_tipo_pessoa", "pessoas") ?? EmUso(tipoVeiculo, "id_tipo_veiculo", "veiculos");
+            if (uso != null)
+            {
+                lblMsg.Text = "Não foi possível gravar: o tipo " + uso["descricao", DataRowVersion.Original] + " está em uso.";
+                uso.RejectChanges();
+                return;
+            }
             try
             {
                 tipoPessoaAdapter.Update(tipoPessoa);
@@ -62,8 +85,7 @@ namespace Condominio_Desk
             }
             catch (Exception ex)
             {
-                // A type still in use by a person or vehicle cannot be deleted: the database refuses
-                // it and the grids are read again.
+                // The grids are read again, as the database has them.
                 new Logs().GravaLogTxt(ex.ToString(), "FrmCadTipoPessoa");
                 lblMsg.Text = "Não foi possível gravar: " + ex.Message;
                 Carrega();

@@ -11,6 +11,7 @@ namespace Condominio_Desk
         private System.Windows.Forms.Button btFoto;
         private System.Windows.Forms.DataGridView dgvMidias;
         private System.Windows.Forms.DataGridViewComboBoxColumn colTipoMidia;
+        private System.Windows.Forms.Button btIncluir;
         private System.Windows.Forms.Button btGravar;
         private System.Windows.Forms.Button btFechar;
         private System.Windows.Forms.OpenFileDialog ofdFoto;
@@ -35,6 +36,7 @@ namespace Condominio_Desk
             this.btFoto = new System.Windows.Forms.Button();
             this.dgvMidias = new System.Windows.Forms.DataGridView();
             this.colTipoMidia = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.btIncluir = new System.Windows.Forms.Button();
             this.btGravar = new System.Windows.Forms.Button();
             this.btFechar = new System.Windows.Forms.Button();
             this.ofdFoto = new System.Windows.Forms.OpenFileDialog();
@@ -71,6 +73,7 @@ namespace Condominio_Desk
             // 
             // dgvMidias
             // 
+            this.dgvMidias.AllowUserToAddRows = false;
             this.dgvMidias.AutoGenerateColumns = false;
             this.dgvMidias.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             new System.Windows.Forms.DataGridViewTextBoxColumn() { DataPropertyName = "midia", HeaderText = "Mídia", Width = 120 },
@@ -90,6 +93,14 @@ namespace Condominio_Desk
             this.colTipoMidia.HeaderText = "Tipo";
             this.colTipoMidia.ValueMember = "id_tipo_midia";
             this.colTipoMidia.Width = 110;
+            // 
+            // btIncluir
+            // 
+            this.btIncluir.Location = new System.Drawing.Point(12, 370);
+            this.btIncluir.Name = "btIncluir";
+            this.btIncluir.Size = new System.Drawing.Size(90, 25);
+            this.btIncluir.Text = "Incluir mídia";
+            this.btIncluir.Click += new System.EventHandler(this.btIncluir_Click);
             // 
             // btGravar
             // 
@@ -121,6 +132,7 @@ namespace Condominio_Desk
             this.Controls.Add(this.pbFoto);
             this.Controls.Add(this.btFoto);
             this.Controls.Add(this.dgvMidias);
+            this.Controls.Add(this.btIncluir);
             this.Controls.Add(this.btGravar);
             this.Controls.Add(this.btFechar);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

@@ -34,6 +34,7 @@ namespace Condominio_Desk
         public FrmCadVeiculo()
         {
             InitializeComponent();
+            Tela.TextoDosCombos(dgvMidias);
             midias.Columns["ativo"].DefaultValue = true;
             midias.Columns["master"].DefaultValue = false;
             midias.Columns["id_tipo_midia"].DefaultValue = 2;
@@ -68,7 +69,12 @@ namespace Condominio_Desk
         {
             midias.Columns["id_veiculo"].DefaultValue = id_veiculo;
             midiasTableAdapter.Fill(midias, id_veiculo);
-            dgvMidias.Enabled = id_veiculo != 0;
+            dgvMidias.Enabled = btIncluir.Enabled = id_veiculo != 0;
+        }
+
+        private void btIncluir_Click(object sender, EventArgs e)
+        {
+            midias.Rows.Add(midias.NewRow());
         }
 
         private void btFoto_Click(object sender, EventArgs e)
@@ -91,8 +97,7 @@ namespace Condominio_Desk
             id_veiculo = Convert.ToInt32(((DataRowView)veiculosBindingSource.Current)["id_veiculo"]);
             if (dgvMidias.Enabled)
             {
-                Validate();
-                dgvMidias.EndEdit();
+                Tela.Confirma(dgvMidias);
                 midiasTableAdapter.Update(midias);
             }
             Add = false;

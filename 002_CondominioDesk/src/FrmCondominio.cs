@@ -56,14 +56,13 @@ namespace Condominio_Desk
             return t;
         }
 
+        /// <summary>Parent and child rows, to give new children their parent's key and delete a row with what is under it.</summary>
         private void Relacao(string nome, DataTable pai, DataTable filho, string coluna)
         {
-            DataRelation rel = dsCond.Relations.Add(nome, pai.Columns[coluna], filho.Columns[coluna]);
-            rel.ChildKeyConstraint.UpdateRule = Rule.Cascade;
-            rel.ChildKeyConstraint.DeleteRule = Rule.Cascade;
+            dsCond.Relations.Add(nome, pai.Columns[coluna], filho.Columns[coluna], false);
         }
 
-        /// <summary>Reads the five tables again and binds the grids: floors of the chosen place, units of the chosen floor.</summary>
+        /// <summary>Reads the five tables again and shows the floors of the chosen place, the units of the chosen floor and their spaces.</summary>
         private void Carrega()
         {
             dsCond = new DataSet("Condominio");
@@ -76,16 +75,61 @@ namespace Condominio_Desk
             Relacao("andar_unidade", an, un, "id_andar");
             Relacao("local_vagas", lo, vl, "id_local");
             Relacao("unidade_vagas", un, vu, "id_unidade");
+            Relacao("local_vagas_unidade", lo, vu, "id_local");
             colVuLocal.DataSource = new DataView(lo);
-            localBindingSource.DataSource = dsCond;
+            vagasunidadeBindingSource.DataSource = vu;
+            vagaslocalBindingSource.DataSource = vl;
+            unidadeBindingSource.DataSource = un;
+            andarBindingSource.DataSource = an;
+            localBindingSource.DataSource = lo;
+            FrmMapa.Religa(dgvLocais, dgvAndares, dgvUnidades, dgvVagasLocal, dgvVagasUnidade);
+            localBindingSource_CurrentChanged(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Shows in the detail grid the rows of the chosen parent row; rows added there get its key
+        /// (none while no parent row is chosen).
+        /// </summary>
+        private static void Filtra(BindingSource pai, BindingSource filho, string coluna)
+        {
+            object id = (pai.Current as DataRowView)?[coluna] ?? DBNull.Value;
+            if (filho.DataSource is DataTable t)
+                t.Columns[coluna].DefaultValue = id;
+            string filtro = coluna + " = " + (id == DBNull.Value ? 0 : id);
+            if (filho.Filter != filtro)
+                filho.Filter = filtro;
+        }
+
+        private void localBindingSource_CurrentChanged(object sender, EventArgs e)
+        {
+            Filtra(localBindingSource, andarBindingSource, "id_local");
+            Filtra(localBindingSource, vagaslocalBindingSource, "id_local");
+            if (vagasunidadeBindingSource.DataSource is DataTable vu)
+                vu.Columns["id_local"].DefaultValue = (localBindingSource.Current as DataRowView)?["id_local"] ?? DBNull.Value;
+            andarBindingSource_CurrentChanged(sender, e);
+        }
+
+        private void andarBindingSource_CurrentChanged(object sender, EventArgs e)
+        {
+            Filtra(andarBindingSource, unidadeBindingSource, "id_andar");
+            unidadeBindingSource_CurrentChanged(sender, e);
+        }
+
+        private void unidadeBindingSource_CurrentChanged(object sender, EventArgs e)
+        {
+            Filtra(unidadeBindingSource, vagasunidadeBindingSource, "id_unidade");
+        }
+
+        /// <summary>Writes the rows of the table in that state; the rows under a new row then get the key it was given.</summary>
         private string Grava(TabelaTableAdapter ad, string tabela, DataViewRowState estado)
         {
             DataTable t = dsCond.Tables[tabela];
             try
             {
-                return ad.Update(t, t.Select(null, null, estado)) > 0 ? tabela + " ok " : "";
+                string msg = ad.Update(t, t.Select(null, null, estado)) > 0 ? tabela + " ok " : "";
+                foreach (DataRelation rel in t.ChildRelations)
+                    FrmMapa.Remapeia(rel.ChildTable, rel.ChildColumns[0].ColumnName, ad);
+                return msg;
             }
             catch (Exception ex)
             {
@@ -95,25 +139,30 @@ namespace Condominio_Desk
         }
 
         /// <summary>
-        /// New and changed rows from the top down (a new row's children get its key through the
-        /// relations), then the parking spaces, then the deleted rows from the bottom up.
+        /// New and changed rows from the top down, then the parking spaces, then the deleted rows
+        /// from the bottom up; it stops at the first error, so no row is written under a parent that
+        /// was not.
         /// </summary>
         private void btGravar_Click(object sender, EventArgs e)
         {
             Validate();
             foreach (BindingSource bs in new[] { localBindingSource, andarBindingSource, unidadeBindingSource, vagaslocalBindingSource, vagasunidadeBindingSource })
                 bs.EndEdit();
-            DataViewRowState novos = DataViewRowState.Added | DataViewRowState.ModifiedCurrent;
-            string msg = Grava(adLocal, "local", novos);
-            foreach (DataRow r in dsCond.Tables["vagas_unidade"].Rows)
-                if (r.RowState != DataRowState.Deleted && r["id_local"] is int k && adLocal.ChavesNovas.ContainsKey(k))
-                    r["id_local"] = adLocal.ChavesNovas[k];
-            msg += Grava(adAndar, "andar", novos) + Grava(adUnidade, "unidade", novos);
-            msg += Grava(adVagasLocal, "vagas_local", novos | DataViewRowState.Deleted) + Grava(adVagasUnidade, "vagas_unidade", novos | DataViewRowState.Deleted);
-            msg += Grava(adUnidade, "unidade", DataViewRowState.Deleted) + Grava(adAndar, "andar", DataViewRowState.Deleted) + Grava(adLocal, "local", DataViewRowState.Deleted);
+            DataViewRowState novos = DataViewRowState.Added | DataViewRowState.ModifiedCurrent, todos = novos | DataViewRowState.Deleted, excluidos = DataViewRowState.Deleted;
+            var passos = new (TabelaTableAdapter, string, DataViewRowState)[] { (adLocal, "local", novos), (adAndar, "andar", novos), (adUnidade, "unidade", novos),
+                (adVagasLocal, "vagas_local", todos), (adVagasUnidade, "vagas_unidade", todos), (adUnidade, "unidade", excluidos), (adAndar, "andar", excluidos), (adLocal, "local", excluidos) };
+            string msg = "";
+            foreach (var (ad, tabela, estado) in passos)
+                if (!msg.Contains("Erro"))
+                    msg += Grava(ad, tabela, estado);
             lblStatus.Text = msg == "" ? "Nada a gravar" : msg;
-            if (!msg.Contains("Erro"))
-                Carrega();
+            if (msg.Contains("Erro"))
+                return;
+            object atual = (localBindingSource.Current as DataRowView)?["id_local"];
+            Carrega();
+            if (atual != null)
+                localBindingSource.Position = localBindingSource.Find("id_local", atual);
+            localBindingSource_CurrentChanged(this, EventArgs.Empty);
         }
 
         private void dgv_Enter(object sender, EventArgs e)
@@ -121,32 +170,48 @@ namespace Condominio_Desk
             ultimaGrade = (DataGridView)sender;
         }
 
-        /// <summary>Deletes the chosen row of the last grid used (a place or floor with what is under it).</summary>
+        /// <summary>
+        /// A new row in the last grid used (a floor of the chosen place, a unit of the chosen floor,
+        /// ...; nothing while there is none chosen), chosen there.
+        /// </summary>
+        private void btIncluir_Click(object sender, EventArgs e)
+        {
+            DataGridView grade = ultimaGrade ?? dgvLocais;
+            if (((BindingSource)grade.DataSource).Filter?.EndsWith(" = 0") == true)
+                return;
+            FrmMapa.Inclui(grade);
+            localBindingSource_CurrentChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>Deletes the chosen row of the last grid used, with what is under it (a place's floors, units and spaces).</summary>
         private void btExcluir_Click(object sender, EventArgs e)
         {
-            if (ultimaGrade?.DataSource is BindingSource bs && bs.Current != null)
-                bs.RemoveCurrent();
+            if (ultimaGrade?.DataSource is BindingSource bs && bs.Current is DataRowView v)
+                Exclui(v.Row);
+        }
+
+        private static void Exclui(DataRow r)
+        {
+            foreach (DataRelation rel in r.Table.ChildRelations)
+                foreach (DataRow filho in r.GetChildRows(rel))
+                    Exclui(filho);
+            r.Delete();
         }
 
         /// <summary>Adds nudQtd free rotating spaces to the chosen place.</summary>
         private void btAddVagasLocal_Click(object sender, EventArgs e)
         {
-            if (localBindingSource.Current == null)
-                return;
-            for (int i = 0; i < nudQtd.Value; i++)
-                vagaslocalBindingSource.AddNew();
-            vagaslocalBindingSource.EndEdit();
+            DataTable t = (DataTable)vagaslocalBindingSource.DataSource;
+            for (int i = 0; localBindingSource.Current != null && i < nudQtd.Value; i++)
+                t.Rows.Add(t.NewRow());
         }
 
         /// <summary>Adds nudQtd free spaces to the chosen unit, in the chosen place.</summary>
         private void btAddVagasUnidade_Click(object sender, EventArgs e)
         {
-            if (unidadeBindingSource.Current == null)
-                return;
-            object local = ((DataRowView)localBindingSource.Current)["id_local"];
-            for (int i = 0; i < nudQtd.Value; i++)
-                ((DataRowView)vagasunidadeBindingSource.AddNew())["id_local"] = local;
-            vagasunidadeBindingSource.EndEdit();
+            DataTable t = (DataTable)vagasunidadeBindingSource.DataSource;
+            for (int i = 0; unidadeBindingSource.Current != null && i < nudQtd.Value; i++)
+                t.Rows.Add(t.NewRow());
         }
 
         private void dgv_DataError(object sender, DataGridViewDataErrorEventArgs e)

@@ -29,11 +29,12 @@ namespace Condominio_Desk
             this.tipo_acessoTableAdapter = new Condominio_Desk.DataSource.DsMapaTableAdapters.tipo_acessoTableAdapter();
             this.dgvPA = new System.Windows.Forms.DataGridView();
             this.colDescricao = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colLocal = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.colControladora = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colLocal = new Condominio_Desk.ColunaLista();
+            this.colControladora = new Condominio_Desk.ColunaLista();
             this.colPorta = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colTipoAcesso = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colTipoAcesso = new Condominio_Desk.ColunaLista();
             this.pnlBotoes = new System.Windows.Forms.Panel();
+            this.btIncluir = new System.Windows.Forms.Button();
             this.btGravar = new System.Windows.Forms.Button();
             this.btExcluir = new System.Windows.Forms.Button();
             this.lblStatus = new System.Windows.Forms.Label();
@@ -51,14 +52,23 @@ namespace Condominio_Desk
             this.dsMapa.DataSetName = "DsMapa";
             this.dsMapa.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             // 
-            // binding sources
+            // pontoacessoBindingSource
             // 
             this.pontoacessoBindingSource.DataMember = "ponto_acesso";
             this.pontoacessoBindingSource.DataSource = this.dsMapa;
+            // 
+            // localBindingSource
+            // 
             this.localBindingSource.DataMember = "local";
             this.localBindingSource.DataSource = this.dsMapa;
+            // 
+            // controladorasBindingSource
+            // 
             this.controladorasBindingSource.DataMember = "controladoras";
             this.controladorasBindingSource.DataSource = this.dsMapa;
+            // 
+            // tipoacessoBindingSource
+            // 
             this.tipoacessoBindingSource.DataMember = "tipo_acesso";
             this.tipoacessoBindingSource.DataSource = this.dsMapa;
             // 
@@ -75,7 +85,7 @@ namespace Condominio_Desk
             this.dgvPA.DataSource = this.pontoacessoBindingSource;
             this.dgvPA.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvPA.Name = "dgvPA";
-            this.dgvPA.TabIndex = 0;
+            this.dgvPA.AllowUserToAddRows = false;
             this.dgvPA.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvPA_DataError);
             // 
             // colDescricao
@@ -122,40 +132,45 @@ namespace Condominio_Desk
             this.colTipoAcesso.Name = "colTipoAcesso";
             this.colTipoAcesso.Width = 140;
             // 
-            // pnlBotoes
+            // btIncluir
             // 
-            this.pnlBotoes.Controls.Add(this.btGravar);
-            this.pnlBotoes.Controls.Add(this.btExcluir);
-            this.pnlBotoes.Controls.Add(this.lblStatus);
-            this.pnlBotoes.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnlBotoes.Name = "pnlBotoes";
-            this.pnlBotoes.Size = new System.Drawing.Size(784, 40);
-            this.pnlBotoes.TabIndex = 1;
+            this.btIncluir.Location = new System.Drawing.Point(8, 8);
+            this.btIncluir.Name = "btIncluir";
+            this.btIncluir.Size = new System.Drawing.Size(90, 25);
+            this.btIncluir.Text = "Incluir";
+            this.btIncluir.Click += new System.EventHandler(this.btIncluir_Click);
             // 
             // btGravar
             // 
-            this.btGravar.Location = new System.Drawing.Point(8, 8);
+            this.btGravar.Location = new System.Drawing.Point(104, 8);
             this.btGravar.Name = "btGravar";
             this.btGravar.Size = new System.Drawing.Size(90, 25);
-            this.btGravar.TabIndex = 0;
             this.btGravar.Text = "Gravar";
             this.btGravar.Click += new System.EventHandler(this.btGravar_Click);
             // 
             // btExcluir
             // 
-            this.btExcluir.Location = new System.Drawing.Point(104, 8);
+            this.btExcluir.Location = new System.Drawing.Point(200, 8);
             this.btExcluir.Name = "btExcluir";
             this.btExcluir.Size = new System.Drawing.Size(90, 25);
-            this.btExcluir.TabIndex = 1;
             this.btExcluir.Text = "Excluir";
             this.btExcluir.Click += new System.EventHandler(this.btExcluir_Click);
             // 
             // lblStatus
             // 
             this.lblStatus.AutoSize = true;
-            this.lblStatus.Location = new System.Drawing.Point(210, 14);
+            this.lblStatus.Location = new System.Drawing.Point(306, 14);
             this.lblStatus.Name = "lblStatus";
-            this.lblStatus.TabIndex = 2;
+            // 
+            // pnlBotoes
+            // 
+            this.pnlBotoes.Controls.Add(this.btIncluir);
+            this.pnlBotoes.Controls.Add(this.btGravar);
+            this.pnlBotoes.Controls.Add(this.btExcluir);
+            this.pnlBotoes.Controls.Add(this.lblStatus);
+            this.pnlBotoes.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlBotoes.Name = "pnlBotoes";
+            this.pnlBotoes.Size = new System.Drawing.Size(900, 40);
             // 
             // FrmConfPA
             // 
@@ -172,7 +187,6 @@ namespace Condominio_Desk
             ((System.ComponentModel.ISupportInitialize)(this.tipoacessoBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvPA)).EndInit();
             this.pnlBotoes.ResumeLayout(false);
-            this.pnlBotoes.PerformLayout();
             this.ResumeLayout(false);
         }
 
@@ -189,13 +203,15 @@ namespace Condominio_Desk
         private Condominio_Desk.DataSource.DsMapaTableAdapters.tipo_acessoTableAdapter tipo_acessoTableAdapter;
         private System.Windows.Forms.DataGridView dgvPA;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDescricao;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colLocal;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colControladora;
+        private Condominio_Desk.ColunaLista colLocal;
+        private Condominio_Desk.ColunaLista colControladora;
         private System.Windows.Forms.DataGridViewTextBoxColumn colPorta;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colTipoAcesso;
+        private Condominio_Desk.ColunaLista colTipoAcesso;
         private System.Windows.Forms.Panel pnlBotoes;
+        private System.Windows.Forms.Button btIncluir;
         private System.Windows.Forms.Button btGravar;
         private System.Windows.Forms.Button btExcluir;
         private System.Windows.Forms.Label lblStatus;
     }
 }
+

@@ -21,6 +21,7 @@ namespace Condominio_Desk
             localTableAdapter.Fill(dsMapa.local);
             controladorasTableAdapter.Fill(dsMapa.controladoras);
             tipo_acessoTableAdapter.Fill(dsMapa.tipo_acesso);
+            dsMapa.ponto_acesso.Columns["id_tipo_acesso"].DefaultValue = 2;
             ponto_acessoTableAdapter.Fill(dsMapa.ponto_acesso);
         }
 
@@ -29,7 +30,13 @@ namespace Condominio_Desk
             Validate();
             pontoacessoBindingSource.EndEdit();
             lblStatus.Text = FrmMapa.Grava(ponto_acessoTableAdapter, dsMapa.ponto_acesso);
-            ponto_acessoTableAdapter.Fill(dsMapa.ponto_acesso);
+            if (!lblStatus.Text.StartsWith("Erro"))
+                ponto_acessoTableAdapter.Fill(dsMapa.ponto_acesso);
+        }
+
+        private void btIncluir_Click(object sender, EventArgs e)
+        {
+            FrmMapa.Inclui(dgvPA);
         }
 
         private void btExcluir_Click(object sender, EventArgs e)

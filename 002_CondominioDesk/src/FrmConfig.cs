@@ -61,6 +61,12 @@ namespace Condominio_Desk
                 lblMsg.Text = "Informe o horário do backup no formato HH:mm.";
                 return;
             }
+            // The server parses this address to decide whether it counts parking itself.
+            if (txtIpServer.Text.Trim() != "" && !System.Net.IPAddress.TryParse(txtIpServer.Text.Trim(), out _))
+            {
+                lblMsg.Text = "Informe um IP válido para o servidor.";
+                return;
+            }
             UComuns.UpInsDelPar("update config set nome_cliente = @nome, ipserver = @ip, residencial = @resid, horario_BK = @bk, anti_passback = @apb, regravagapriv = @regra, id_midia_master = @master, id_pessoa = @pessoa, leitora_pref = @leit",
                 new SqlParameter("@nome", txtNomeCliente.Text),
                 new SqlParameter("@ip", txtIpServer.Text.Trim()),
@@ -69,7 +75,7 @@ namespace Condominio_Desk
                 new SqlParameter("@apb", SqlDbType.Int) { Value = (int)nudAntiPB.Value },
                 new SqlParameter("@regra", SqlDbType.Int) { Value = cmbRegraVaga.SelectedIndex },
                 new SqlParameter("@master", SqlDbType.Int) { Value = IdOuNulo(cmbMidiaMaster.SelectedValue) },
-                new SqlParameter("@pessoa", SqlDbType.Int) { Value = IdOuNulo(cmbPessoa.SelectedValue) },
+                new SqlParameter("@pessoa", SqlDbType.Int) { Value = Convert.ToInt32(cmbPessoa.SelectedValue ?? 0) },
                 new SqlParameter("@leit", SqlDbType.Int) { Value = (int)nudLeitoraPref.Value });
             new Logs().GravaLogUser(ClassStatics.Usu, "Configurações do sistema alteradas", ClassStatics.IpLocal?.ToString(), "", 0, 3, 0);
             // The program keeps these settings in ClassStatics, so they take effect at once.

@@ -19,6 +19,7 @@ namespace Condominio_Desk
         public int id_pessoaSel;
         public string nomePessoaSel = "";
         private bool modal;
+        private int id_unidade;
         private TextBox tbPesqNome;
         private DataGridView dgvPessoas;
         private Button btNovo;
@@ -37,12 +38,11 @@ namespace Condominio_Desk
             InitializeComponent();
         }
 
-        /// <summary>Picker of the people of unit id_unidade (kept in the ConsGeral row until the caller clears it).</summary>
+        /// <summary>Picker of the people of unit id_unidade (left in the ConsGeral row for the caller to clear).</summary>
         public void modalSelect(int id_unidade)
         {
             modal = true;
-            UComuns.UpInsDelPar("update param_consulta set id_unidade = @un where tabela = 'ConsGeral' and ip = @ip",
-                new SqlParameter("@un", id_unidade), new SqlParameter("@ip", ClassStatics.IpLocal?.ToString() ?? ""));
+            this.id_unidade = id_unidade;
             btNovo.Visible = btAbrir.Visible = false;
             btSelecionar.Visible = true;
             Text = "Selecione a pessoa";
@@ -57,18 +57,18 @@ namespace Condominio_Desk
         }
 
         /// <summary>
-        /// Writes the filters (name; residents or visitors) into the ConsGeral row and lists the
-        /// people vw_ConsGeral passes for it.
+        /// Writes the filters (name; residents or visitors; the picker's unit) into the ConsGeral row
+        /// and lists the people vw_ConsGeral passes for it.
         /// </summary>
         public void Lista()
         {
             string ip = ClassStatics.IpLocal?.ToString() ?? "";
-            UComuns.UpInsDelPar("update param_consulta set nome = @nome, tipo_int = @int, tipo_ext = @ext where tabela = 'ConsGeral' and ip = @ip",
+            UComuns.UpInsDelPar("update param_consulta set nome = @nome, tipo_int = @int, tipo_ext = @ext, id_unidade = @un where tabela = 'ConsGeral' and ip = @ip",
                 new SqlParameter("@nome", pesqNome), new SqlParameter("@int", SqlDbType.Bit) { Value = !visitantes },
-                new SqlParameter("@ext", SqlDbType.Bit) { Value = visitantes }, new SqlParameter("@ip", ip));
+                new SqlParameter("@ext", SqlDbType.Bit) { Value = visitantes },
+                new SqlParameter("@un", SqlDbType.Int) { Value = modal ? (object)id_unidade : DBNull.Value }, new SqlParameter("@ip", ip));
             dgvPessoas.DataSource = UComuns.SelectToDTPar("select id_pessoa, nome Nome, tipo Tipo, unidade Unidade, sexo Sexo, proprietario [Responsável] " +
                 "from vw_ConsGeral where ip = @ip and tabela = 'ConsGeral' order by nome", new SqlParameter("@ip", ip));
-            dgvPessoas.Columns["id_pessoa"].Visible = false;
         }
 
         private int Atual()

@@ -57,8 +57,8 @@ namespace Condominio_Desk
             this.tabCru.Controls.Add(this.txtCru);
             this.tabCru.Name = "tabCru";
             this.tabCru.Text = "Leituras cruas";
-            this.txtCru.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtCru.Multiline = true;
+            this.txtCru.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtCru.Name = "txtCru";
             this.txtCru.ReadOnly = true;
             this.txtCru.ScrollBars = System.Windows.Forms.ScrollBars.Both;
@@ -68,8 +68,8 @@ namespace Condominio_Desk
             this.tabMsgs.Controls.Add(this.txtMsgs);
             this.tabMsgs.Name = "tabMsgs";
             this.tabMsgs.Text = "Mensagens";
-            this.txtMsgs.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtMsgs.Multiline = true;
+            this.txtMsgs.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtMsgs.Name = "txtMsgs";
             this.txtMsgs.ReadOnly = true;
             this.txtMsgs.ScrollBars = System.Windows.Forms.ScrollBars.Both;
@@ -79,8 +79,8 @@ namespace Condominio_Desk
             this.tabErros.Controls.Add(this.txtErros);
             this.tabErros.Name = "tabErros";
             this.tabErros.Text = "Erros";
-            this.txtErros.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtErros.Multiline = true;
+            this.txtErros.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtErros.Name = "txtErros";
             this.txtErros.ReadOnly = true;
             this.txtErros.ScrollBars = System.Windows.Forms.ScrollBars.Both;
@@ -90,8 +90,8 @@ namespace Condominio_Desk
             this.tabStatAPB.Controls.Add(this.txtStatAPB);
             this.tabStatAPB.Name = "tabStatAPB";
             this.tabStatAPB.Text = "Anti-passback";
-            this.txtStatAPB.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtStatAPB.Multiline = true;
+            this.txtStatAPB.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtStatAPB.Name = "txtStatAPB";
             this.txtStatAPB.ReadOnly = true;
             this.txtStatAPB.ScrollBars = System.Windows.Forms.ScrollBars.Both;
@@ -101,8 +101,8 @@ namespace Condominio_Desk
             this.tabResumoAPB.Controls.Add(this.txtResumoAPB);
             this.tabResumoAPB.Name = "tabResumoAPB";
             this.tabResumoAPB.Text = "Resumo APB";
-            this.txtResumoAPB.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtResumoAPB.Multiline = true;
+            this.txtResumoAPB.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtResumoAPB.Name = "txtResumoAPB";
             this.txtResumoAPB.ReadOnly = true;
             this.txtResumoAPB.ScrollBars = System.Windows.Forms.ScrollBars.Both;
@@ -112,8 +112,8 @@ namespace Condominio_Desk
             this.tabClock.Controls.Add(this.txtClock);
             this.tabClock.Name = "tabClock";
             this.tabClock.Text = "Relógios";
-            this.txtClock.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtClock.Multiline = true;
+            this.txtClock.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtClock.Name = "txtClock";
             this.txtClock.ReadOnly = true;
             this.txtClock.ScrollBars = System.Windows.Forms.ScrollBars.Both;

@@ -26,7 +26,7 @@ namespace Condominio_Desk
         {
             lock (q.SyncRoot)
                 while (q.Count > 0)
-                    txt.AppendText(DateTime.Now.ToString("HH:mm:ss") + " " + q.Dequeue() + "\r\n");
+                    txt.AppendText(q.Dequeue() + "\r\n");
         }
 
         private static void Drena(List<string> l, TextBox txt)

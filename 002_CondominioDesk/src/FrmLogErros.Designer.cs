@@ -31,8 +31,8 @@ namespace Condominio_Desk
             // 
             // txtLog
             // 
-            this.txtLog.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtLog.Multiline = true;
+            this.txtLog.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtLog.Name = "txtLog";
             this.txtLog.ReadOnly = true;
             this.txtLog.ScrollBars = System.Windows.Forms.ScrollBars.Both;

@@ -44,30 +44,31 @@ namespace Condominio_Desk
             this.tvMapa = new System.Windows.Forms.TreeView();
             this.dgvLocais = new System.Windows.Forms.DataGridView();
             this.colLocDescricao = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colLocVinc = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colLocVinc = new Condominio_Desk.ColunaLista();
             this.dgvControladoras = new System.Windows.Forms.DataGridView();
             this.colCtrDescricao = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colCtrIp = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colCtrPorta = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colCtrSerial = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colCtrMac = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colCtrModelo = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.colCtrTipo = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colCtrModelo = new Condominio_Desk.ColunaLista();
+            this.colCtrTipo = new Condominio_Desk.ColunaLista();
             this.colCtrPortas = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colCtrReles = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colCtrIpPortaria = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvLeitoras = new System.Windows.Forms.DataGridView();
             this.colLeiNum = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colLeiCtr = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colLeiCtr = new Condominio_Desk.ColunaLista();
             this.colLeiPorta = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colLeiTipo = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.colLeiModelo = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colLeiTipo = new Condominio_Desk.ColunaLista();
+            this.colLeiModelo = new Condominio_Desk.ColunaLista();
             this.colLeiContaVaga = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.colLeiAntiPb = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.colLeiTempo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colLeiProx = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colLeiAntiPbProx = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.pnlBotoes = new System.Windows.Forms.Panel();
+            this.btIncluir = new System.Windows.Forms.Button();
             this.btGravar = new System.Windows.Forms.Button();
             this.btExcluir = new System.Windows.Forms.Button();
             this.lblStatus = new System.Windows.Forms.Label();
@@ -191,6 +192,7 @@ namespace Condominio_Desk
             this.dgvLocais.DataSource = this.localBindingSource;
             this.dgvLocais.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvLocais.Name = "dgvLocais";
+            this.dgvLocais.AllowUserToAddRows = false;
             this.dgvLocais.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_DataError);
             // 
             // colLocDescricao
@@ -228,6 +230,7 @@ namespace Condominio_Desk
             this.dgvControladoras.DataSource = this.controladorasBindingSource;
             this.dgvControladoras.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvControladoras.Name = "dgvControladoras";
+            this.dgvControladoras.AllowUserToAddRows = false;
             this.dgvControladoras.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_DataError);
             // 
             // colCtrDescricao
@@ -324,6 +327,7 @@ namespace Condominio_Desk
             this.dgvLeitoras.DataSource = this.leitorasBindingSource;
             this.dgvLeitoras.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvLeitoras.Name = "dgvLeitoras";
+            this.dgvLeitoras.AllowUserToAddRows = false;
             this.dgvLeitoras.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_DataError);
             // 
             // colLeiNum
@@ -406,9 +410,17 @@ namespace Condominio_Desk
             this.colLeiAntiPbProx.Name = "colLeiAntiPbProx";
             this.colLeiAntiPbProx.Width = 85;
             // 
+            // btIncluir
+            // 
+            this.btIncluir.Location = new System.Drawing.Point(8, 8);
+            this.btIncluir.Name = "btIncluir";
+            this.btIncluir.Size = new System.Drawing.Size(90, 25);
+            this.btIncluir.Text = "Incluir";
+            this.btIncluir.Click += new System.EventHandler(this.btIncluir_Click);
+            // 
             // btGravar
             // 
-            this.btGravar.Location = new System.Drawing.Point(8, 8);
+            this.btGravar.Location = new System.Drawing.Point(104, 8);
             this.btGravar.Name = "btGravar";
             this.btGravar.Size = new System.Drawing.Size(90, 25);
             this.btGravar.Text = "Gravar";
@@ -416,7 +428,7 @@ namespace Condominio_Desk
             // 
             // btExcluir
             // 
-            this.btExcluir.Location = new System.Drawing.Point(104, 8);
+            this.btExcluir.Location = new System.Drawing.Point(200, 8);
             this.btExcluir.Name = "btExcluir";
             this.btExcluir.Size = new System.Drawing.Size(90, 25);
             this.btExcluir.Text = "Excluir";
@@ -425,11 +437,12 @@ namespace Condominio_Desk
             // lblStatus
             // 
             this.lblStatus.AutoSize = true;
-            this.lblStatus.Location = new System.Drawing.Point(210, 14);
+            this.lblStatus.Location = new System.Drawing.Point(306, 14);
             this.lblStatus.Name = "lblStatus";
             // 
             // pnlBotoes
             // 
+            this.pnlBotoes.Controls.Add(this.btIncluir);
             this.pnlBotoes.Controls.Add(this.btGravar);
             this.pnlBotoes.Controls.Add(this.btExcluir);
             this.pnlBotoes.Controls.Add(this.lblStatus);
@@ -495,30 +508,31 @@ namespace Condominio_Desk
         private System.Windows.Forms.TreeView tvMapa;
         private System.Windows.Forms.DataGridView dgvLocais;
         private System.Windows.Forms.DataGridViewTextBoxColumn colLocDescricao;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colLocVinc;
+        private Condominio_Desk.ColunaLista colLocVinc;
         private System.Windows.Forms.DataGridView dgvControladoras;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCtrDescricao;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCtrIp;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCtrPorta;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCtrSerial;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCtrMac;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colCtrModelo;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colCtrTipo;
+        private Condominio_Desk.ColunaLista colCtrModelo;
+        private Condominio_Desk.ColunaLista colCtrTipo;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCtrPortas;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCtrReles;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCtrIpPortaria;
         private System.Windows.Forms.DataGridView dgvLeitoras;
         private System.Windows.Forms.DataGridViewTextBoxColumn colLeiNum;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colLeiCtr;
+        private Condominio_Desk.ColunaLista colLeiCtr;
         private System.Windows.Forms.DataGridViewTextBoxColumn colLeiPorta;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colLeiTipo;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colLeiModelo;
+        private Condominio_Desk.ColunaLista colLeiTipo;
+        private Condominio_Desk.ColunaLista colLeiModelo;
         private System.Windows.Forms.DataGridViewCheckBoxColumn colLeiContaVaga;
         private System.Windows.Forms.DataGridViewCheckBoxColumn colLeiAntiPb;
         private System.Windows.Forms.DataGridViewTextBoxColumn colLeiTempo;
         private System.Windows.Forms.DataGridViewTextBoxColumn colLeiProx;
         private System.Windows.Forms.DataGridViewCheckBoxColumn colLeiAntiPbProx;
         private System.Windows.Forms.Panel pnlBotoes;
+        private System.Windows.Forms.Button btIncluir;
         private System.Windows.Forms.Button btGravar;
         private System.Windows.Forms.Button btExcluir;
         private System.Windows.Forms.Label lblStatus;

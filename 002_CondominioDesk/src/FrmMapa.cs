@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Condominio_Desk.DataSource.DsMapaTableAdapters;
@@ -25,6 +27,10 @@ namespace Condominio_Desk
             modelo_controladoraTableAdapter.Fill(dsMapa.modelo_controladora);
             tipo_leitoraTableAdapter.Fill(dsMapa.tipo_leitora);
             modelo_leitoraTableAdapter.Fill(dsMapa.modelo_leitora);
+            dsMapa.controladoras.Columns["id_modelo_controladora"].DefaultValue = 5;
+            foreach (string c in new[] { "anti_pb", "conta_vaga", "anti_pb_prox" })
+                dsMapa.leitoras.Columns[c].DefaultValue = c == "anti_pb";
+            dsMapa.leitoras.Columns["tempo_anti_pb"].DefaultValue = 0;
             Carrega();
         }
 
@@ -55,8 +61,9 @@ namespace Condominio_Desk
         }
 
         /// <summary>
-        /// Places first, then controllers; rows that point at a place or controller created in the
-        /// same save get the key the database gave it before they are written.
+        /// Places first, then controllers, then readers; rows that point at a place or controller
+        /// created in the same save get the key the database gave it before they are written. It
+        /// stops at the first error and keeps what was typed.
         /// </summary>
         private void btGravar_Click(object sender, EventArgs e)
         {
@@ -64,15 +71,22 @@ namespace Condominio_Desk
             foreach (BindingSource bs in new[] { localBindingSource, controladorasBindingSource, leitorasBindingSource })
                 bs.EndEdit();
             string msg = Grava(localTableAdapter, dsMapa.local);
-            if (Remapeia(dsMapa.local, "id_local_vinc", localTableAdapter))
+            if (!msg.StartsWith("Erro") && Remapeia(dsMapa.local, "id_local_vinc", localTableAdapter))
                 Grava(localTableAdapter, dsMapa.local);
-            msg += " | " + Grava(controladorasTableAdapter, dsMapa.controladoras);
-            Remapeia(dsMapa.leitoras, "id_controladora", controladorasTableAdapter);
-            lblStatus.Text = msg + " | " + Grava(leitorasTableAdapter, dsMapa.leitoras);
-            Carrega();
+            if (!msg.Contains("Erro"))
+                msg += " | " + Grava(controladorasTableAdapter, dsMapa.controladoras);
+            if (!msg.Contains("Erro"))
+            {
+                Remapeia(dsMapa.leitoras, "id_controladora", controladorasTableAdapter);
+                msg += " | " + Grava(leitorasTableAdapter, dsMapa.leitoras);
+            }
+            lblStatus.Text = msg;
+            if (!msg.Contains("Erro"))
+                Carrega();
         }
 
-        private static bool Remapeia(DataTable tabela, string coluna, TabelaTableAdapter pai)
+        /// <summary>Gives the rows that point at a row the adapter has just inserted the key the database gave it.</summary>
+        internal static bool Remapeia(DataTable tabela, string coluna, TabelaTableAdapter pai)
         {
             bool mudou = false;
             foreach (DataRow r in tabela.Rows)
@@ -84,11 +98,44 @@ namespace Condominio_Desk
             return mudou;
         }
 
+        private DataGridView GradeDaAba()
+        {
+            return tbcMapa.SelectedTab == tabLocais ? dgvLocais : tbcMapa.SelectedTab == tabControladoras ? dgvControladoras
+                : tbcMapa.SelectedTab == tabLeitoras ? dgvLeitoras : null;
+        }
+
+        /// <summary>
+        /// A new row in the table of the grid, chosen there and its first field open for typing
+        /// (the grids add no rows themselves).
+        /// </summary>
+        internal static void Inclui(DataGridView grade)
+        {
+            BindingSource bs = (BindingSource)grade.DataSource;
+            DataTable t = bs.DataSource as DataTable ?? ((DataSet)bs.DataSource).Tables[bs.DataMember];
+            DataRow r = t.NewRow();
+            t.Rows.Add(r);
+            bs.Position = bs.Find(t.PrimaryKey[0].ColumnName, r[t.PrimaryKey[0]]);
+            grade.Focus();
+            foreach (DataGridViewRow linha in grade.Rows)
+                if ((linha.DataBoundItem as DataRowView)?.Row == r)
+                    foreach (DataGridViewCell c in linha.Cells)
+                        if (!c.ReadOnly)
+                        {
+                            grade.CurrentCell = c;
+                            grade.BeginEdit(true);
+                            return;
+                        }
+        }
+
+        private void btIncluir_Click(object sender, EventArgs e)
+        {
+            if (GradeDaAba() != null)
+                Inclui(GradeDaAba());
+        }
+
         private void btExcluir_Click(object sender, EventArgs e)
         {
-            BindingSource bs = tbcMapa.SelectedTab == tabLocais ? localBindingSource : tbcMapa.SelectedTab == tabControladoras ? controladorasBindingSource
-                : tbcMapa.SelectedTab == tabLeitoras ? leitorasBindingSource : null;
-            if (bs?.Current != null)
+            if (GradeDaAba()?.DataSource is BindingSource bs && bs.Current != null)
                 bs.RemoveCurrent();
         }
 
@@ -119,9 +166,68 @@ namespace Condominio_Desk
             tvMapa.EndUpdate();
         }
 
+        /// <summary>
+        /// Binds the grids to their lists again once the lists are loaded or replaced: Mono's grid
+        /// keeps the columns of the list it was first bound to and would show empty cells.
+        /// </summary>
+        internal static void Religa(params DataGridView[] grades)
+        {
+            foreach (DataGridView g in grades)
+            {
+                object fonte = g.DataSource;
+                g.DataSource = null;
+                g.DataSource = fonte;
+            }
+        }
+
         private void dgv_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             lblStatus.Text = "Valor inválido: " + e.Exception?.Message;
+        }
+    }
+
+    /// <summary>
+    /// A combo column of ids shown by their description (DataSource, DisplayMember, ValueMember).
+    /// Its cells turn the value into the text and the chosen text back into the value themselves,
+    /// which Mono's combo cell does not do.
+    /// </summary>
+    public class ColunaLista : DataGridViewComboBoxColumn
+    {
+        public ColunaLista()
+        {
+            CellTemplate = new CelulaLista();
+        }
+    }
+
+    public class CelulaLista : DataGridViewComboBoxCell
+    {
+        private object Acha(object valor, string de, string para)
+        {
+            foreach (object item in (DataSource as IListSource)?.GetList() ?? DataSource as IList ?? new object[0])
+            {
+                PropertyDescriptorCollection props = TypeDescriptor.GetProperties(item);
+                if (valor != null && valor != DBNull.Value && Equals(props[de]?.GetValue(item)?.ToString(), valor.ToString()))
+                    return props[para]?.GetValue(item);
+            }
+            return null;
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            return Acha(value, ValueMember, DisplayMember) ?? base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            return Acha(formattedValue, DisplayMember, ValueMember) ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+
+        /// <summary>The list opens on the cell's item.</summary>
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            if (DataGridView.EditingControl is ComboBox cb)
+                cb.SelectedValue = GetValue(rowIndex) ?? DBNull.Value;
         }
     }
 }

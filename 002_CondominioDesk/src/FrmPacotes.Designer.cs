@@ -23,12 +23,13 @@ namespace Condominio_Desk
             this.colDescricao = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colValor = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDiaVenc = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colPA = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.colDia = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colPA = new Condominio_Desk.ColunaLista();
+            this.colDia = new Condominio_Desk.ColunaLista();
             this.colHoraIni = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colHoraFim = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colAtivo = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.pnlBotoes = new System.Windows.Forms.Panel();
+            this.btIncluir = new System.Windows.Forms.Button();
             this.btGravar = new System.Windows.Forms.Button();
             this.btExcluir = new System.Windows.Forms.Button();
             this.lblStatus = new System.Windows.Forms.Label();
@@ -53,6 +54,7 @@ namespace Condominio_Desk
             this.dgvPacotes.DataSource = this.pacotesBindingSource;
             this.dgvPacotes.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvPacotes.Name = "dgvPacotes";
+            this.dgvPacotes.AllowUserToAddRows = false;
             this.dgvPacotes.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvPacotes_DataError);
             // 
             // colDescricao
@@ -115,9 +117,17 @@ namespace Condominio_Desk
             this.colAtivo.Name = "colAtivo";
             this.colAtivo.Width = 50;
             // 
+            // btIncluir
+            // 
+            this.btIncluir.Location = new System.Drawing.Point(8, 8);
+            this.btIncluir.Name = "btIncluir";
+            this.btIncluir.Size = new System.Drawing.Size(90, 25);
+            this.btIncluir.Text = "Incluir";
+            this.btIncluir.Click += new System.EventHandler(this.btIncluir_Click);
+            // 
             // btGravar
             // 
-            this.btGravar.Location = new System.Drawing.Point(8, 8);
+            this.btGravar.Location = new System.Drawing.Point(104, 8);
             this.btGravar.Name = "btGravar";
             this.btGravar.Size = new System.Drawing.Size(90, 25);
             this.btGravar.Text = "Gravar";
@@ -125,7 +135,7 @@ namespace Condominio_Desk
             // 
             // btExcluir
             // 
-            this.btExcluir.Location = new System.Drawing.Point(104, 8);
+            this.btExcluir.Location = new System.Drawing.Point(200, 8);
             this.btExcluir.Name = "btExcluir";
             this.btExcluir.Size = new System.Drawing.Size(90, 25);
             this.btExcluir.Text = "Excluir";
@@ -134,11 +144,12 @@ namespace Condominio_Desk
             // lblStatus
             // 
             this.lblStatus.AutoSize = true;
-            this.lblStatus.Location = new System.Drawing.Point(210, 14);
+            this.lblStatus.Location = new System.Drawing.Point(306, 14);
             this.lblStatus.Name = "lblStatus";
             // 
             // pnlBotoes
             // 
+            this.pnlBotoes.Controls.Add(this.btIncluir);
             this.pnlBotoes.Controls.Add(this.btGravar);
             this.pnlBotoes.Controls.Add(this.btExcluir);
             this.pnlBotoes.Controls.Add(this.lblStatus);
@@ -167,12 +178,13 @@ namespace Condominio_Desk
         private System.Windows.Forms.DataGridViewTextBoxColumn colDescricao;
         private System.Windows.Forms.DataGridViewTextBoxColumn colValor;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDiaVenc;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colPA;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colDia;
+        private Condominio_Desk.ColunaLista colPA;
+        private Condominio_Desk.ColunaLista colDia;
         private System.Windows.Forms.DataGridViewTextBoxColumn colHoraIni;
         private System.Windows.Forms.DataGridViewTextBoxColumn colHoraFim;
         private System.Windows.Forms.DataGridViewCheckBoxColumn colAtivo;
         private System.Windows.Forms.Panel pnlBotoes;
+        private System.Windows.Forms.Button btIncluir;
         private System.Windows.Forms.Button btGravar;
         private System.Windows.Forms.Button btExcluir;
         private System.Windows.Forms.Label lblStatus;

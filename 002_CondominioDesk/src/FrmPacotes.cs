@@ -36,10 +36,12 @@ namespace Condominio_Desk
             pacotes.Columns["id_pacote"].AutoIncrement = true;
             pacotes.Columns["id_pacote"].AutoIncrementSeed = -1;
             pacotes.Columns["id_pacote"].AutoIncrementStep = -1;
+            pacotes.PrimaryKey = new[] { pacotes.Columns["id_pacote"] };
             pacotes.Columns["valor"].DefaultValue = 0m;
             pacotes.Columns["dia_venc"].DefaultValue = 10;
             pacotes.Columns["ativo"].DefaultValue = true;
             pacotesBindingSource.DataSource = pacotes;
+            FrmMapa.Religa(dgvPacotes);
         }
 
         private void btGravar_Click(object sender, EventArgs e)
@@ -49,6 +51,11 @@ namespace Condominio_Desk
             lblStatus.Text = FrmMapa.Grava(pacotesTableAdapter, pacotes);
             if (!lblStatus.Text.StartsWith("Erro"))
                 Carrega();
+        }
+
+        private void btIncluir_Click(object sender, EventArgs e)
+        {
+            FrmMapa.Inclui(dgvPacotes);
         }
 
         private void btExcluir_Click(object sender, EventArgs e)

@@ -6,9 +6,11 @@ namespace Condominio_Desk
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
-                components.Dispose();
+                // The shared controllers grid is handed back, not disposed with this form.
+                pnlCtrs.Controls.Remove(Condominio_Lib.ClassControladoras.dgvControllers);
+                components?.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -70,8 +72,7 @@ namespace Condominio_Desk
             this.Controls.Add(this.pnlTopo);
             this.Name = "FrmSync";
             this.Text = "Sincronizar Mídias";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmSync_FormClosing);
-            this.Load += new System.EventHandler(this.FrmSync_Load);
+            this.Activated += new System.EventHandler(this.FrmSync_Activated);
             this.pnlTopo.ResumeLayout(false);
             this.ResumeLayout(false);
 

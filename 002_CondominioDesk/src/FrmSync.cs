@@ -14,18 +14,14 @@ namespace Condominio_Desk
             InitializeComponent();
         }
 
-        private void FrmSync_Load(object sender, EventArgs e)
+        /// <summary>
+        /// The controllers grid is shared with the server's home screen: the active form shows it,
+        /// and it is handed back when this form is disposed.
+        /// </summary>
+        private void FrmSync_Activated(object sender, EventArgs e)
         {
             ClassControladoras.dgvControllers.Dock = DockStyle.Fill;
             ClassControladoras.dgvControllers.Parent = pnlCtrs;
-        }
-
-        /// <summary>
-        /// The grid is shared: it is handed back before this form is disposed with it.
-        /// </summary>
-        private void FrmSync_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            pnlCtrs.Controls.Remove(ClassControladoras.dgvControllers);
         }
 
         private void Processa(object sender, EventArgs e)

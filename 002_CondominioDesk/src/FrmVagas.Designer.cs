@@ -99,6 +99,7 @@ namespace Condominio_Desk
             this.dgvVagasUnidade.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvVagasUnidade.Name = "dgvVagasUnidade";
             this.dgvVagasUnidade.ReadOnly = true;
+            this.dgvVagasUnidade.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgv_DataBindingComplete);
             // 
             // dgvVagasLocal
             // 
@@ -107,6 +108,7 @@ namespace Condominio_Desk
             this.dgvVagasLocal.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvVagasLocal.Name = "dgvVagasLocal";
             this.dgvVagasLocal.ReadOnly = true;
+            this.dgvVagasLocal.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgv_DataBindingComplete);
             // 
             // FrmVagas
             // 

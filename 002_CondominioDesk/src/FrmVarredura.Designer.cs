@@ -6,9 +6,11 @@ namespace Condominio_Desk
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
-                components.Dispose();
+                // The shared controllers grid is handed back, not disposed with this form.
+                pnlCtrs.Controls.Remove(Condominio_Lib.ClassControladoras.dgvControllers);
+                components?.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -60,8 +62,7 @@ namespace Condominio_Desk
             this.Controls.Add(this.pnlTopo);
             this.Name = "FrmVarredura";
             this.Text = "Varredura";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmVarredura_FormClosing);
-            this.Load += new System.EventHandler(this.FrmVarredura_Load);
+            this.Activated += new System.EventHandler(this.FrmVarredura_Activated);
             this.pnlTopo.ResumeLayout(false);
             this.ResumeLayout(false);
 

@@ -24,10 +24,10 @@ namespace Condominio_Desk
             new vw_ConsLogTableAdapter().Fill(ds.vw_ConsLog, ip);
             DataRow pri = ds.vw_ConsLog.Rows.Count > 0 ? ds.vw_ConsLog.Rows[0] : null;
             titulo = "Log de acessos" + (pri == null ? "" : " - " + pri["pessoa"]);
-            colunas = new[] { 0, 110, 260, 360, 440 };
+            colunas = new[] { 0, 105, 300, 380, 460 };
             linhas.Add(new[] { "#Data/hora", "Local - Ponto de acesso", "Mídia", "Placa", "Descrição" });
             foreach (DataRow r in ds.vw_ConsLog.Rows)
-                linhas.Add(new[] { Convert.ToString(r["data_hora"]), r["local"] + " - " + r["PA"], r["midia"].ToString(), r["placa"].ToString(), r["descricao"].ToString() });
+                linhas.Add(new[] { Convert.ToDateTime(r["data_hora"]).ToString("dd/MM/yyyy HH:mm"), r["local"] + " - " + r["PA"], r["midia"].ToString(), r["placa"].ToString(), r["descricao"].ToString() });
         }
     }
 }

@@ -73,6 +73,7 @@ namespace Condominio_Desk
             using (Font fTit = new Font("Arial", 14, FontStyle.Bold))
             using (Font fNeg = new Font("Arial", 9, FontStyle.Bold))
             using (Font fNor = new Font("Arial", 9))
+            using (StringFormat sf = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter })
             {
                 float y = m.Top;
                 if (proxima == 0)
@@ -88,7 +89,7 @@ namespace Condominio_Desk
                     bool neg = l.Length > 0 && l[0].StartsWith("#");
                     for (int i = 0; i < l.Length && i < colunas.Length; i++)
                         e.Graphics.DrawString(neg && i == 0 ? l[0].Substring(1) : l[i], neg ? fNeg : fNor, Brushes.Black,
-                            new RectangleF(m.Left + colunas[i], y, (i + 1 < colunas.Length ? colunas[i + 1] : m.Width) - colunas[i] - 4, fNor.GetHeight(e.Graphics)));
+                            new RectangleF(m.Left + colunas[i], y, (i + 1 < Math.Min(l.Length, colunas.Length) ? colunas[i + 1] : m.Width) - colunas[i] - 4, fNor.GetHeight(e.Graphics)), sf);
                     y += fNor.GetHeight(e.Graphics) + (neg ? 4 : 1);
                 }
                 e.Graphics.DrawString(DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - " + ClassStatics.Usu.nome_usu, fNor, Brushes.Gray, m.Left, m.Bottom + 10);

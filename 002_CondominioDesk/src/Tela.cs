@@ -1,6 +1,9 @@
+using System;
+using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Condominio_Lib;
 
@@ -39,14 +42,99 @@ namespace Condominio_Desk
             cmb.DataSource = dt;
         }
 
-        /// <summary>A read-only grid, one whole row selected at a time.</summary>
+        /// <summary>
+        /// Makes each binding source of the container move to the row its AddNew creates, as the
+        /// code expects after AddNew (Mono's CurrencyManager moves only to the first row of a list).
+        /// </summary>
+        public static void PosicionaNovos(IContainer c)
+        {
+            foreach (BindingSource bs in c.Components.OfType<BindingSource>())
+                bs.ListChanged += (s, e) =>
+                {
+                    if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex < bs.Count && bs[e.NewIndex] is DataRowView v && v.IsNew)
+                        bs.Position = e.NewIndex;
+                };
+        }
+
+        /// <summary>Ends the grid's edit, so the cell and row being typed reach its table.</summary>
+        public static void Confirma(DataGridView g)
+        {
+            g.EndEdit();
+            g.BindingContext[g.DataSource, g.DataMember].EndCurrentEdit();
+        }
+
+        /// <summary>A read-only grid, one whole row selected at a time, its columns sized (ids hidden) by UComuns.AjustSize.</summary>
         public static DataGridView Grade(Control pai, DockStyle dock = DockStyle.Fill)
         {
             DataGridView g = new DataGridView { Dock = dock, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false };
             UComuns.setDefaultDataGridView(g);
-            g.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            g.DataBindingComplete += (s, e) =>
+            {
+                if (g.AutoGenerateColumns)
+                    foreach (DataGridViewColumn c in g.Columns)
+                        UComuns.AjustSize(c);
+            };
             pai.Controls.Add(g);
             g.BringToFront();
+            return g;
+        }
+
+        /// <summary>
+        /// Shows the text (DisplayMember) of the combo columns' values and writes the value
+        /// (ValueMember) of the item the user picks: Mono's combo cells map neither way.
+        /// </summary>
+        public static void TextoDosCombos(DataGridView g)
+        {
+            DataRow Item(DataGridViewColumn col, string membro, object v) =>
+                col is DataGridViewComboBoxColumn c && c.DataSource is DataTable lk
+                    ? lk.Rows.Cast<DataRow>().FirstOrDefault(r => Equals(r[membro], v)) : null;
+            g.CellFormatting += (s, e) =>
+            {
+                if (g.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn c && Item(c, c.ValueMember, e.Value) is DataRow r)
+                {
+                    e.Value = r[c.DisplayMember];
+                    e.FormattingApplied = true;
+                }
+            };
+            EventHandler escolheu = (s, e) =>
+            {
+                if (g.CurrentCell?.OwningColumn is DataGridViewComboBoxColumn c && Item(c, c.DisplayMember, ((ComboBox)s).Text) is DataRow r)
+                    g.CurrentCell.Value = r[c.ValueMember];
+            };
+            g.EditingControlShowing += (s, e) =>
+            {
+                if (e.Control is ComboBox cb)
+                {
+                    cb.SelectionChangeCommitted -= escolheu;
+                    cb.SelectionChangeCommitted += escolheu;
+                }
+            };
+        }
+
+        /// <summary>
+        /// An editable grid of the table t with the given columns, over a bar with Incluir (a new row),
+        /// Excluir (deletes the current row and saves) and Gravar (gravar); the bar is returned in barra.
+        /// </summary>
+        public static DataGridView GradeEdicao(Control pai, DataTable t, Action gravar, out Panel barra, params DataGridViewColumn[] cols)
+        {
+            barra = new Panel { Dock = DockStyle.Bottom, Height = 32 };
+            pai.Controls.Add(barra);
+            DataGridView g = Grade(pai);
+            g.ReadOnly = false;
+            g.AutoGenerateColumns = false;
+            g.Columns.AddRange(cols);
+            g.DataSource = t;
+            TextoDosCombos(g);
+            Botao(barra, "Incluir", 3, 3, (s, e) => t.Rows.Add(t.NewRow())).Name = "btIncluir";
+            Botao(barra, "Excluir", 99, 3, (s, e) =>
+            {
+                if (g.CurrentRow?.DataBoundItem is DataRowView v)
+                {
+                    v.Delete();
+                    gravar();
+                }
+            }).Name = "btExcluir";
+            Botao(barra, "Gravar", 195, 3, (s, e) => gravar()).Name = "btGravar";
             return g;
         }
     }

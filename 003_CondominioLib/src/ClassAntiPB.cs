@@ -178,10 +178,10 @@ namespace Condominio_Lib
         }
         public static void FillMidiaAp(MidiaAP gtagpb)
         {
-            // Takes the first cached row with this IP. Reader details are copied only when that
-            // row's port matches, so other ports on a multi-reader controller fall through to
-            // InsMapaLeitora.
-            leit l = ConfigAPB.leitoras.Find((leit x) => x.IP == gtagpb.IP);
+            // Takes the cached row of this IP and port, else the first one of this IP. Reader
+            // details are copied only when that row's port matches; an unknown port of a known
+            // controller falls through to InsMapaLeitora.
+            leit l = ConfigAPB.leitoras.Find((leit x) => x.IP == gtagpb.IP && x.porta_leitora == gtagpb.ReaderNo) ?? ConfigAPB.leitoras.Find((leit x) => x.IP == gtagpb.IP);
             if (l != null)
             {
                 gtagpb.id_controladora = l.id_controladora;

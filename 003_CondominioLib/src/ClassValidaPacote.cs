@@ -32,12 +32,11 @@ namespace Condominio_Lib
                 neg = UComuns.SingleLineInt(sqlBase + string.Format(" and ((id_pessoa = {0}) or (id_veiculo = {1}))", _event.pessoa.id_pessoa, _event.veiculo.id_veiculo) + condVencido, false) > 0;
             }
 
-            // The unit check replaces neg too, so a denial found by person or vehicle is lost when
-            // the unit has none.
+            // The unit check keeps a denial found by person or vehicle.
             if (!conc) // Unidade
             {
                 conc = UComuns.SingleLineInt(sqlBase + string.Format(" and id_unidade = {0}", _event.unidade.id_unidade) + condPago, false) > 0;
-                neg = UComuns.SingleLineInt(sqlBase + string.Format(" and id_unidade = {0}", _event.unidade.id_unidade) + condVencido, false) > 0;
+                neg = neg || UComuns.SingleLineInt(sqlBase + string.Format(" and id_unidade = {0}", _event.unidade.id_unidade) + condVencido, false) > 0;
             }
 
             if (conc)

@@ -299,14 +299,6 @@ namespace Condominio_Lib
                 cevtMidia.veiculo.cor = arrayList[4].ToString();
                 cevtMidia.veiculo.conta_vaga = Convert.ToBoolean(arrayList[5]);
                 cevtMidia.veiculo.id_tipo_veiculo = Convert.ToInt32(arrayList[6]);
-                // Runs before the person block sets the unit, so unidade.id_unidade is still its
-                // default here and the parking locations and counts are read for that id.
-                foreach (DataRow item in UComuns.SelectToDT($"select isnull(id_local, 0) id_local from vagas_unidade where id_unidade = {cevtMidia.unidade.id_unidade}").Rows)
-                {
-                    cevtMidia.veiculo.localvagas.Add(Convert.ToInt32(item["id_local"]));
-                }
-
-                SetUnidVagas();
             }
             if (cevtMidia.pessoa.id_pessoa != 0)
             {
@@ -332,6 +324,16 @@ namespace Condominio_Lib
                 }
                 cevtMidia.pessoa.tempo_perm = Convert.ToInt32(arrayList[9]);
                 cevtMidia.pessoa.tempo_tole = Convert.ToInt32(arrayList[10]);
+            }
+            // The owner's unit is known only now: its parking locations and counts.
+            if (cevtMidia.veiculo.id_veiculo != 0)
+            {
+                foreach (DataRow item in UComuns.SelectToDT($"select isnull(id_local, 0) id_local from vagas_unidade where id_unidade = {cevtMidia.unidade.id_unidade}").Rows)
+                {
+                    cevtMidia.veiculo.localvagas.Add(Convert.ToInt32(item["id_local"]));
+                }
+
+                SetUnidVagas();
             }
 
             return cevtMidia;

@@ -6,9 +6,11 @@ namespace Condominio_Srv
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
-                components.Dispose();
+                // The shared controllers grid is handed back, not disposed with this form.
+                pnlCtrs.Controls.Remove(Condominio_Lib.ClassControladoras.dgvControllers);
+                components?.Dispose();
             }
             base.Dispose(disposing);
         }

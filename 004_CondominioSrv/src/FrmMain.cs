@@ -19,6 +19,9 @@ namespace Condominio_Srv
         public FrmMain()
         {
             InitializeComponent();
+            // The shared grid only shows the controllers, so it has no blank row for new ones.
+            ClassControladoras.dgvControllers.AllowUserToAddRows = false;
+            ClassControladoras.dgvControllers.ReadOnly = true;
         }
 
         private void FrmMain_Load(object sender, EventArgs e)
@@ -30,8 +33,9 @@ namespace Condominio_Srv
 
         private void tmrEscuta_Tick(object sender, EventArgs e)
         {
-            // The grid is shared with FrmSync and FrmVarredura, which hand it back when they close.
-            if (ClassControladoras.dgvControllers.Parent == null)
+            // The grid is shared with FrmSync and FrmVarredura: it comes back when they close or
+            // when this screen is the one in front.
+            if (ClassControladoras.dgvControllers.Parent == null || (Parent != null && Parent.Controls.GetChildIndex(this) == 0))
             {
                 ClassControladoras.dgvControllers.Dock = DockStyle.Fill;
                 ClassControladoras.dgvControllers.Parent = pnlCtrs;
@@ -45,8 +49,10 @@ namespace Condominio_Srv
                     evt = ClassControladoras.qEvts.Dequeue();
                 CtrEvtTag tag = new CtrEvtTag();
                 principal.flpnTagsIn.Controls.Add(tag);
+                // The panel flows bottom-up from its first control, so the newest card goes first
+                // and stays in view at the bottom while the older ones move up.
+                principal.flpnTagsIn.Controls.SetChildIndex(tag, 0);
                 tag.SetLeitura(evt);
-                principal.flpnTagsIn.ScrollControlIntoView(tag);
             }
             while (ClassControladoras.qEvtBlocks.Count > 0)
             {

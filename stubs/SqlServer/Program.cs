@@ -12,9 +12,10 @@ static class Program
 {
     public static NpgsqlDataSource Data;
     public static System.Collections.Concurrent.ConcurrentDictionary<string, string> Names = new();
+    public static bool Trace = Env("SQLSTANDIN_TRACE", "") == "1";
     public static string DiskRoot = Env("SQLSTANDIN_DISK_ROOT", "/"), PgBin = Env("SQLSTANDIN_PGBIN", "/usr/lib/postgresql/15/bin");
     static readonly string PgHost = Env("SQLSTANDIN_PGHOST", "/tmp/condominio-sqlstandin/run"), PgPort = Env("SQLSTANDIN_PGPORT", "5433");
-    static readonly string DbName = Env("SQLSTANDIN_DB", "Controller").ToLowerInvariant();
+    public static readonly string DbName = Env("SQLSTANDIN_DB", "Controller").ToLowerInvariant();
 
     static string Env(string name, string def) => Environment.GetEnvironmentVariable(name) is { Length: > 0 } v ? v : def;
     static string Conn(string db) => $"Host={PgHost};Port={PgPort};Username=postgres;Database={db};Include Error Detail=true";

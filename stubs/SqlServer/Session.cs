@@ -19,6 +19,7 @@ class Session(TcpClient client)
     NpgsqlConnection conn;
     NpgsqlTransaction tx;
     bool tdsTx, nocount;
+    int tranCount;
     long txDesc;
     decimal? lastId;
     long lastCount;
@@ -35,15 +36,22 @@ class Session(TcpClient client)
             {
                 if ((m.Status & 0x18) != 0) Reset((m.Status & 0x08) != 0);
                 var w = new TdsWriter();
-                switch (m.Type)
+                try
                 {
-                    case 0x12: PreLogin(w); break;
-                    case 0x10: Login(m.Data, w); break;
-                    case 0x01: { var r = new TdsReader(m.Data); r.AllHeaders(); Execute(r.Rest(), [], [], false, w); break; }
-                    case 0x03: Rpc(m.Data, w); break;
-                    case 0x0E: Tm(m.Data, w); break;
-                    case 0x06: w.Done(0xFD, TdsWriter.Attn, 0, 0); break;
-                    default: w.Message(true, 50000, $"unsupported TDS packet type {m.Type}"); w.Done(0xFD, TdsWriter.Error, 0, 0); break;
+                    switch (m.Type)
+                    {
+                        case 0x12: PreLogin(w); break;
+                        case 0x10: Login(m.Data, w); break;
+                        case 0x01: { var r = new TdsReader(m.Data); r.AllHeaders(); Execute(r.Rest(), [], [], false, true, w); break; }
+                        case 0x03: Rpc(m.Data, w); break;
+                        case 0x0E: Tm(m.Data, w); break;
+                        case 0x06: w.Done(0xFD, TdsWriter.Attn, 0, 0); break;
+                        default: throw new NotSupportedException($"unsupported TDS packet type {m.Type}");
+                    }
+                }
+                catch (Exception e) when (e is not IOException)
+                {
+                    w = new TdsWriter(); Error(w, e); w.Done(0xFD, TdsWriter.Error, 0, 0);
                 }
                 if (tx == null && conn != null) { conn.Dispose(); conn = null; }
                 TdsIo.Write(s, 0x04, w.Buf.ToArray(), packetSize);
@@ -83,6 +91,12 @@ class Session(TcpClient client)
         if (packetSize < 512 || packetSize > 32767) packetSize = 4096;
         r.Pos = 68; int dbOff = r.U16(), dbLen = r.U16();
         if (dbLen > 0) { r.Pos = dbOff; database = r.Ucs2(dbLen); }
+        if (!database.Equals(Program.DbName, StringComparison.OrdinalIgnoreCase) && !database.Equals("master", StringComparison.OrdinalIgnoreCase))
+        {
+            w.Message(true, 4060, $"Cannot open database \"{database}\" requested by the login. The login failed.", 11);
+            w.Done(0xFD, TdsWriter.Error, 0, 0);
+            return;
+        }
         w.EnvChange(1, database, "master");
         w.Message(false, 5701, $"Changed database context to '{database}'.");
         w.Collations();
@@ -94,27 +108,33 @@ class Session(TcpClient client)
     }
 
     // ------------------------------------------------------------ requests
+    /// <summary>RPC requests (one or a batch): sp_executesql with its statement, declarations and typed parameters.</summary>
     void Rpc(byte[] d, TdsWriter w)
     {
         var r = new TdsReader(d); r.AllHeaders();
-        int nameLen = r.U16();
-        string proc = nameLen == 0xFFFF ? r.U16() switch { 10 => "sp_executesql", var id => "#" + id } : r.Ucs2(nameLen);
-        r.U16();
-        var ps = new List<(string name, string type, object value)>();
-        while (!r.End && r.Pos < d.Length && d[r.Pos] != 0xFF && d[r.Pos] != 0x80)
+        while (!r.End)
         {
-            string name = r.BVarChar(); r.U8();
-            var (type, value) = r.TypedValue();
-            ps.Add((name.TrimStart('@').ToLowerInvariant(), type, value));
+            int nameLen = r.U16();
+            string proc = nameLen == 0xFFFF ? r.U16() switch { 10 => "sp_executesql", var id => "#" + id } : r.Ucs2(nameLen);
+            r.U16();
+            var ps = new List<(string name, string type, object value)>();
+            while (!r.End && d[r.Pos] != 0xFF && d[r.Pos] != 0x80)
+            {
+                string name = r.BVarChar(); r.U8();
+                var (type, value) = r.TypedValue();
+                ps.Add((name.TrimStart('@').ToLowerInvariant(), type, value));
+            }
+            if (!r.End) r.U8();
+            bool last = r.End;
+            if (!proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) || ps.Count == 0)
+            {
+                w.Message(true, 2812, $"Could not find stored procedure '{proc}'.");
+                w.Done(0xFE, TdsWriter.Error | (last ? 0 : TdsWriter.More), 0, 0);
+                continue;
+            }
+            var args = ps.Skip(2).ToList();
+            Execute((string)ps[0].value, args.Select(p => p.name).ToList(), args.Select(p => (p.type, p.value)).ToList(), true, last, w);
         }
-        if (!proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) || ps.Count == 0)
-        {
-            w.Message(true, 2812, $"Could not find stored procedure '{proc}'.");
-            w.Done(0xFE, TdsWriter.Error, 0, 0);
-            return;
-        }
-        var args = ps.Skip(2).ToList();
-        Execute((string)ps[0].value, args.Select(p => p.name).ToList(), args.Select(p => (p.type, p.value)).ToList(), true, w);
     }
 
     void Tm(byte[] d, TdsWriter w)
@@ -151,7 +171,7 @@ class Session(TcpClient client)
 
     void Begin(TdsWriter w)
     {
-        tdsTx = true; txDesc = Interlocked.Increment(ref txCounter);
+        tdsTx = true; tranCount = 1; txDesc = Interlocked.Increment(ref txCounter);
         w.EnvChangeBin(8, BitConverter.GetBytes(txDesc), []);
     }
 
@@ -170,7 +190,7 @@ class Session(TcpClient client)
     }
 
     // ------------------------------------------------------------ statements
-    void Execute(string sql, List<string> names, List<(string type, object value)> values, bool rpc, TdsWriter w)
+    void Execute(string sql, List<string> names, List<(string type, object value)> values, bool rpc, bool last, TdsWriter w)
     {
         byte done = rpc ? (byte)0xFF : (byte)0xFD;
         bool failed = false;
@@ -185,7 +205,7 @@ class Session(TcpClient client)
         }
         if (failed) w.Done(done, TdsWriter.Error | (rpc ? TdsWriter.More : 0), 0, 0);
         else if (!rpc && stmts.Count == 0) w.Done(0xFD, 0, 0, 0);
-        if (rpc) { w.ReturnStatus(failed ? -6 : 0); w.Done(0xFE, failed ? TdsWriter.Error : 0, 0, 0); }
+        if (rpc) { w.ReturnStatus(failed ? -6 : 0); w.Done(0xFE, (failed ? TdsWriter.Error : 0) | (last ? 0 : TdsWriter.More), 0, 0); }
     }
 
     static void Error(TdsWriter w, Exception e)
@@ -209,22 +229,33 @@ class Session(TcpClient client)
             case SK.NoCount: nocount = st.On; w.Done(done, more, 0, 0); return;
             case SK.Ignore: w.Done(done, more, 0, 0); return;
             case SK.Print: w.Message(false, 0, st.Arg ?? ""); w.Done(done, more, 0, 0); return;
-            case SK.BeginTran: if (!tdsTx) Begin(w); w.Done(done, more, 0, 0); return;
+            case SK.BeginTran: if (tdsTx) tranCount++; else Begin(w); w.Done(done, more, 0, 0); return;
+            case SK.Commit when tranCount > 1: tranCount--; w.Done(done, more, 0, 0); return;
             case SK.Commit: case SK.Rollback: End(w, st.Kind == SK.Commit); w.Done(done, more, 0, 0); return;
             case SK.Backup: Backup(st.Arg, w); w.Done(done, more, 0, 0); return;
         }
         string sql = st.Sql
             .Replace(Translator.IdMarker, $"CAST({(lastId is decimal id ? id.ToString(CultureInfo.InvariantCulture) : "NULL")} AS numeric(38,0))")
-            .Replace(Translator.RowCountMarker, lastCount.ToString()).Replace(Translator.TranCountMarker, tdsTx ? "1" : "0");
+            .Replace(Translator.RowCountMarker, lastCount.ToString()).Replace(Translator.TranCountMarker, tdsTx ? tranCount.ToString() : "0");
         Open(st.Kind != SK.Query);
-        string idCol = st.Kind == SK.Insert && st.Table != null ? IdentityColumn(st.Table) : null;
-        if (idCol != null && !sql.Contains(" RETURNING ", StringComparison.OrdinalIgnoreCase)) sql += $" RETURNING \"{idCol}\"";
+        string idCol = st.Kind == SK.Insert && !st.On && st.Table != null ? IdentityColumn(st.Table) : null;
+        if (idCol != null) sql += $" RETURNING \"{idCol}\"";
+        if (Program.Trace) Console.Error.WriteLine($"[{GetHashCode():x}] {sql}  -- {string.Join(", ", st.Params.Select(p => values[p].value ?? "NULL"))}");
         using var cmd = new NpgsqlCommand(sql, conn);
         foreach (int p in st.Params) cmd.Parameters.Add(Param(values[p].type, values[p].value));
         if (tx != null) tx.Save("sqlstandin");
         try
         {
-            using var rd = cmd.ExecuteReader();
+            NpgsqlDataReader first;
+            try { first = cmd.ExecuteReader(); }
+            catch (PostgresException e) when (e.SqlState is "42P08" or "42P18" or "42804" or "42725" && st.Params.Any(p => values[p].type == "nvarchar"))
+            {   // A string parameter whose type PostgreSQL cannot infer (e.g. "@p IS NULL") goes again as text.
+                if (tx != null) { tx.Rollback("sqlstandin"); tx.Save("sqlstandin"); }
+                cmd.Parameters.Clear();
+                foreach (int p in st.Params) cmd.Parameters.Add(Param(values[p].type == "nvarchar" ? "text" : values[p].type, values[p].value));
+                first = cmd.ExecuteReader();
+            }
+            using var rd = first;
             if (idCol != null)
             {
                 long n = 0;
@@ -304,7 +335,7 @@ class Session(TcpClient client)
 
     string IdentityColumn(string table)
     {
-        var v = IdentityCols.GetOrAdd(table.ToLowerInvariant(), t =>
+        var v = IdentityCols.GetOrAdd(Translator.Fold(table), t =>
         {
             using var c = new NpgsqlCommand("SELECT attname::text FROM pg_attribute WHERE attrelid = to_regclass($1) AND attidentity <> '' AND NOT attisdropped LIMIT 1", conn);
             c.Parameters.AddWithValue("\"" + t.Replace("\"", "\"\"") + "\"");
@@ -321,7 +352,7 @@ class Session(TcpClient client)
             "int" => v switch { short => NpgsqlDbType.Smallint, long => NpgsqlDbType.Bigint, _ => NpgsqlDbType.Integer },
             "bit" => NpgsqlDbType.Boolean, "float" => NpgsqlDbType.Double, "decimal" => NpgsqlDbType.Numeric,
             "datetime" => NpgsqlDbType.Timestamp, "date" => NpgsqlDbType.Date, "time" => NpgsqlDbType.Time,
-            "varbinary" => NpgsqlDbType.Bytea, "uniqueidentifier" => NpgsqlDbType.Uuid,
+            "varbinary" => NpgsqlDbType.Bytea, "uniqueidentifier" => NpgsqlDbType.Uuid, "text" => NpgsqlDbType.Text,
             _ => NpgsqlDbType.Unknown,
         };
         return p;

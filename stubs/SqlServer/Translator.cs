@@ -12,7 +12,7 @@ record Tok(K Kind, string Text)
 {
     public bool Is(string w) => (Kind == K.Word || Kind == K.Raw) && Text.Equals(w, StringComparison.OrdinalIgnoreCase);
     public bool IsName => Kind == K.Word || Kind == K.Ident;
-    public string Lower => Text.ToLowerInvariant();
+    public string Lower => Translator.Fold(Text);
     public bool Open => Kind == K.Op && Text == "(";
     public bool Shut => Kind == K.Op && Text == ")";
     /// <summary>A string literal's content.</summary>
@@ -36,7 +36,7 @@ static class Translator
 {
     public const string IdMarker = "\u0001ID", RowCountMarker = "\u0001RC", TranCountMarker = "\u0001TC";
 
-    static readonly HashSet<string> PgOnlyReserved = new(("limit offset window array do only leading trailing both variadic analyse analyze " +
+    static readonly HashSet<string> PgOnlyReserved = new(("limit window array do leading trailing both variadic analyse analyze " +
         "returning lateral verbose freeze placing symmetric asymmetric ilike similar notnull overlaps tablesample concurrently " +
         "deferrable initially localtime localtimestamp isnull current_catalog current_role").Split(' '));
     static readonly HashSet<string> StmtStart = new(("insert update delete declare exec execute dbcc backup restore print truncate drop create " +
@@ -128,8 +128,7 @@ static class Translator
         string w0 = t[0].Lower, w1 = t.Count > 1 ? t[1].Lower : "";
         st.Kind = w0 switch
         {
-            "select" => t.Any(x => x.Is("into")) && TopLevelInto(t) ? SK.Other : SK.Query,
-            "with" or "(" => SK.Query,
+            "select" or "with" or "(" => t.Any(x => x.Is("insert") || x.Is("update") || x.Is("delete")) || TopLevelInto(t) ? SK.Other : SK.Query,
             "insert" => SK.Insert, "update" => SK.Update, "delete" => SK.Delete,
             "create" or "alter" or "drop" or "truncate" => SK.Ddl,
             "set" when w1 == "nocount" => SK.NoCount,
@@ -195,7 +194,7 @@ static class Translator
         {
             if (t[i].Kind != K.Word || !t[i + 1].Open) continue;
             string f = t[i].Lower;
-            if (f is "dateadd" or "datediff" or "datepart" or "datename" && t[i + 2].Kind == K.Word)
+            if (f is "dateadd" or "datediff" or "datepart" or "datename" && i + 2 < t.Count && t[i + 2].Kind == K.Word)
                 t[i + 2] = new(K.Str, "'" + t[i + 2].Text + "'");
             else if (f == "convert")
             {
@@ -259,6 +258,19 @@ static class Translator
         if (st.Kind == SK.Insert && !t[1].Is("into")) t.Insert(1, new(K.Raw, "INTO"));
         if (st.Kind == SK.Delete && !t[1].Is("from")) t.Insert(1, new(K.Raw, "FROM"));
         if (st.Kind == SK.Insert) st.Table = Name(t[2]);
+        int outAt = t.FindIndex(x => x.Is("output"));
+        if (outAt > 0 && st.Kind is SK.Insert or SK.Update or SK.Delete)
+        {   // OUTPUT INSERTED.x / DELETED.x -> RETURNING x (the statement then returns rows).
+            int end = t.FindIndex(outAt, x => x.Is("values") || x.Is("select") || x.Is("default") || x.Is("where") || x.Is("from"));
+            if (end < 0) end = t.Count;
+            var cols = new List<Tok>();
+            for (int k = outAt + 1; k < end; k++)
+                if ((t[k].Is("inserted") || t[k].Is("deleted")) && k + 1 < end && t[k + 1].Text == ".") k++;
+                else cols.Add(t[k]);
+            t.RemoveRange(outAt, end - outAt);
+            t.Add(new(K.Raw, "RETURNING")); t.AddRange(cols);
+            st.On = true;
+        }
         if (t[0].Is("truncate")) t.Add(new(K.Raw, "RESTART IDENTITY"));
         if (st.Kind == SK.Ddl) Ddl(st, t);
         if (st.Kind == SK.Ddl && t[0].Is("create") && (t[1].Is("index") || t[1].Is("unique") || t[1].Is("clustered") || t[1].Is("nonclustered"))) Strip(t, 0, t.Count);
@@ -273,7 +285,7 @@ static class Translator
         if (t[0].Is("alter") && t[1].Is("view")) { t[0] = new(K.Raw, "CREATE OR REPLACE"); }
         bool create = t[0].Is("create") && t[1].Is("table"), alter = t[0].Is("alter") && t[1].Is("table");
         if (!create && !alter) return;
-        st.Declared[Name(t[2]).ToLowerInvariant()] = Name(t[2]);
+        st.Declared[Fold(Name(t[2]))] = Name(t[2]);
         List<(int s, int e)> items; int end;
         if (create) { int o = t.FindIndex(x => x.Open); items = Args(t, o); end = Close(t, o); }
         else
@@ -305,7 +317,7 @@ static class Translator
             if (it[0].Is("constraint") || it[0].Is("primary") || it[0].Is("unique") || it[0].Is("foreign") || it[0].Is("check"))
             { Strip(it, 0, it.Count); outItems.Add((alter ? "ADD " : "") + Emit(it)); continue; }
             if (it[0].Is("index")) continue;
-            st.Declared[Name(it[0]).ToLowerInvariant()] = Name(it[0]);
+            st.Declared[Fold(Name(it[0]))] = Name(it[0]);
             int te = 2; if (te < it.Count && it[te].Open) te = Close(it, te) + 1;
             var type = MapType(it.GetRange(1, te - 1), true);
             var rest = it.GetRange(te, it.Count - te);
@@ -380,13 +392,15 @@ static class Translator
                 if (!prev.Is("as")) t.Insert(z - 1, new(K.Raw, "AS"));
                 continue;
             }
-            if (last.Kind == K.Str && prev != null && prev.Is("as")) { t[z - 1] = new(K.Raw, Quote(last.Value)); st.Names[last.Value.ToLowerInvariant()] = last.Value; continue; }
+            if (last.Kind == K.Str && prev != null && prev.Is("as")) { t[z - 1] = new(K.Raw, Quote(last.Value)); st.Names[Fold(last.Value)] = last.Value; continue; }
             t.Insert(z, new(K.Raw, $"AS \"__noname{k}\""));
         }
     }
 
     // ---------------------------------------------------------------- helpers
-    static string Quote(string name) => "\"" + name.ToLowerInvariant().Replace("\"", "\"\"") + "\"";
+    static string Quote(string name) => "\"" + Fold(name).Replace("\"", "\"\"") + "\"";
+    /// <summary>Folds a name to lower case the way PostgreSQL folds unquoted names (ASCII letters only).</summary>
+    public static string Fold(string name) => string.Create(name.Length, name, (d, s) => { for (int i = 0; i < s.Length; i++) d[i] = s[i] is >= 'A' and <= 'Z' ? (char)(s[i] + 32) : s[i]; });
     static string Name(Tok t) => t.Value;
 
     public static string MapType(List<Tok> type, bool column)
@@ -403,7 +417,7 @@ static class Translator
             "varchar" or "nvarchar" or "char" or "nchar" or "text" or "ntext" or "sysname" or "character" =>
                 column ? "citext" : max || name is "text" or "ntext" ? "text" : (name.EndsWith("char") && !name.Contains("var") ? "char" : "varchar") + $"({arg})",
             "datetime" => "timestamp(3)", "smalldatetime" => "timestamp(0)", "datetime2" => "timestamp", "date" => "date",
-            "time" => "time", "datetimeoffset" => "timestamptz", "timestamp" => column ? "timestamp" : "timestamp",
+            "time" => "time", "datetimeoffset" => "timestamptz", "timestamp" => "timestamp",
             "varbinary" or "binary" or "image" or "rowversion" => "bytea",
             "uniqueidentifier" => "uuid", "xml" => "xml", "sql_variant" => "text",
             _ => Emit(type),

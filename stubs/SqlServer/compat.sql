@@ -19,7 +19,10 @@ CREATE FUNCTION isnull(anycompatible, anycompatible) RETURNS anycompatible IMMUT
 CREATE FUNCTION isnull(boolean, integer) RETURNS boolean IMMUTABLE LANGUAGE sql AS 'SELECT coalesce($1, $2 <> 0)';
 CREATE FUNCTION isnull(text, text) RETURNS text IMMUTABLE LANGUAGE sql AS 'SELECT coalesce($1, $2)';
 -- Dates and times.
-CREATE FUNCTION getdate() RETURNS timestamp(3) VOLATILE LANGUAGE sql AS 'SELECT clock_timestamp()::timestamp(3)';
+-- GETDATE() keeps SQL Server's datetime precision (1/300 s), so values read back compare equal when sent again.
+CREATE FUNCTION getdate() RETURNS timestamp(3) VOLATILE LANGUAGE sql AS $$
+  SELECT (date_trunc('second', t) + round(round(extract(microseconds FROM t)::numeric % 1000000 / 1000 * 0.3) / 0.3) * interval '1 millisecond')::timestamp(3)
+  FROM (SELECT clock_timestamp()::timestamp AS t) x $$;
 CREATE FUNCTION sysdatetime() RETURNS timestamp VOLATILE LANGUAGE sql AS 'SELECT clock_timestamp()::timestamp';
 CREATE FUNCTION getutcdate() RETURNS timestamp(3) VOLATILE LANGUAGE sql AS 'SELECT (clock_timestamp() AT TIME ZONE ''UTC'')::timestamp(3)';
 CREATE FUNCTION tsql_part(p text) RETURNS text IMMUTABLE LANGUAGE sql AS $$
@@ -54,6 +57,11 @@ CREATE FUNCTION year(d timestamp) RETURNS integer IMMUTABLE LANGUAGE sql AS 'SEL
 CREATE FUNCTION month(d timestamp) RETURNS integer IMMUTABLE LANGUAGE sql AS 'SELECT extract(month FROM d)::int';
 CREATE FUNCTION day(d timestamp) RETURNS integer IMMUTABLE LANGUAGE sql AS 'SELECT extract(day FROM d)::int';
 CREATE FUNCTION eomonth(d timestamp) RETURNS date IMMUTABLE LANGUAGE sql AS $$SELECT (date_trunc('month', d) + interval '1 month - 1 day')::date$$;
+-- datetime + n / datetime - n count days.
+CREATE FUNCTION tsql_addays(timestamp, double precision) RETURNS timestamp IMMUTABLE LANGUAGE sql AS 'SELECT $1 + $2 * interval ''1 day''';
+CREATE FUNCTION tsql_subdays(timestamp, double precision) RETURNS timestamp IMMUTABLE LANGUAGE sql AS 'SELECT $1 - $2 * interval ''1 day''';
+CREATE OPERATOR + (LEFTARG = timestamp, RIGHTARG = double precision, FUNCTION = tsql_addays);
+CREATE OPERATOR - (LEFTARG = timestamp, RIGHTARG = double precision, FUNCTION = tsql_subdays);
 -- CONVERT(varchar, value, style) for dates, times and numbers.
 CREATE FUNCTION tsql_style(d timestamp, style integer) RETURNS text IMMUTABLE LANGUAGE sql AS $$
   SELECT to_char(d, CASE style WHEN 101 THEN 'MM/DD/YYYY' WHEN 1 THEN 'MM/DD/YY' WHEN 103 THEN 'DD/MM/YYYY' WHEN 3 THEN 'DD/MM/YY'

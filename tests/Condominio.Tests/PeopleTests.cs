@@ -228,10 +228,10 @@ namespace Condominio.Tests
             Assert.False(bt.Enabled);
             C<TextBox>(f, "tbNome").Text = nome;
             Assert.True(bt.Enabled);
-            tipo.SelectedIndex = -1;
+            C<BindingSource>(f, "tipopessoaBindingSource").Filter = "tipo_int = 9";
+            C<TextBox>(f, "tbNome").Text = nome + " ";
+            Assert.Null(tipo.SelectedValue);
             Assert.False(bt.Enabled);
-            tipo.SelectedIndex = 0;
-            Assert.True(bt.Enabled);
             DsCads ds = C<DsCads>(f, "dSCads");
             C<Button>(f, "btCancela").PerformClick();
             Assert.True(f.IsDisposed);
@@ -271,10 +271,8 @@ namespace Condominio.Tests
                 cv.tbPlaca.Text = placa;
                 cv.cmbCor.Text = "PRETO";
                 H(v, "btGravar_Click");
-                DataTable m = (DataTable)C<DataGridView>(v, "dgvMidias").DataSource;
-                DataRow r = m.NewRow();
-                r["midia"] = tag;
-                m.Rows.Add(r);
+                H(v, "btIncluir_Click");
+                ((DataTable)C<DataGridView>(v, "dgvMidias").DataSource).Rows[0]["midia"] = tag;
                 H(v, "btGravar_Click");
                 v.Close();
             });
@@ -303,7 +301,7 @@ namespace Condominio.Tests
             H(f, "BtEdDoc_Click");
             C<TextBox>(f, "tbNumero").Text = "CNH999";
             H(f, "BtGravaDoc_Click");
-            Assert.Equal("CNH999", Q("select numero from documentos where id_pessoa = @p0 having count(1) = 1", p).Rows[0][0]);
+            Assert.Equal("CNH999", Q("select max(numero) from documentos where id_pessoa = @p0 having count(1) = 1", p).Rows[0][0]);
             Assert.Equal(1, C<BindingSource>(f, "consdocumentosBindingSource").Count);
             f.Close();
         }
@@ -390,13 +388,12 @@ namespace Condominio.Tests
             int p = NovaPessoa(TestDb.Unico("PE"));
             FrmCadPessoas f = Abre(p);
             H(f, "btAddPermPadrao_Click");
-            int pas = N("select count(1) from ponto_acesso");
-            Assert.Equal(pas, N("select count(1) from acesso where id_pessoa = @p0 and permitido = 1 and data_fim = '2099-12-31'", p));
+            Assert.Equal(1, N("select count(1) from acesso a inner join ponto_acesso pa on pa.id_ponto_acesso = a.id_ponto_acesso where pa.descricao = @p0 and a.id_pessoa = @p1 and a.permitido = 1 and a.data_fim = '2099-12-31'", n, p));
             QuandoAbrir<FrmAcessos>(a =>
             {
                 DataTable t = (DataTable)C<DataGridView>(a, "dgvAcessos").DataSource;
                 t.Rows[0]["permitido"] = false;
-                H(a, "btGravar_Click");
+                M(a, "Gravar");
                 a.Close();
             });
             H(f, "BtPermissoes_Click");

@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using Condominio_Lib;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Condominio.Tests
 {
     /// <summary>

@@ -68,8 +68,7 @@ namespace Condominio_Desk.DataSource.DsCadsTableAdapters
     public class pessoas_parentescoTableAdapter : DsAdapter
     {
         public pessoas_parentescoTableAdapter() : base("pessoas_parentesco") { }
-        /// <summary>Both sides of the person's kinships: the rows of the person and the inverse rows.</summary>
-        public int Fill(DsCads.pessoas_parentescoDataTable t, int id_pessoa) => FillBy(t, "where id_pessoa = @p0 or id_pessoa_parente = @p0", id_pessoa);
+        public int Fill(DsCads.pessoas_parentescoDataTable t, int id_pessoa) => FillBy(t, "where id_pessoa = @p0", id_pessoa);
     }
     public class dedosTableAdapter : DsAdapter
     {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
@@ -291,11 +292,11 @@ namespace Condominio_Desk.DataSource.DsMapaTableAdapters
         public bool ClearBeforeFill { get; set; }
 
         /// <summary>After Update: the key each new row had in the table (negative) and the one the database gave it.</summary>
-        public System.Collections.Generic.Dictionary<int, int> ChavesNovas = new System.Collections.Generic.Dictionary<int, int>();
+        public Dictionary<int, int> ChavesNovas = new Dictionary<int, int>();
 
         internal SqlConnection Connection => new SqlConnection(Properties.Settings.Default.CondConnectionString);
 
-        public virtual int Fill(DataTable dataTable, params SqlParameter[] pars)
+        public int Fill(DataTable dataTable, params SqlParameter[] pars)
         {
             if (ClearBeforeFill)
                 dataTable.Clear();
@@ -315,7 +316,7 @@ namespace Condominio_Desk.DataSource.DsMapaTableAdapters
             return new SqlParameter("@" + col.ColumnName, tp) { SourceColumn = col.ColumnName, SourceVersion = versao };
         }
 
-        public virtual int Update(DataTable dataTable)
+        public int Update(DataTable dataTable)
         {
             return Update(dataTable, dataTable.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted));
         }
@@ -358,7 +359,7 @@ namespace Condominio_Desk.DataSource.DsMapaTableAdapters
 
     public class Cons_localTableAdapter : TabelaTableAdapter
     {
-        public Cons_localTableAdapter() : base("local", "id_local", "select * from Cons_local order by descricao") { }
+        public Cons_localTableAdapter() : base("Cons_local", "id_local", "select * from Cons_local order by descricao") { }
     }
 
     public class localTableAdapter : TabelaTableAdapter

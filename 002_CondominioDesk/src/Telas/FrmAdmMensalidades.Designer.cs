@@ -100,6 +100,7 @@ namespace Condominio_Desk.Telas
             this.dgvMens.ReadOnly = true;
             this.dgvMens.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvMens.TabIndex = 4;
+            this.dgvMens.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvMens_DataBindingComplete);
             // 
             // FrmAdmMensalidades
             // 
@@ -112,6 +113,7 @@ namespace Condominio_Desk.Telas
             this.Name = "FrmAdmMensalidades";
             this.Text = "Início - Mensalidades";
             this.Activated += new System.EventHandler(this.Filtro_Changed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmAdmMensalidades_FormClosing);
             this.Load += new System.EventHandler(this.FrmAdmMensalidades_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvMens)).EndInit();
             this.pnlTop.ResumeLayout(false);

@@ -76,12 +76,32 @@ namespace Condominio_Desk.Telas
             DataTable dt = UComuns.SelectToDTPar("select id_pacote_acesso, local, unidade, nome, pacote, data_venc, valor, data_pg, situacao from vw_Mensalidades where anomes = @anomes" + filtro + " order by local, unidade, nome, pacote",
                 new SqlParameter("@anomes", dtpMes.Value.ToString("yyyy-MM")));
             dgvMens.DataSource = dt;
-            foreach (DataGridViewColumn c in dgvMens.Columns)
-                UComuns.AjustSize(c);
             var pagos = dt.Rows.Cast<DataRow>().Where(r => r["data_pg"] != DBNull.Value).ToList();
             var abertos = dt.Rows.Cast<DataRow>().Where(r => r["data_pg"] == DBNull.Value).ToList();
             lblTotais.Text = string.Format("Pagas: {0} (R$ {1:N2})    Em aberto: {2} (R$ {3:N2})",
                 pagos.Count, pagos.Sum(r => Convert.ToDecimal(r["valor"])), abertos.Count, abertos.Sum(r => Convert.ToDecimal(r["valor"])));
+        }
+
+        /// <summary>
+        /// Hides the id as the other consults do, fits the columns and shows overdue fees in red.
+        /// </summary>
+        private void dgvMens_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewColumn c in dgvMens.Columns)
+                UComuns.AjustSize(c);
+            dgvMens.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+            foreach (DataGridViewRow row in dgvMens.Rows)
+                row.DefaultCellStyle.ForeColor = row.Cells["situacao"].Value.ToString() == "Vencido" ? System.Drawing.Color.Red : System.Drawing.Color.Black;
+        }
+
+        /// <summary>
+        /// The home screen stays open while the program runs (Início only brings it back to the
+        /// front); it closes with the main window.
+        /// </summary>
+        private void FrmAdmMensalidades_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+                e.Cancel = true;
         }
 
         private void Filtro_Changed(object sender, EventArgs e)

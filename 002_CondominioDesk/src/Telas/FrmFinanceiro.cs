@@ -143,6 +143,10 @@ namespace Condominio_Desk.Telas
                 if (c.DataPropertyName.StartsWith("vl"))
                     c.DefaultCellStyle.Format = "N2";
             }
+            // Only the years grid shows the year; the months grid names each line by its month.
+            dgv.Columns["anomes"].Visible = dgv == dgvMeses;
+            dgv.Columns["ano"].Visible = dgv == dgvAnos;
+            dgv.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
             foreach (DataGridViewRow row in dgv.Rows)
                 row.DefaultCellStyle.ForeColor = Color.FromName(((Totais)row.DataBoundItem).cor);
         }
