@@ -335,7 +335,7 @@ namespace Condominio_Adm
             ClassStatics.Backup("_Instantaneo_Adm");
             // This opens the Backups folder under the program's current directory so the new file
             // can be seen.
-            Process.Start("explorer.exe", ClassStatics.curDir + "\\Backups");
+            Process.Start("explorer.exe", "\"" + ClassStatics.curDir + "\\Backups\"");
         }
 
         /// <summary>

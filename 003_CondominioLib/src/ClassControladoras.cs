@@ -52,13 +52,15 @@ namespace Condominio_Lib
         }
         /// <summary>
         /// Asks the ping thread to stop and waits for it to exit before clearing CtrList. ThPinga
-        /// enumerates that list, and clearing it mid-loop would throw.
+        /// enumerates that list, and clearing it mid-loop would throw. The boards are disconnected
+        /// first, so a reload does not leave their sessions open.
         /// </summary>
         private static void ClearCtrs()
         {
             pinga = false;
             while (pingrunning)
                 System.Threading.Thread.Sleep(100);
+            ClassCRZKTC3.CRList.ForEach(cr => cr.DisConnect());
             CtrList.Clear();
             dgvControllers.Rows.Clear();
             dgvControllers.Columns.Clear();
@@ -163,6 +165,7 @@ namespace Condominio_Lib
         public static void Varredura()
         {
             ClearCtrs();
+            ClassCRZKTC3.CRList.Clear();
             ClassCRZKTC3.Varredura();
             AddCtrsToDgv();
         }
@@ -797,8 +800,8 @@ namespace Condominio_Lib
         }
 
         /// <summary>
-        /// Authorizations are deleted only if deleting users succeeded. Returns the first result
-        /// that is not 1.
+        /// Authorizations are deleted only if deleting users succeeded (the SDK returns 0 or more).
+        /// Returns the first negative result, else the last one.
         /// </summary>
         public int ClearAllMidias()
         {
@@ -806,7 +809,7 @@ namespace Condominio_Lib
             ClassStaticWait.msgProc = "Apagando usuários [" + IP + "]";
             int result = -1;
             result = zK_PullSdk.DeleteDeviceData(ZK_PullSdk.Tabelas.user);
-            if (result == 1)
+            if (result >= 0)
             {
                 ClassStaticWait.posiProc++;
                 ClassStaticWait.msgProc = "Apagando autorizações [" + IP + "]";

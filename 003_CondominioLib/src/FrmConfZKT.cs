@@ -127,6 +127,7 @@ namespace Condominio_Lib
                 }
                 if (!jaExiste)
                 {
+                    plaqueta.Connect();
                     ClassCRZKTC3.CRList.Add(plaqueta);
                 }
 
@@ -149,6 +150,7 @@ namespace Condominio_Lib
         private void DisConnect()
         {
             timerRead.Enabled = false;
+            placaZKTC3.DisConnect();
             _zK_PullSdk.Disconnect_Pull();
             this._zK_KemSdk.Disconnect();
 

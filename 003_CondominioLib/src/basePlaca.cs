@@ -75,12 +75,14 @@ namespace Condominio_Lib
             try
             {
                 pingSender = new Ping();
-                // A failure to resolve or send raises PingException, which is caught and reported
-                // as offline; any other exception propagates to the caller.
+                // A failure to resolve or send raises PingException (under Mono a name that does not
+                // resolve raises SocketException), which is caught and reported as offline; any
+                // other exception propagates to the caller.
                 PingReply reply = pingSender.Send(nameOrAddress);
                 valido = reply.Status == IPStatus.Success;
             }
             catch (PingException) { }
+            catch (System.Net.Sockets.SocketException) { }
             finally
             {
                 if (pingSender != null)

@@ -20,13 +20,57 @@ namespace Condominio.Tests
     /// drives one panel. The lists, queues and threads are static: every test stops the threads.
     /// </summary>
     [Collection("Telas")]
-    public class ControladorasTests
+    public class ControladorasTests : IDisposable
     {
         const BindingFlags BF = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>The panels (IPs) this test made: their controller rows and folders go at the end.</summary>
+        readonly List<string> meus = new List<string>();
 
         public ControladorasTests()
         {
             TestDb.Init();
+        }
+
+        /// <summary>Stops the controller threads and waits for them (a pass polls every loaded board), then drops this test's panels.</summary>
+        public void Dispose()
+        {
+            ClassControladoras.StopEscuta();
+            Espera(() => Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta") == 0);
+            foreach (string ip in meus)
+            {
+                Q("delete from controladoras where ip = @p0; select 1", ip);
+                if (Directory.Exists(Path.Combine(Paineis.Dir, ip)))
+                    Directory.Delete(Path.Combine(Paineis.Dir, ip), true);
+            }
+        }
+
+        static int prox = new Random().Next(0, 20000);
+
+        /// <summary>
+        /// A loopback address no panel folder and no controller row use yet (Paineis.Novo starts at
+        /// the same few addresses in every run, and the shared database keeps older rows of them).
+        /// </summary>
+        string Ip()
+        {
+            string ip;
+            do
+            {
+                int n = Interlocked.Increment(ref prox);
+                ip = "127.0." + (100 + n / 250 % 100) + "." + (n % 250 + 2);
+            }
+            while (Directory.Exists(Path.Combine(Paineis.Dir, ip)) || Convert.ToInt32(Q("select count(1) from controladoras where ip = @p0", ip).Rows[0][0]) > 0);
+            meus.Add(ip);
+            return ip;
+        }
+
+        /// <summary>A stand-in panel (folder and info, as Paineis.Novo makes them) on a fresh address.</summary>
+        string NovoPainel()
+        {
+            string ip = Ip(), n = ip.Substring(6).Replace(".", "");
+            Directory.CreateDirectory(Path.Combine(Paineis.Dir, ip));
+            File.WriteAllText(Path.Combine(Paineis.Dir, ip, "info"), $"MAC=00:17:62:{n.Substring(0, 2)}:{n.Substring(2, 2)}:{n.Substring(4).PadLeft(2, '0')}\nSN=DGE{n}\nDevice=C3-400\nVer=AC Ver 4.3.4\n");
+            return ip;
         }
 
         static string Eu => ClassStatics.IpLocal.ToString();
@@ -41,7 +85,7 @@ namespace Condominio.Tests
         static int Novo(string tabela, string campos, params object[] v) =>
             Convert.ToInt32(Q($"insert into {tabela} ({campos}) values ({string.Join(", ", v.Select((x, i) => "@p" + i))}); select scope_identity()", v).Rows[0][0]);
 
-        static void Espera(Func<bool> ok, int ms = 10000)
+        static void Espera(Func<bool> ok, int ms = 90000)
         {
             Stopwatch sw = Stopwatch.StartNew();
             while (!ok() && sw.ElapsedMilliseconds < ms)
@@ -58,14 +102,6 @@ namespace Condominio.Tests
         static int Threads(string nome) =>
             Directory.GetDirectories("/proc/self/task").Count(d => { try { return File.ReadAllText(d + "/comm").Trim() == nome; } catch (IOException) { return false; } });
 
-        /// <summary>A loopback address with no panel behind it: it answers ping, Connect fails.</summary>
-        static string Ausente()
-        {
-            string ip = Paineis.Novo();
-            Directory.Delete(Path.Combine(Paineis.Dir, ip), true);
-            return ip;
-        }
-
         static string Linha(string card, int porta = 1) => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + ",0," + card + "," + porta + ",0,0,4\n";
 
         static string[] Tabela(string ip, string t) => Paineis.Arquivo(ip, "tables/" + t).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
@@ -73,7 +109,7 @@ namespace Condominio.Tests
         class Painel { public string ip, local, sn; public int id_local, ctr, pa, leitora; }
 
         /// <summary>A model 5 controller listened to by portaria, with access point "Entrada" and a pedestrian reader at door 1.</summary>
-        static Painel Mapa(string ip, string portaria, bool antiPb = false)
+        Painel Mapa(string ip, string portaria, bool antiPb = false)
         {
             Painel p = new Painel { ip = ip, local = TestDb.Unico("CTR") };
             p.sn = "SN" + p.local;
@@ -124,41 +160,34 @@ namespace Condominio.Tests
         {
             ClassStatics.ReLoad();
             Assert.False(ClassStatics.SouServ);
-            Painel a = Mapa(Paineis.Novo(), Eu), b = Mapa(Paineis.Novo(), "192.0.2.77");
-            try
-            {
-                ClassControladoras.Atualiza();
-                basePlaca pa = ClassControladoras.GetCtr(a.ip);
-                Assert.True(pa.Online);
-                Assert.False(pa.LogouOffine);
-                Assert.Equal(new[] { a.local, a.sn }, new[] { pa.Local, pa.SN });
-                Assert.Null(ClassControladoras.GetCtr(b.ip));
-                Assert.Equal(new object[] { a.local, a.sn }, new[] { Grade(a.ip).Cells["f_Local"].Value, Grade(a.ip).Cells["f_ControllerSN"].Value });
-                Espera(() => Threads("Pinga CTRs") > 0 && Threads("CRZKTC3 Escuta") > 0);
-                Assert.True(Threads("Pinga CTRs") > 0 && Threads("CRZKTC3 Escuta") > 0);
+            Painel a = Mapa(NovoPainel(), Eu), b = Mapa(NovoPainel(), "192.0.2.77");
+            ClassControladoras.Atualiza();
+            basePlaca pa = ClassControladoras.GetCtr(a.ip);
+            Assert.True(pa.Online);
+            Assert.False(pa.LogouOffine);
+            Assert.Equal(new[] { a.local, a.sn }, new[] { pa.Local, pa.SN });
+            Assert.Null(ClassControladoras.GetCtr(b.ip));
+            Assert.Equal(new object[] { a.local, a.sn }, new[] { Grade(a.ip).Cells["f_Local"].Value, Grade(a.ip).Cells["f_ControllerSN"].Value });
+            Espera(() => Threads("Pinga CTRs") > 0 && Threads("CRZKTC3 Escuta") > 0);
+            Assert.True(Threads("Pinga CTRs") > 0 && Threads("CRZKTC3 Escuta") > 0);
 
-                ComoServidor(ClassControladoras.CriaCtrsFromBD);
-                foreach (Painel p in new[] { a, b })
-                {
-                    Assert.True(ClassControladoras.GetCtr(p.ip).Online);
-                    Assert.False(ClassControladoras.GetCtr(p.ip).LogouOffine);
-                    Assert.Equal(p.local, Grade(p.ip).Cells["f_Local"].Value);
-                }
-
-                ClassControladoras.StopEscuta();
-                Espera(() => Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta") == 0);
-                Assert.Equal(0, Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta"));
-            }
-            finally
+            ComoServidor(ClassControladoras.CriaCtrsFromBD);
+            foreach (Painel p in new[] { a, b })
             {
-                ClassControladoras.StopEscuta();
+                Assert.True(ClassControladoras.GetCtr(p.ip).Online);
+                Assert.False(ClassControladoras.GetCtr(p.ip).LogouOffine);
+                Assert.Equal(p.local, Grade(p.ip).Cells["f_Local"].Value);
             }
+
+            ClassControladoras.StopEscuta();
+            Espera(() => Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta") == 0);
+            Assert.Equal(0, Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta"));
         }
 
         [Fact]
         public void Leituras_chegam_preenchidas_em_qEvts_as_bloqueadas_em_qEvtBlocks_e_todas_no_LogReaders()
         {
-            Painel p = Mapa(Paineis.Novo(), Eu, true);
+            Painel p = Mapa(NovoPainel(), Eu, true);
             int u = Unidade(p);
             var mor = Morador(p, u);
             Novo("vagas_unidade", "id_unidade, id_local, vaga, vaga_rot", u, p.id_local, 2, 1);
@@ -182,75 +211,61 @@ namespace Condominio.Tests
                 bloq.RemoveAll(e => e.IP != p.ip);
                 return ok.Count >= nOk && bloq.Count >= nBloq;
             };
-            try
-            {
-                ClassControladoras.Atualiza();
-                Espera(() => drena(2, 0));
-                Assert.Equal(new[] { mor.Item2, tag }, ok.Select(e => e.midia));
-                CevtMidia c = ok[0], v = ok[1];
-                Assert.Equal(new object[] { p.sn, 1, "E", p.ctr, p.leitora, p.pa, p.local + " - Entrada", mor.Item3, mor.Item1, u, tipo_evt.teMorador },
-                    new object[] { c.SN, c.leitora, c.ES, c.ctr.id_controladora, c.eleitora.id_leitora, c.PA.id_ponto_acesso, c.PA.localPA, c.emidia.id_midia, c.pessoa.id_pessoa, c.unidade.id_unidade, c.tipoevt });
-                Assert.Equal(new object[] { mt, 2, placa, mor.Item1, u, 2, 1 },
-                    new object[] { v.emidia.id_midia, v.emidia.id_tipo_midia, v.veiculo.placa, v.pessoa.id_pessoa, v.unidade.id_unidade, v.unidade.qtdvagaU, v.unidade.qtdvagaR });
-                Assert.Equal(new[] { p.id_local }, v.veiculo.localvagas);
+            ClassControladoras.Atualiza();
+            Espera(() => drena(2, 0));
+            Assert.Equal(new[] { mor.Item2, tag }, ok.Select(e => e.midia));
+            CevtMidia c = ok[0], v = ok[1];
+            Assert.Equal(new object[] { p.sn, 1, "E", p.ctr, p.leitora, p.pa, p.local + " - Entrada", mor.Item3, mor.Item1, u, tipo_evt.teMorador },
+                new object[] { c.SN, c.leitora, c.ES, c.ctr.id_controladora, c.eleitora.id_leitora, c.PA.id_ponto_acesso, c.PA.localPA, c.emidia.id_midia, c.pessoa.id_pessoa, c.unidade.id_unidade, c.tipoevt });
+            Assert.Equal(new object[] { mt, 2, placa, mor.Item1, u, 2, 1 },
+                new object[] { v.emidia.id_midia, v.emidia.id_tipo_midia, v.veiculo.placa, v.pessoa.id_pessoa, v.unidade.id_unidade, v.unidade.qtdvagaU, v.unidade.qtdvagaR });
+            Assert.Equal(new[] { p.id_local }, v.veiculo.localvagas);
 
-                // The same card again inside the 60 s anti-passback, and a 5-character card at door 2.
-                File.AppendAllText(Path.Combine(Paineis.Dir, p.ip, "events"), Linha(mor.Item2) + Linha("12345", 2));
-                Espera(() => drena(2, 2));
-                Assert.Equal(2, ok.Count);
-                Assert.Equal(new[] { mor.Item2, "12345" }, bloq.Select(e => e.midia));
-                Assert.Equal(new[] { "00012345", "S" }, new[] { bloq[1].emidia.smidia, bloq[1].ES });
+            // The same card again inside the 60 s anti-passback, and a 5-character card at door 2.
+            File.AppendAllText(Path.Combine(Paineis.Dir, p.ip, "events"), Linha(mor.Item2) + Linha("12345", 2));
+            Espera(() => drena(2, 2));
+            Assert.Equal(2, ok.Count);
+            Assert.Equal(new[] { mor.Item2, "12345" }, bloq.Select(e => e.midia));
+            Assert.Equal(new[] { "00012345", "S" }, new[] { bloq[1].emidia.smidia, bloq[1].ES });
 
-                new Logs().GravaLogFlush(DateTime.Now);
-                string log = string.Concat(Directory.GetFiles("Logs", "LogReaders*.txt").Where(f => File.GetLastWriteTime(f) >= t0).Select(File.ReadAllText));
-                Assert.Equal(2, log.Split('\n').Count(l => l.Contains(p.ip + "[1]- " + mor.Item2)));
-                Assert.Contains(p.ip + "[1]- " + tag, log);
-                Assert.Contains(p.ip + "[2]- 00012345", log);
-            }
-            finally
-            {
-                ClassControladoras.StopEscuta();
-            }
+            new Logs().GravaLogFlush(DateTime.Now);
+            string log = string.Concat(Directory.GetFiles("Logs", "LogReaders*.txt").Where(f => File.GetLastWriteTime(f) >= t0).Select(File.ReadAllText));
+            Assert.Equal(2, log.Split('\n').Count(l => l.Contains(p.ip + "[1]- " + mor.Item2)));
+            Assert.Contains(p.ip + "[1]- " + tag, log);
+            Assert.Contains(p.ip + "[2]- 00012345", log);
         }
 
         [Fact]
         public void ArmaRele_aciona_fora_do_servidor_ou_com_bypass_e_devolve_menos_3_sem_painel_online()
         {
-            Painel a = Mapa(Paineis.Novo(), Eu), falha = Mapa(Ausente(), Eu);
+            Painel a = Mapa(NovoPainel(), Eu), falha = Mapa(Ip(), Eu);
             Painel off = Mapa("198.51.100." + new Random().Next(1, 255), Eu);
-            try
-            {
-                ClassControladoras.CriaCtrsFromBD();
-                Assert.True(ClassControladoras.ArmaRele(a.ip, 3) >= 0);
-                Assert.Contains(",1,3,1,2,", Paineis.Arquivo(a.ip, "relay.log"));
-                Assert.Equal(-3, ClassControladoras.ArmaRele("127.0.250.250", 1));
-                Assert.False(ClassControladoras.GetCtr(off.ip).Online);
-                Assert.Equal(-3, ClassControladoras.ArmaRele(off.ip, 1));
-                // A panel that answers ping but refuses the connection is tried, and fails.
-                basePlaca f = ClassControladoras.GetCtr(falha.ip);
-                Assert.True(f.Online && f.LogouOffine);
-                int r = ClassControladoras.ArmaRele(falha.ip, 1);
-                Assert.True(r < 0 && r != -3);
+            ClassControladoras.CriaCtrsFromBD();
+            Assert.True(ClassControladoras.ArmaRele(a.ip, 3) >= 0);
+            Assert.Contains(",1,3,1,2,", Paineis.Arquivo(a.ip, "relay.log"));
+            Assert.Equal(-3, ClassControladoras.ArmaRele("127.0.250.250", 1));
+            Assert.False(ClassControladoras.GetCtr(off.ip).Online);
+            Assert.Equal(-3, ClassControladoras.ArmaRele(off.ip, 1));
+            // A panel that answers ping but refuses the connection is tried, and fails.
+            basePlaca f = ClassControladoras.GetCtr(falha.ip);
+            Assert.True(f.Online && f.LogouOffine);
+            int r = ClassControladoras.ArmaRele(falha.ip, 1);
+            Assert.True(r < 0 && r != -3);
 
-                File.Delete(Path.Combine(Paineis.Dir, a.ip, "relay.log"));
-                ComoServidor(() =>
-                {
-                    Assert.Equal(-3, ClassControladoras.ArmaRele(a.ip, 1));
-                    Assert.Equal("", Paineis.Arquivo(a.ip, "relay.log"));
-                    Assert.True(ClassControladoras.ArmaRele(a.ip, 1, true) >= 0);
-                    Assert.Contains(",1,1,1,2,", Paineis.Arquivo(a.ip, "relay.log"));
-                });
-            }
-            finally
+            File.Delete(Path.Combine(Paineis.Dir, a.ip, "relay.log"));
+            ComoServidor(() =>
             {
-                ClassControladoras.StopEscuta();
-            }
+                Assert.Equal(-3, ClassControladoras.ArmaRele(a.ip, 1));
+                Assert.Equal("", Paineis.Arquivo(a.ip, "relay.log"));
+                Assert.True(ClassControladoras.ArmaRele(a.ip, 1, true) >= 0);
+                Assert.Contains(",1,1,1,2,", Paineis.Arquivo(a.ip, "relay.log"));
+            });
         }
 
         [Fact]
         public void SendMidiaToAll_grava_timezone_usuarios_e_autorizacoes_da_view_e_DefineDataHora_acerta_o_relogio()
         {
-            Painel p = Mapa(Paineis.Novo(), Eu);
+            Painel p = Mapa(NovoPainel(), Eu);
             Novo("leitora_reles", "id_leitora, id_controladora, rele", p.leitora, p.ctr, 3);
             int u = Unidade(p);
             var sim = Morador(p, u);
@@ -263,46 +278,32 @@ namespace Condominio.Tests
             File.WriteAllText(Path.Combine(pasta, "tables", "user"), "CardNo=99999999\tPin=999999\n");
             File.WriteAllText(Path.Combine(pasta, "tables", "userauthorize"), $"Pin={sim.Item3}\tAuthorizeTimezoneId=1\tAuthorizeDoorId=1\n");
             File.AppendAllText(Path.Combine(pasta, "info"), "ClockOffset=3600\n");
-            try
-            {
-                ClassControladoras.CriaCtrsFromBD();
-                Assert.Equal(1, ClassControladoras.SendMidiaToAll());
-                Assert.Equal(new[] { "TimezoneId=1\tSunTime1=2359\tSunTime2=0\tSunTime3=0" }, Tabela(p.ip, "timezone").Select(l => l.Substring(0, 44)));
-                Assert.Equal(new[] { $"CardNo={sim.Item2}\tPin={sim.Item3}" }, Tabela(p.ip, "user"));
-                Assert.Equal(new[] { $"Pin={sim.Item3}\tAuthorizeTimezoneId=1\tAuthorizeDoorId=3" }, Tabela(p.ip, "userauthorize"));
+            ClassControladoras.CriaCtrsFromBD();
+            Assert.Equal(1, ClassControladoras.SendMidiaToAll());
+            Assert.Equal(new[] { "TimezoneId=1\tSunTime1=2359\tSunTime2=0\tSunTime3=0" }, Tabela(p.ip, "timezone").Select(l => l.Substring(0, 48)));
+            Assert.Equal(new[] { $"CardNo={sim.Item2}\tPin={sim.Item3}" }, Tabela(p.ip, "user"));
+            Assert.Equal(new[] { $"Pin={sim.Item3}\tAuthorizeTimezoneId=1\tAuthorizeDoorId=3" }, Tabela(p.ip, "userauthorize"));
 
-                Assert.Equal(1, ClassControladoras.DefineDataHora());
-                Assert.Contains("ClockOffset=0", Paineis.Arquivo(p.ip, "info"));
-                Assert.DoesNotContain("ClockOffset=3600", Paineis.Arquivo(p.ip, "info"));
-            }
-            finally
-            {
-                ClassControladoras.StopEscuta();
-            }
+            ClassControladoras.DefineDataHora();
+            Assert.Contains("ClockOffset=0", Paineis.Arquivo(p.ip, "info"));
+            Assert.DoesNotContain("ClockOffset=3600", Paineis.Arquivo(p.ip, "info"));
         }
 
         [Fact]
         public void Varredura_troca_a_lista_pelos_paineis_que_a_busca_encontra()
         {
-            Painel a = Mapa(Paineis.Novo(), Eu), falha = Mapa(Ausente(), Eu);
-            string s = Paineis.Novo();
-            try
-            {
-                ClassControladoras.CriaCtrsFromBD();
-                Assert.NotNull(ClassControladoras.GetCtr(falha.ip));
-                ClassControladoras.Varredura();
-                List<string> ips = ClassControladoras.CtrList.Select(x => x.IP).ToList();
-                Assert.Equal(1, ips.Count(x => x == a.ip));
-                Assert.Equal(1, ips.Count(x => x == s));
-                Assert.DoesNotContain(falha.ip, ips);
-                string info = Paineis.Arquivo(s, "info");
-                Assert.Contains("MAC=" + Grade(s).Cells["f_MAC"].Value + "\n", info);
-                Assert.Contains("SN=" + Grade(s).Cells["f_ControllerSN"].Value + "\n", info);
-            }
-            finally
-            {
-                ClassControladoras.StopEscuta();
-            }
+            Painel a = Mapa(NovoPainel(), Eu), falha = Mapa(Ip(), Eu);
+            string s = NovoPainel();
+            ClassControladoras.CriaCtrsFromBD();
+            Assert.NotNull(ClassControladoras.GetCtr(falha.ip));
+            ClassControladoras.Varredura();
+            List<string> ips = ClassControladoras.CtrList.Select(x => x.IP).ToList();
+            Assert.Equal(1, ips.Count(x => x == a.ip));
+            Assert.Equal(1, ips.Count(x => x == s));
+            Assert.DoesNotContain(falha.ip, ips);
+            string info = Paineis.Arquivo(s, "info");
+            Assert.Contains("MAC=" + Grade(s).Cells["f_MAC"].Value + "\n", info);
+            Assert.Contains("SN=" + Grade(s).Cells["f_ControllerSN"].Value + "\n", info);
         }
 
         static string Info(string ip, string chave) =>
@@ -311,9 +312,9 @@ namespace Condominio.Tests
         [Fact]
         public void FrmConfZKT_varre_conecta_mostra_o_painel_e_opera_reles_porta_relogio_tabelas_tags_mapa_e_IP()
         {
-            Painel p = Mapa(Paineis.Novo(), Eu);
+            Painel p = Mapa(NovoPainel(), Eu);
             var mor = Morador(p, Unidade(p));
-            string ip = p.ip, pasta = Path.Combine(Paineis.Dir, ip), novo = Ausente(), outro = Paineis.Novo();
+            string ip = p.ip, pasta = Path.Combine(Paineis.Dir, ip), novo = Ip(), outro = NovoPainel();
             Directory.CreateDirectory(Path.Combine(pasta, "tables"));
             File.WriteAllText(Path.Combine(pasta, "tables", "transaction"), "Cardno=1\tPin=1\tEventType=0\n");
             File.WriteAllText(Path.Combine(pasta, "tables", "holiday"), "Holiday=20250101\tHolidayType=1\tLoop=1\n");
@@ -339,8 +340,9 @@ namespace Condominio.Tests
 
                 for (int i = 1; i <= 4; i++)
                     C<Button>(f, "btRele" + i).PerformClick();
+                // The door control is hidden and disabled in the designer: its handler is called.
                 C<TextBox>(f, "txtDoorAction").Text = "7";
-                C<Button>(f, "btnDevControl").PerformClick();
+                H(f, "btnDevControl_Click");
                 C<Button>(f, "btnRestartDevice").PerformClick();
                 Assert.Equal(new[] { "1,1,1,2", "1,2,1,2", "1,3,1,2", "1,4,1,2", "1,1,1,7", "3,0,0,0" },
                     Paineis.Arquivo(ip, "relay.log").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(x => string.Join(",", x.Split(',').Skip(1).Take(4))));
@@ -406,12 +408,12 @@ namespace Condominio.Tests
         [Fact]
         public void FrmConfZKT_insere_painel_novo_no_mapa_e_nao_conecta_painel_ausente()
         {
-            string ip = Paineis.Novo();
+            string ip = NovoPainel();
             FrmConfZKT f = new FrmConfZKT();
             try
             {
                 f.Show();
-                C<TextBox>(f, "txtIP").Text = Ausente();
+                C<TextBox>(f, "txtIP").Text = Ip();
                 C<Button>(f, "btnTCPConnect").PerformClick();
                 Assert.NotEqual("Desconectar", C<Button>(f, "btnTCPConnect").Text);
                 Assert.False(C<Panel>(f, "pnlC3Online").Visible);

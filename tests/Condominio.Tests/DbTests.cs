@@ -42,6 +42,7 @@ namespace Condominio.Tests
         public DbTests()
         {
             TestDb.Init();
+            GC.Collect(); // lets the pool take back the connections UComuns leaves open (see RegrasTests.Inst.Le)
         }
 
         [Fact]
@@ -59,7 +60,7 @@ namespace Condominio.Tests
             DateTime t0 = DateTime.Now;
             try
             {
-                cfg[chave].Value = "127.0.0.1,1";
+                cfg[chave].Value = "127.0.0.1,1;Connect Timeout=2"; // refused: retried until the timeout
                 UComuns.RetTestBD r = UComuns.TestBd();
                 Assert.False(r.ok);
                 Assert.StartsWith("BD: 127.0.0.1,1", r.notOk);

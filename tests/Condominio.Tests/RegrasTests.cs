@@ -7,10 +7,8 @@ namespace Condominio.Tests
 {
     /// <summary>
     /// The server's checks of a card read (cEvent.Fill, ClassValidaAcesso, ClassValidaPacote,
-    /// ClassCtrVaga, ClassAntiPB) on rows inserted for each test. In the screens' collection
-    /// because parking and anti-passback keep their state in statics that those tests also drive.
+    /// ClassCtrVaga, ClassAntiPB) on rows inserted for each test.
     /// </summary>
-    [Collection("Telas")]
     public class RegrasTests
     {
         public RegrasTests()
@@ -34,16 +32,24 @@ namespace Condominio.Tests
                 pa = Bd.Novo("ponto_acesso", "descricao, id_local, id_controladora, porta, id_tipo_acesso", "Entrada", local, ctr, 1, tipoLeitora == 1 ? 1 : 2);
             }
 
-            public int Pessoa(int tipo = 1, string nome = "P") => Novo2(Bd.Novo("pessoas", "nome, id_tipo_pessoa", nome, tipo));
-
-            private int Novo2(int p)
+            /// <summary>A person of the unit.</summary>
+            public int Pessoa(int tipo = 1, string nome = "P")
             {
+                int p = Bd.Novo("pessoas", "nome, id_tipo_pessoa", nome, tipo);
                 Bd.Novo("pessoa_unidade", "id_pessoa, id_unidade", p, unidade);
                 return p;
             }
 
-            public cEvent.CevtMidia Le(string cartao, int porta = 1, DateTime? dh = null) =>
-                new cEvent().Fill(new cEvent.EventTrigger(ip, "SN", porta, cartao, dh ?? DateTime.Now));
+            /// <summary>
+            /// The read as the server resolves it. The first commit opens a connection per query and
+            /// never closes it; a collection first lets the pool take the dropped ones back, as the
+            /// program's own allocations do over time (else a test stalls on the pool's 100).
+            /// </summary>
+            public cEvent.CevtMidia Le(string cartao, int porta = 1, DateTime? dh = null)
+            {
+                GC.Collect();
+                return new cEvent().Fill(new cEvent.EventTrigger(ip, "SN", porta, cartao, dh ?? DateTime.Now));
+            }
         }
 
         /// <summary>A card number as the reader sends it; stored left-padded to 8 digits.</summary>
@@ -79,8 +85,8 @@ namespace Condominio.Tests
             Assert.Equal(new[] { i.local }, e.veiculo.localvagas);
             Assert.Equal((2, 1), (e.unidade.qtdvagaU, e.unidade.qtdvagaR));
 
-            string visita = Cartao(1, i.Pessoa(3), null);
-            Assert.Equal((cEvent.tipo_evt.teVisita, 240), (i.Le(visita).tipoevt, i.Le(visita).pessoa.tempo_perm));
+            e = i.Le(Cartao(1, i.Pessoa(3), null));
+            Assert.Equal((cEvent.tipo_evt.teVisita, 240), (e.tipoevt, e.pessoa.tempo_perm));
 
             e = i.Le("0" + NumCartao());
             Assert.Equal((0, 3, "Desconhecida", 0, i.pa), (e.emidia.id_midia, e.emidia.id_tipo_midia, e.emidia.tipo_midia, e.pessoa.id_pessoa, e.PA.id_ponto_acesso));
@@ -94,20 +100,23 @@ namespace Condominio.Tests
             string tag = Cartao(2, null, v);
             Bd.Novo("acesso", "permitido, id_ponto_acesso, horario_ini, horario_fim, id_tipo_veiculo", true, i.pa, new TimeSpan(8, 0, 0), new TimeSpan(18, 0, 0), 1);
             DateTime dia = DateTime.Today.AddHours(12), noite = DateTime.Today.AddHours(20);
-            Func<DateTime, ClassValidaAcesso.ResultAcesso> valida = dh => new ClassValidaAcesso().ValidaAcesso(i.Le(tag, 1, dh));
+            Func<DateTime, string> valida = dh =>
+            {
+                ClassValidaAcesso.ResultAcesso r = new ClassValidaAcesso().ValidaAcesso(i.Le(tag, 1, dh));
+                return $"{r.Concedido} {r.Negado} {(r.Negado ? r.motivoNeg : r.motivoCon)}";
+            };
 
-            Assert.Equal((true, false), (valida(dia).Concedido, valida(dia).Negado));
-            Assert.False(valida(noite).Concedido);
+            Assert.Equal("True False Acesso veicular permitido ao local", valida(dia));
+            Assert.StartsWith("False False", valida(noite));
 
             // A denial is reported beside the grant; the caller lets the denial win.
             Bd.Novo("acesso", "permitido, id_ponto_acesso, id_veiculo", false, i.pa, v);
-            ClassValidaAcesso.ResultAcesso r = valida(dia);
-            Assert.Equal((true, true, "Acesso veicular negado ao local"), (r.Concedido, r.Negado, r.motivoNeg));
+            Assert.Equal("True True Acesso veicular negado ao local", valida(dia));
 
             Bd.Exec("update midias set ativo = 0 where midia = @p0", "0" + tag);
-            Assert.Equal((false, false), (valida(dia).Concedido, valida(dia).Negado));
+            Assert.StartsWith("False False", valida(dia));
             Bd.Exec("update midias set master = 1 where midia = @p0", "0" + tag);
-            Assert.Equal((true, false, "Acesso master"), (valida(noite).Concedido, valida(noite).Negado, valida(noite).motivoCon));
+            Assert.Equal("True False Acesso master", valida(noite));
         }
 
         [Fact]
@@ -119,15 +128,20 @@ namespace Condominio.Tests
             int pac = Bd.Novo("pacotes", "descricao, id_ponto_acesso", TestDb.Unico("PAC"), i.pa);
             DateTime hoje = DateTime.Today;
             int mens = Bd.Novo("pacote_acesso", "id_pacote, id_pessoa, id_ponto_acesso, dt_ini_val, dt_fim_val, data_venc", pac, p, i.pa, hoje.AddDays(-30), hoje.AddDays(30), hoje.AddDays(-20));
-            Func<ClassValidaPacote.ResultPacote> valida = () => new ClassValidaPacote().ValidaPacote(i.Le(tag));
+            Func<string> valida = () =>
+            {
+                ClassValidaPacote.ResultPacote r = new ClassValidaPacote().ValidaPacote(i.Le(tag));
+                return $"{r.concedido} {r.negado} {r.motivoCon}{r.motivoNeg}";
+            };
 
             // Unpaid for more than 15 days: neither granted nor denied (the read stays closed).
-            Assert.Equal((false, false), (valida().concedido, valida().negado));
+            Assert.Equal("False False ", valida());
             Bd.Exec("update pacote_acesso set data_venc = @p0 where id_pacote_acesso = @p1", hoje.AddDays(-5), mens);
-            Assert.Equal((false, true, "Acesso negado (Pac. em aberto)"), (valida().concedido, valida().negado, valida().motivoNeg));
+            Assert.Equal("False True Acesso negado (Pac. em aberto)", valida());
 
+            // A fee of the unit paid grants; the person's open one is still reported.
             Bd.Novo("pacote_acesso", "id_pacote, id_unidade, id_ponto_acesso, dt_ini_val, dt_fim_val, data_venc, data_pg, pg", pac, i.unidade, i.pa, hoje.AddDays(-1), hoje.AddDays(30), hoje, DateTime.Now, true);
-            Assert.Equal((true, "Acesso permitido (Pac. em dia)"), (valida().concedido, valida().motivoCon));
+            Assert.Equal("True True Acesso permitido (Pac. em dia)Acesso negado (Pac. em aberto)", valida());
         }
 
         [Fact]
@@ -179,13 +193,13 @@ namespace Condominio.Tests
             ClassAntiPB.Inicializa();
             string c = NumCartao();
             DateTime t = DateTime.Now;
-            Func<int, int, bool> bloqueia = (porta, seg) => ClassAntiPB.Block(new cEvent.EventTrigger(i.ip, "SN", porta, c, t.AddSeconds(seg)));
+            // At the exit reader (port 2) of a controller with two readers.
+            Func<int, bool> bloqueia = seg => ClassAntiPB.Block(new cEvent.EventTrigger(i.ip, "SN", 2, c, t.AddSeconds(seg)));
 
-            // The exit reader (port 2) of a controller with two readers.
-            Assert.False(bloqueia(2, 0));
-            Assert.True(bloqueia(2, 30));
-            Assert.False(bloqueia(2, 61));
-            Assert.True(bloqueia(2, 90));
+            Assert.False(bloqueia(0));
+            Assert.True(bloqueia(30));
+            Assert.False(bloqueia(61));
+            Assert.True(bloqueia(90));
             Assert.Equal(2, Bd.N("select count(1) from leitoras where id_controladora = @p0", i.ctr));
         }
     }

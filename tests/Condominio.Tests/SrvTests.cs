@@ -23,13 +23,49 @@ namespace Condominio.Tests
     /// drives them and checked in the database and on the panels.
     /// </summary>
     [Collection("Telas")]
-    public class SrvTests
+    public class SrvTests : IDisposable
     {
         const BindingFlags BF = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>The panels this test made: their controller rows and folders go at the end.</summary>
+        readonly List<string> meus = new List<string>();
 
         public SrvTests()
         {
             TestDb.Init();
+        }
+
+        /// <summary>Waits for the controller threads to stop, then drops this test's panels.</summary>
+        public void Dispose()
+        {
+            ClassControladoras.StopEscuta();
+            Espera(() => Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta") == 0, 60000);
+            foreach (string ip in meus)
+            {
+                Q("delete from controladoras where ip = @p0; select 1", ip);
+                Directory.Delete(Path.Combine(Paineis.Dir, ip), true);
+            }
+        }
+
+        static int Threads(string nome) =>
+            Directory.GetDirectories("/proc/self/task").Count(d => { try { return File.ReadAllText(d + "/comm").Trim() == nome; } catch (IOException) { return false; } });
+
+        static int prox = new Random().Next(0, 10000);
+
+        /// <summary>A stand-in panel on a loopback address that no panel folder and no controller row use yet.</summary>
+        string NovoPainel()
+        {
+            string ip;
+            do
+            {
+                int n = Interlocked.Increment(ref prox);
+                ip = "127.0." + (200 + n / 250 % 50) + "." + (n % 250 + 2);
+            }
+            while (Directory.Exists(Path.Combine(Paineis.Dir, ip)) || N("select count(1) from controladoras where ip = @p0", ip) > 0);
+            meus.Add(ip);
+            Directory.CreateDirectory(Path.Combine(Paineis.Dir, ip));
+            File.WriteAllText(Path.Combine(Paineis.Dir, ip, "info"), "MAC=00:17:63:00:00:01\nSN=DGS" + ip.Replace(".", "") + "\nDevice=C3-400\nVer=AC Ver 4.3.4\n");
+            return ip;
         }
 
         static T C<T>(object o, string nome) => (T)o.GetType().GetField(nome, BF).GetValue(o);
@@ -79,9 +115,9 @@ namespace Condominio.Tests
         /// pedestrian access point at reader 1 (anti-passback 60 s) and a resident whose active card
         /// has a grant rule there: (panel ip, card, id_midia).
         /// </summary>
-        static Tuple<string, string, int> Instalacao()
+        Tuple<string, string, int> Instalacao()
         {
-            string ip = Paineis.Novo(), n = TestDb.Unico("SRV"), cartao = Cartao();
+            string ip = NovoPainel(), n = TestDb.Unico("SRV"), cartao = Cartao();
             int l = Novo("local", "descricao", n);
             int c = Novo("controladoras", "id_modelo_controladora, id_tipo_controladora, descricao, ip, ip_portaria, serial", 5, 1, n, ip, ClassStatics.IpLocal.ToString(), "SN" + n);
             int pa = Novo("ponto_acesso", "descricao, id_local, id_controladora, porta, id_tipo_acesso", "Entrada", l, c, 1, 2);
@@ -397,7 +433,7 @@ namespace Condominio.Tests
         [Fact]
         public void Varredura_lista_os_paineis_da_rede_na_grade()
         {
-            string ip = Paineis.Novo();
+            string ip = NovoPainel();
             FrmVarredura f = new FrmVarredura();
             f.Show();
             C<Button>(f, "btVarredura").PerformClick();
