@@ -30,6 +30,7 @@ namespace Condominio.Tests
         public ControladorasTests()
         {
             TestDb.Init();
+            Maquina("192.0.2.250");
         }
 
         /// <summary>Stops the controller threads and waits for them (a pass polls every loaded board), then drops this test's panels.</summary>
@@ -43,6 +44,7 @@ namespace Condominio.Tests
                 if (Directory.Exists(Path.Combine(Paineis.Dir, ip)))
                     Directory.Delete(Path.Combine(Paineis.Dir, ip), true);
             }
+            ClassStatics.ReLoad();
         }
 
         static int prox = new Random().Next(0, 20000);
@@ -134,21 +136,29 @@ namespace Condominio.Tests
 
         static int Unidade(Painel p) => Novo("unidade", "id_andar, descricao", Novo("andar", "id_local, descricao", p.id_local, "1º andar"), "101");
 
-        /// <summary>Runs acao as the server machine: config.ipserver is this IP while ClassStatics reloads, then restored.</summary>
-        static void ComoServidor(Action acao)
+        /// <summary>
+        /// ClassStatics reloads while config.ipserver holds ipserver (this IP: the server; another: a
+        /// gatehouse), then the column is put back; the shared config row changes only for a moment.
+        /// </summary>
+        static void Maquina(string ipserver)
         {
             object antes = Q("select ipserver from config").Rows[0][0];
-            Q("update config set ipserver = @p0; select 1", Eu);
+            Q("update config set ipserver = @p0; select 1", ipserver);
             ClassStatics.ReLoad();
             Q("update config set ipserver = @p0; select 1", antes);
+            Assert.Equal(ipserver == Eu, ClassStatics.SouServ);
+        }
+
+        static void ComoServidor(Action acao)
+        {
+            Maquina(Eu);
             try
             {
-                Assert.True(ClassStatics.SouServ);
                 acao();
             }
             finally
             {
-                ClassStatics.ReLoad();
+                Maquina("192.0.2.250");
             }
         }
 
@@ -158,8 +168,6 @@ namespace Condominio.Tests
         [Fact]
         public void Mapa_carrega_os_paineis_da_portaria_ou_todos_no_servidor_e_StopEscuta_para_as_threads()
         {
-            ClassStatics.ReLoad();
-            Assert.False(ClassStatics.SouServ);
             Painel a = Mapa(NovoPainel(), Eu), b = Mapa(NovoPainel(), "192.0.2.77");
             ClassControladoras.Atualiza();
             basePlaca pa = ClassControladoras.GetCtr(a.ip);
