@@ -59,9 +59,6 @@ namespace Condominio_Desk
             ((System.ComponentModel.ISupportInitialize)(this.dgvRegras)).BeginInit();
             this.pnlEdicao.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // dgvRegras
-            // 
             this.dgvRegras.AutoGenerateColumns = false;
             this.dgvRegras.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvRegras.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -85,254 +82,138 @@ namespace Condominio_Desk
             this.dgvRegras.ReadOnly = true;
             this.dgvRegras.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvRegras.SelectionChanged += new System.EventHandler(this.dgvRegras_SelectionChanged);
-            // 
-            // colPermitido
-            // 
             this.colPermitido.DataPropertyName = "permitido";
             this.colPermitido.HeaderText = "Permitido";
-            this.colPermitido.Name = "colPermitido";
             this.colPermitido.Width = 60;
-            // 
-            // colLocal
-            // 
             this.colLocal.DataPropertyName = "local";
             this.colLocal.HeaderText = "Local";
-            this.colLocal.Name = "colLocal";
             this.colLocal.Width = 110;
-            // 
-            // colPA
-            // 
             this.colPA.DataPropertyName = "PA";
             this.colPA.HeaderText = "Ponto de acesso";
-            this.colPA.Name = "colPA";
             this.colPA.Width = 130;
-            // 
-            // colTipo
-            // 
             this.colTipo.DataPropertyName = "tipo";
             this.colTipo.HeaderText = "Abrange";
-            this.colTipo.Name = "colTipo";
             this.colTipo.Width = 90;
-            // 
-            // colQuem
-            // 
             this.colQuem.DataPropertyName = "quem";
             this.colQuem.HeaderText = "Quem";
-            this.colQuem.Name = "colQuem";
             this.colQuem.Width = 160;
-            // 
-            // colDia
-            // 
             this.colDia.DataPropertyName = "dias_semana1";
             this.colDia.HeaderText = "Dia";
-            this.colDia.Name = "colDia";
             this.colDia.Width = 70;
-            // 
-            // colDataIni
-            // 
             this.colDataIni.DataPropertyName = "data_ini";
             this.colDataIni.HeaderText = "Data inicial";
-            this.colDataIni.Name = "colDataIni";
             this.colDataIni.Width = 80;
-            // 
-            // colDataFim
-            // 
             this.colDataFim.DataPropertyName = "data_fim";
             this.colDataFim.HeaderText = "Data final";
-            this.colDataFim.Name = "colDataFim";
             this.colDataFim.Width = 80;
-            // 
-            // colHoraIni
-            // 
             this.colHoraIni.DataPropertyName = "horario_ini";
             this.colHoraIni.HeaderText = "Hora inicial";
-            this.colHoraIni.Name = "colHoraIni";
             this.colHoraIni.Width = 70;
-            // 
-            // colHoraFim
-            // 
             this.colHoraFim.DataPropertyName = "horario_fim";
             this.colHoraFim.HeaderText = "Hora final";
-            this.colHoraFim.Name = "colHoraFim";
             this.colHoraFim.Width = 70;
-            // 
-            // colObs
-            // 
             this.colObs.DataPropertyName = "obs";
             this.colObs.HeaderText = "Obs.";
-            this.colObs.Name = "colObs";
             this.colObs.Width = 120;
-            // 
-            // chkPermitido
-            // 
             this.chkPermitido.AutoSize = true;
             this.chkPermitido.Location = new System.Drawing.Point(10, 10);
             this.chkPermitido.Name = "chkPermitido";
             this.chkPermitido.Text = "Permitido (desmarcado: negado)";
-            // 
-            // lblPA
-            // 
             this.lblPA.AutoSize = true;
             this.lblPA.Location = new System.Drawing.Point(10, 36);
             this.lblPA.Name = "lblPA";
             this.lblPA.Text = "Ponto de acesso";
-            // 
-            // cmbPA
-            // 
             this.cmbPA.Location = new System.Drawing.Point(10, 52);
             this.cmbPA.Name = "cmbPA";
             this.cmbPA.Size = new System.Drawing.Size(270, 21);
             this.cmbPA.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            // 
-            // lblAbrange
-            // 
             this.lblAbrange.AutoSize = true;
             this.lblAbrange.Location = new System.Drawing.Point(10, 80);
             this.lblAbrange.Name = "lblAbrange";
             this.lblAbrange.Text = "Abrange";
-            // 
-            // cmbAbrange
-            // 
             this.cmbAbrange.Location = new System.Drawing.Point(10, 96);
             this.cmbAbrange.Name = "cmbAbrange";
             this.cmbAbrange.Size = new System.Drawing.Size(270, 21);
             this.cmbAbrange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbAbrange.SelectedIndexChanged += new System.EventHandler(this.cmbAbrange_SelectedIndexChanged);
-            // 
-            // lblQuem
-            // 
             this.lblQuem.AutoSize = true;
             this.lblQuem.Location = new System.Drawing.Point(10, 124);
             this.lblQuem.Name = "lblQuem";
             this.lblQuem.Text = "Quem";
-            // 
-            // cmbQuem
-            // 
             this.cmbQuem.Location = new System.Drawing.Point(10, 140);
             this.cmbQuem.Name = "cmbQuem";
             this.cmbQuem.Size = new System.Drawing.Size(270, 21);
             this.cmbQuem.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            // 
-            // lblDataIni
-            // 
             this.lblDataIni.AutoSize = true;
             this.lblDataIni.Location = new System.Drawing.Point(10, 168);
             this.lblDataIni.Name = "lblDataIni";
             this.lblDataIni.Text = "Data inicial";
-            // 
-            // dtpDataIni
-            // 
             this.dtpDataIni.Location = new System.Drawing.Point(10, 184);
             this.dtpDataIni.Name = "dtpDataIni";
             this.dtpDataIni.Size = new System.Drawing.Size(130, 21);
             this.dtpDataIni.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            // 
-            // lblDataFim
-            // 
             this.lblDataFim.AutoSize = true;
             this.lblDataFim.Location = new System.Drawing.Point(150, 168);
             this.lblDataFim.Name = "lblDataFim";
             this.lblDataFim.Text = "Data final";
-            // 
-            // dtpDataFim
-            // 
             this.dtpDataFim.Location = new System.Drawing.Point(150, 184);
             this.dtpDataFim.Name = "dtpDataFim";
             this.dtpDataFim.Size = new System.Drawing.Size(130, 21);
             this.dtpDataFim.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            // 
-            // lblHoraIni
-            // 
             this.lblHoraIni.AutoSize = true;
             this.lblHoraIni.Location = new System.Drawing.Point(10, 212);
             this.lblHoraIni.Name = "lblHoraIni";
             this.lblHoraIni.Text = "Hora inicial";
-            // 
-            // dtpHoraIni
-            // 
             this.dtpHoraIni.Location = new System.Drawing.Point(10, 228);
             this.dtpHoraIni.Name = "dtpHoraIni";
             this.dtpHoraIni.Size = new System.Drawing.Size(130, 21);
             this.dtpHoraIni.CustomFormat = "HH:mm:ss";
             this.dtpHoraIni.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpHoraIni.ShowUpDown = true;
-            // 
-            // lblHoraFim
-            // 
             this.lblHoraFim.AutoSize = true;
             this.lblHoraFim.Location = new System.Drawing.Point(150, 212);
             this.lblHoraFim.Name = "lblHoraFim";
             this.lblHoraFim.Text = "Hora final";
-            // 
-            // dtpHoraFim
-            // 
             this.dtpHoraFim.Location = new System.Drawing.Point(150, 228);
             this.dtpHoraFim.Name = "dtpHoraFim";
             this.dtpHoraFim.Size = new System.Drawing.Size(130, 21);
             this.dtpHoraFim.CustomFormat = "HH:mm:ss";
             this.dtpHoraFim.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpHoraFim.ShowUpDown = true;
-            // 
-            // lblDia
-            // 
             this.lblDia.AutoSize = true;
             this.lblDia.Location = new System.Drawing.Point(10, 256);
             this.lblDia.Name = "lblDia";
             this.lblDia.Text = "Dia da semana";
-            // 
-            // cmbDia
-            // 
             this.cmbDia.Location = new System.Drawing.Point(10, 272);
             this.cmbDia.Name = "cmbDia";
             this.cmbDia.Size = new System.Drawing.Size(270, 21);
             this.cmbDia.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            // 
-            // lblObs
-            // 
             this.lblObs.AutoSize = true;
             this.lblObs.Location = new System.Drawing.Point(10, 300);
             this.lblObs.Name = "lblObs";
             this.lblObs.Text = "Observação";
-            // 
-            // txtObs
-            // 
             this.txtObs.Location = new System.Drawing.Point(10, 316);
             this.txtObs.Name = "txtObs";
             this.txtObs.Size = new System.Drawing.Size(270, 21);
             this.txtObs.MaxLength = 100;
-            // 
-            // btNovo
-            // 
             this.btNovo.Location = new System.Drawing.Point(10, 350);
             this.btNovo.Name = "btNovo";
             this.btNovo.Size = new System.Drawing.Size(85, 25);
             this.btNovo.Text = "Novo";
             this.btNovo.Click += new System.EventHandler(this.btNovo_Click);
-            // 
-            // btGravar
-            // 
             this.btGravar.Location = new System.Drawing.Point(102, 350);
             this.btGravar.Name = "btGravar";
             this.btGravar.Size = new System.Drawing.Size(85, 25);
             this.btGravar.Text = "Gravar";
             this.btGravar.Click += new System.EventHandler(this.btGravar_Click);
-            // 
-            // btExcluir
-            // 
             this.btExcluir.Location = new System.Drawing.Point(194, 350);
             this.btExcluir.Name = "btExcluir";
             this.btExcluir.Size = new System.Drawing.Size(85, 25);
             this.btExcluir.Text = "Excluir";
             this.btExcluir.Click += new System.EventHandler(this.btExcluir_Click);
-            // 
-            // lblStatus
-            // 
             this.lblStatus.Location = new System.Drawing.Point(10, 385);
             this.lblStatus.Name = "lblStatus";
             this.lblStatus.Size = new System.Drawing.Size(270, 60);
-            // 
-            // pnlEdicao
-            // 
             this.pnlEdicao.Controls.Add(this.chkPermitido);
             this.pnlEdicao.Controls.Add(this.lblPA);
             this.pnlEdicao.Controls.Add(this.cmbPA);
@@ -359,9 +240,6 @@ namespace Condominio_Desk
             this.pnlEdicao.Dock = System.Windows.Forms.DockStyle.Right;
             this.pnlEdicao.Name = "pnlEdicao";
             this.pnlEdicao.Size = new System.Drawing.Size(290, 461);
-            // 
-            // FrmCadPermissoes
-            // 
             this.ClientSize = new System.Drawing.Size(980, 461);
             this.Controls.Add(this.dgvRegras);
             this.Controls.Add(this.pnlEdicao);

@@ -46,34 +46,16 @@ namespace Condominio_Desk
             ((System.ComponentModel.ISupportInitialize)(this.dgvPA)).BeginInit();
             this.pnlBotoes.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // dsMapa
-            // 
             this.dsMapa.DataSetName = "DsMapa";
             this.dsMapa.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
-            // 
-            // pontoacessoBindingSource
-            // 
             this.pontoacessoBindingSource.DataMember = "ponto_acesso";
             this.pontoacessoBindingSource.DataSource = this.dsMapa;
-            // 
-            // localBindingSource
-            // 
             this.localBindingSource.DataMember = "local";
             this.localBindingSource.DataSource = this.dsMapa;
-            // 
-            // controladorasBindingSource
-            // 
             this.controladorasBindingSource.DataMember = "controladoras";
             this.controladorasBindingSource.DataSource = this.dsMapa;
-            // 
-            // tipoacessoBindingSource
-            // 
             this.tipoacessoBindingSource.DataMember = "tipo_acesso";
             this.tipoacessoBindingSource.DataSource = this.dsMapa;
-            // 
-            // dgvPA
-            // 
             this.dgvPA.AutoGenerateColumns = false;
             this.dgvPA.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvPA.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -87,83 +69,48 @@ namespace Condominio_Desk
             this.dgvPA.Name = "dgvPA";
             this.dgvPA.AllowUserToAddRows = false;
             this.dgvPA.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvPA_DataError);
-            // 
-            // colDescricao
-            // 
             this.colDescricao.DataPropertyName = "descricao";
             this.colDescricao.HeaderText = "Ponto de acesso";
-            this.colDescricao.Name = "colDescricao";
             this.colDescricao.Width = 200;
-            // 
-            // colLocal
-            // 
             this.colLocal.DataPropertyName = "id_local";
             this.colLocal.DataSource = this.localBindingSource;
             this.colLocal.DisplayMember = "descricao";
             this.colLocal.ValueMember = "id_local";
             this.colLocal.HeaderText = "Local";
-            this.colLocal.Name = "colLocal";
             this.colLocal.Width = 160;
-            // 
-            // colControladora
-            // 
             this.colControladora.DataPropertyName = "id_controladora";
             this.colControladora.DataSource = this.controladorasBindingSource;
             this.colControladora.DisplayMember = "ip";
             this.colControladora.ValueMember = "id_controladora";
             this.colControladora.HeaderText = "Controladora (IP)";
-            this.colControladora.Name = "colControladora";
             this.colControladora.Width = 130;
-            // 
-            // colPorta
-            // 
             this.colPorta.DataPropertyName = "porta";
             this.colPorta.HeaderText = "Porta";
-            this.colPorta.Name = "colPorta";
             this.colPorta.Width = 60;
-            // 
-            // colTipoAcesso
-            // 
             this.colTipoAcesso.DataPropertyName = "id_tipo_acesso";
             this.colTipoAcesso.DataSource = this.tipoacessoBindingSource;
             this.colTipoAcesso.DisplayMember = "descricao";
             this.colTipoAcesso.ValueMember = "id_tipo_acesso";
             this.colTipoAcesso.HeaderText = "Tipo de acesso";
-            this.colTipoAcesso.Name = "colTipoAcesso";
             this.colTipoAcesso.Width = 140;
-            // 
-            // btIncluir
-            // 
             this.btIncluir.Location = new System.Drawing.Point(8, 8);
             this.btIncluir.Name = "btIncluir";
             this.btIncluir.Size = new System.Drawing.Size(90, 25);
             this.btIncluir.Text = "Incluir";
             this.btIncluir.Click += new System.EventHandler(this.btIncluir_Click);
-            // 
-            // btGravar
-            // 
             this.btGravar.Location = new System.Drawing.Point(104, 8);
             this.btGravar.Name = "btGravar";
             this.btGravar.Size = new System.Drawing.Size(90, 25);
             this.btGravar.Text = "Gravar";
             this.btGravar.Click += new System.EventHandler(this.btGravar_Click);
-            // 
-            // btExcluir
-            // 
             this.btExcluir.Location = new System.Drawing.Point(200, 8);
             this.btExcluir.Name = "btExcluir";
             this.btExcluir.Size = new System.Drawing.Size(90, 25);
             this.btExcluir.Text = "Excluir";
             this.btExcluir.Click += new System.EventHandler(this.btExcluir_Click);
-            // 
-            // lblStatus
-            // 
             this.lblStatus.AutoSize = true;
             this.lblStatus.Location = new System.Drawing.Point(306, 14);
             this.lblStatus.Name = "lblStatus";
-            // 
-            // pnlBotoes
-            // 
             this.pnlBotoes.Controls.Add(this.btIncluir);
             this.pnlBotoes.Controls.Add(this.btGravar);
             this.pnlBotoes.Controls.Add(this.btExcluir);
@@ -171,9 +118,6 @@ namespace Condominio_Desk
             this.pnlBotoes.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlBotoes.Name = "pnlBotoes";
             this.pnlBotoes.Size = new System.Drawing.Size(900, 40);
-            // 
-            // FrmConfPA
-            // 
             this.ClientSize = new System.Drawing.Size(784, 461);
             this.Controls.Add(this.dgvPA);
             this.Controls.Add(this.pnlBotoes);

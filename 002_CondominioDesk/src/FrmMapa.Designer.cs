@@ -92,59 +92,26 @@ namespace Condominio_Desk
             this.tabLeitoras.SuspendLayout();
             this.pnlBotoes.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // dsMapa
-            // 
             this.dsMapa.DataSetName = "DsMapa";
             this.dsMapa.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
-            // 
-            // localBindingSource
-            // 
             this.localBindingSource.DataMember = "local";
             this.localBindingSource.DataSource = this.dsMapa;
-            // 
-            // localVincBindingSource
-            // 
             this.localVincBindingSource.DataMember = "local";
             this.localVincBindingSource.DataSource = this.dsMapa;
-            // 
-            // controladorasBindingSource
-            // 
             this.controladorasBindingSource.DataMember = "controladoras";
             this.controladorasBindingSource.DataSource = this.dsMapa;
-            // 
-            // controladorasLookupBindingSource
-            // 
             this.controladorasLookupBindingSource.DataMember = "controladoras";
             this.controladorasLookupBindingSource.DataSource = this.dsMapa;
-            // 
-            // leitorasBindingSource
-            // 
             this.leitorasBindingSource.DataMember = "leitoras";
             this.leitorasBindingSource.DataSource = this.dsMapa;
-            // 
-            // tipocontroladoraBindingSource
-            // 
             this.tipocontroladoraBindingSource.DataMember = "tipo_controladora";
             this.tipocontroladoraBindingSource.DataSource = this.dsMapa;
-            // 
-            // modelocontroladoraBindingSource
-            // 
             this.modelocontroladoraBindingSource.DataMember = "modelo_controladora";
             this.modelocontroladoraBindingSource.DataSource = this.dsMapa;
-            // 
-            // tipoleitoraBindingSource
-            // 
             this.tipoleitoraBindingSource.DataMember = "tipo_leitora";
             this.tipoleitoraBindingSource.DataSource = this.dsMapa;
-            // 
-            // modeloleitoraBindingSource
-            // 
             this.modeloleitoraBindingSource.DataMember = "modelo_leitora";
             this.modeloleitoraBindingSource.DataSource = this.dsMapa;
-            // 
-            // tbcMapa
-            // 
             this.tbcMapa.Controls.Add(this.tabMapa);
             this.tbcMapa.Controls.Add(this.tabLocais);
             this.tbcMapa.Controls.Add(this.tabControladoras);
@@ -152,38 +119,20 @@ namespace Condominio_Desk
             this.tbcMapa.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tbcMapa.Name = "tbcMapa";
             this.tbcMapa.SelectedIndex = 0;
-            // 
-            // tabMapa
-            // 
             this.tabMapa.Controls.Add(this.tvMapa);
             this.tabMapa.Name = "tabMapa";
             this.tabMapa.Text = "Mapa";
-            // 
-            // tabLocais
-            // 
             this.tabLocais.Controls.Add(this.dgvLocais);
             this.tabLocais.Name = "tabLocais";
             this.tabLocais.Text = "Locais";
-            // 
-            // tabControladoras
-            // 
             this.tabControladoras.Controls.Add(this.dgvControladoras);
             this.tabControladoras.Name = "tabControladoras";
             this.tabControladoras.Text = "Controladoras";
-            // 
-            // tabLeitoras
-            // 
             this.tabLeitoras.Controls.Add(this.dgvLeitoras);
             this.tabLeitoras.Name = "tabLeitoras";
             this.tabLeitoras.Text = "Leitoras";
-            // 
-            // tvMapa
-            // 
             this.tvMapa.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tvMapa.Name = "tvMapa";
-            // 
-            // dgvLocais
-            // 
             this.dgvLocais.AutoGenerateColumns = false;
             this.dgvLocais.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvLocais.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -194,26 +143,15 @@ namespace Condominio_Desk
             this.dgvLocais.Name = "dgvLocais";
             this.dgvLocais.AllowUserToAddRows = false;
             this.dgvLocais.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_DataError);
-            // 
-            // colLocDescricao
-            // 
             this.colLocDescricao.DataPropertyName = "descricao";
             this.colLocDescricao.HeaderText = "Local";
-            this.colLocDescricao.Name = "colLocDescricao";
             this.colLocDescricao.Width = 250;
-            // 
-            // colLocVinc
-            // 
             this.colLocVinc.DataPropertyName = "id_local_vinc";
             this.colLocVinc.DataSource = this.localVincBindingSource;
             this.colLocVinc.DisplayMember = "descricao";
             this.colLocVinc.ValueMember = "id_local";
             this.colLocVinc.HeaderText = "Vinculado a";
-            this.colLocVinc.Name = "colLocVinc";
             this.colLocVinc.Width = 250;
-            // 
-            // dgvControladoras
-            // 
             this.dgvControladoras.AutoGenerateColumns = false;
             this.dgvControladoras.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvControladoras.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -232,85 +170,42 @@ namespace Condominio_Desk
             this.dgvControladoras.Name = "dgvControladoras";
             this.dgvControladoras.AllowUserToAddRows = false;
             this.dgvControladoras.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_DataError);
-            // 
-            // colCtrDescricao
-            // 
             this.colCtrDescricao.DataPropertyName = "descricao";
             this.colCtrDescricao.HeaderText = "Descrição";
-            this.colCtrDescricao.Name = "colCtrDescricao";
             this.colCtrDescricao.Width = 140;
-            // 
-            // colCtrIp
-            // 
             this.colCtrIp.DataPropertyName = "ip";
             this.colCtrIp.HeaderText = "IP";
-            this.colCtrIp.Name = "colCtrIp";
             this.colCtrIp.Width = 110;
-            // 
-            // colCtrPorta
-            // 
             this.colCtrPorta.DataPropertyName = "porta";
             this.colCtrPorta.HeaderText = "Porta";
-            this.colCtrPorta.Name = "colCtrPorta";
             this.colCtrPorta.Width = 60;
-            // 
-            // colCtrSerial
-            // 
             this.colCtrSerial.DataPropertyName = "serial";
             this.colCtrSerial.HeaderText = "S/N";
-            this.colCtrSerial.Name = "colCtrSerial";
             this.colCtrSerial.Width = 120;
-            // 
-            // colCtrMac
-            // 
             this.colCtrMac.DataPropertyName = "mac";
             this.colCtrMac.HeaderText = "MAC";
-            this.colCtrMac.Name = "colCtrMac";
             this.colCtrMac.Width = 120;
-            // 
-            // colCtrModelo
-            // 
             this.colCtrModelo.DataPropertyName = "id_modelo_controladora";
             this.colCtrModelo.DataSource = this.modelocontroladoraBindingSource;
             this.colCtrModelo.DisplayMember = "descricao";
             this.colCtrModelo.ValueMember = "id_modelo_controladora";
             this.colCtrModelo.HeaderText = "Modelo";
-            this.colCtrModelo.Name = "colCtrModelo";
             this.colCtrModelo.Width = 130;
-            // 
-            // colCtrTipo
-            // 
             this.colCtrTipo.DataPropertyName = "id_tipo_controladora";
             this.colCtrTipo.DataSource = this.tipocontroladoraBindingSource;
             this.colCtrTipo.DisplayMember = "descricao";
             this.colCtrTipo.ValueMember = "id_tipo_controladora";
             this.colCtrTipo.HeaderText = "Tipo";
-            this.colCtrTipo.Name = "colCtrTipo";
             this.colCtrTipo.Width = 110;
-            // 
-            // colCtrPortas
-            // 
             this.colCtrPortas.DataPropertyName = "qtd_portas";
             this.colCtrPortas.HeaderText = "Portas";
-            this.colCtrPortas.Name = "colCtrPortas";
             this.colCtrPortas.Width = 55;
-            // 
-            // colCtrReles
-            // 
             this.colCtrReles.DataPropertyName = "qtd_reles";
             this.colCtrReles.HeaderText = "Relés";
-            this.colCtrReles.Name = "colCtrReles";
             this.colCtrReles.Width = 55;
-            // 
-            // colCtrIpPortaria
-            // 
             this.colCtrIpPortaria.DataPropertyName = "ip_portaria";
             this.colCtrIpPortaria.HeaderText = "IP da portaria";
-            this.colCtrIpPortaria.Name = "colCtrIpPortaria";
             this.colCtrIpPortaria.Width = 110;
-            // 
-            // dgvLeitoras
-            // 
             this.dgvLeitoras.AutoGenerateColumns = false;
             this.dgvLeitoras.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvLeitoras.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -329,119 +224,64 @@ namespace Condominio_Desk
             this.dgvLeitoras.Name = "dgvLeitoras";
             this.dgvLeitoras.AllowUserToAddRows = false;
             this.dgvLeitoras.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_DataError);
-            // 
-            // colLeiNum
-            // 
             this.colLeiNum.DataPropertyName = "id_leitora";
             this.colLeiNum.HeaderText = "Nº";
-            this.colLeiNum.Name = "colLeiNum";
             this.colLeiNum.Width = 45;
             this.colLeiNum.ReadOnly = true;
-            // 
-            // colLeiCtr
-            // 
             this.colLeiCtr.DataPropertyName = "id_controladora";
             this.colLeiCtr.DataSource = this.controladorasLookupBindingSource;
             this.colLeiCtr.DisplayMember = "ip";
             this.colLeiCtr.ValueMember = "id_controladora";
             this.colLeiCtr.HeaderText = "Controladora (IP)";
-            this.colLeiCtr.Name = "colLeiCtr";
             this.colLeiCtr.Width = 120;
-            // 
-            // colLeiPorta
-            // 
             this.colLeiPorta.DataPropertyName = "porta";
             this.colLeiPorta.HeaderText = "Porta";
-            this.colLeiPorta.Name = "colLeiPorta";
             this.colLeiPorta.Width = 50;
-            // 
-            // colLeiTipo
-            // 
             this.colLeiTipo.DataPropertyName = "id_tipo_leitora";
             this.colLeiTipo.DataSource = this.tipoleitoraBindingSource;
             this.colLeiTipo.DisplayMember = "descricao";
             this.colLeiTipo.ValueMember = "id_tipo_leitora";
             this.colLeiTipo.HeaderText = "Tipo";
-            this.colLeiTipo.Name = "colLeiTipo";
             this.colLeiTipo.Width = 100;
-            // 
-            // colLeiModelo
-            // 
             this.colLeiModelo.DataPropertyName = "id_modelo_leitora";
             this.colLeiModelo.DataSource = this.modeloleitoraBindingSource;
             this.colLeiModelo.DisplayMember = "descricao";
             this.colLeiModelo.ValueMember = "id_modelo_leitora";
             this.colLeiModelo.HeaderText = "Modelo";
-            this.colLeiModelo.Name = "colLeiModelo";
             this.colLeiModelo.Width = 110;
-            // 
-            // colLeiContaVaga
-            // 
             this.colLeiContaVaga.DataPropertyName = "conta_vaga";
             this.colLeiContaVaga.HeaderText = "Conta vagas";
-            this.colLeiContaVaga.Name = "colLeiContaVaga";
             this.colLeiContaVaga.Width = 75;
-            // 
-            // colLeiAntiPb
-            // 
             this.colLeiAntiPb.DataPropertyName = "anti_pb";
             this.colLeiAntiPb.HeaderText = "Anti-passback";
-            this.colLeiAntiPb.Name = "colLeiAntiPb";
             this.colLeiAntiPb.Width = 85;
-            // 
-            // colLeiTempo
-            // 
             this.colLeiTempo.DataPropertyName = "tempo_anti_pb";
             this.colLeiTempo.HeaderText = "Tempo APB (s)";
-            this.colLeiTempo.Name = "colLeiTempo";
             this.colLeiTempo.Width = 80;
-            // 
-            // colLeiProx
-            // 
             this.colLeiProx.DataPropertyName = "id_leitora_prox";
             this.colLeiProx.HeaderText = "Próxima leitora (Nº)";
-            this.colLeiProx.Name = "colLeiProx";
             this.colLeiProx.Width = 90;
-            // 
-            // colLeiAntiPbProx
-            // 
             this.colLeiAntiPbProx.DataPropertyName = "anti_pb_prox";
             this.colLeiAntiPbProx.HeaderText = "APB na próxima";
-            this.colLeiAntiPbProx.Name = "colLeiAntiPbProx";
             this.colLeiAntiPbProx.Width = 85;
-            // 
-            // btIncluir
-            // 
             this.btIncluir.Location = new System.Drawing.Point(8, 8);
             this.btIncluir.Name = "btIncluir";
             this.btIncluir.Size = new System.Drawing.Size(90, 25);
             this.btIncluir.Text = "Incluir";
             this.btIncluir.Click += new System.EventHandler(this.btIncluir_Click);
-            // 
-            // btGravar
-            // 
             this.btGravar.Location = new System.Drawing.Point(104, 8);
             this.btGravar.Name = "btGravar";
             this.btGravar.Size = new System.Drawing.Size(90, 25);
             this.btGravar.Text = "Gravar";
             this.btGravar.Click += new System.EventHandler(this.btGravar_Click);
-            // 
-            // btExcluir
-            // 
             this.btExcluir.Location = new System.Drawing.Point(200, 8);
             this.btExcluir.Name = "btExcluir";
             this.btExcluir.Size = new System.Drawing.Size(90, 25);
             this.btExcluir.Text = "Excluir";
             this.btExcluir.Click += new System.EventHandler(this.btExcluir_Click);
-            // 
-            // lblStatus
-            // 
             this.lblStatus.AutoSize = true;
             this.lblStatus.Location = new System.Drawing.Point(306, 14);
             this.lblStatus.Name = "lblStatus";
-            // 
-            // pnlBotoes
-            // 
             this.pnlBotoes.Controls.Add(this.btIncluir);
             this.pnlBotoes.Controls.Add(this.btGravar);
             this.pnlBotoes.Controls.Add(this.btExcluir);
@@ -449,9 +289,6 @@ namespace Condominio_Desk
             this.pnlBotoes.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlBotoes.Name = "pnlBotoes";
             this.pnlBotoes.Size = new System.Drawing.Size(900, 40);
-            // 
-            // FrmMapa
-            // 
             this.ClientSize = new System.Drawing.Size(900, 500);
             this.Controls.Add(this.tbcMapa);
             this.Controls.Add(this.pnlBotoes);

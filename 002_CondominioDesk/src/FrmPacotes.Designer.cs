@@ -37,9 +37,6 @@ namespace Condominio_Desk
             ((System.ComponentModel.ISupportInitialize)(this.dgvPacotes)).BeginInit();
             this.pnlBotoes.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // dgvPacotes
-            // 
             this.dgvPacotes.AutoGenerateColumns = false;
             this.dgvPacotes.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvPacotes.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -56,99 +53,52 @@ namespace Condominio_Desk
             this.dgvPacotes.Name = "dgvPacotes";
             this.dgvPacotes.AllowUserToAddRows = false;
             this.dgvPacotes.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvPacotes_DataError);
-            // 
-            // colDescricao
-            // 
             this.colDescricao.DataPropertyName = "descricao";
             this.colDescricao.HeaderText = "Pacote";
-            this.colDescricao.Name = "colDescricao";
             this.colDescricao.Width = 180;
-            // 
-            // colValor
-            // 
             this.colValor.DataPropertyName = "valor";
             this.colValor.HeaderText = "Valor";
-            this.colValor.Name = "colValor";
             this.colValor.Width = 70;
-            // 
-            // colDiaVenc
-            // 
             this.colDiaVenc.DataPropertyName = "dia_venc";
             this.colDiaVenc.HeaderText = "Dia do vencimento";
-            this.colDiaVenc.Name = "colDiaVenc";
             this.colDiaVenc.Width = 75;
-            // 
-            // colPA
-            // 
             this.colPA.DataPropertyName = "id_ponto_acesso";
             this.colPA.DisplayMember = "localPA";
             this.colPA.ValueMember = "id_ponto_acesso";
             this.colPA.HeaderText = "Ponto de acesso";
-            this.colPA.Name = "colPA";
             this.colPA.Width = 200;
-            // 
-            // colDia
-            // 
             this.colDia.DataPropertyName = "dias_semana";
             this.colDia.DisplayMember = "descricao";
             this.colDia.ValueMember = "id";
             this.colDia.HeaderText = "Dia da semana";
-            this.colDia.Name = "colDia";
             this.colDia.Width = 100;
-            // 
-            // colHoraIni
-            // 
             this.colHoraIni.DataPropertyName = "horario_ini";
             this.colHoraIni.HeaderText = "Hora inicial";
-            this.colHoraIni.Name = "colHoraIni";
             this.colHoraIni.Width = 70;
-            // 
-            // colHoraFim
-            // 
             this.colHoraFim.DataPropertyName = "horario_fim";
             this.colHoraFim.HeaderText = "Hora final";
-            this.colHoraFim.Name = "colHoraFim";
             this.colHoraFim.Width = 70;
-            // 
-            // colAtivo
-            // 
             this.colAtivo.DataPropertyName = "ativo";
             this.colAtivo.HeaderText = "Ativo";
-            this.colAtivo.Name = "colAtivo";
             this.colAtivo.Width = 50;
-            // 
-            // btIncluir
-            // 
             this.btIncluir.Location = new System.Drawing.Point(8, 8);
             this.btIncluir.Name = "btIncluir";
             this.btIncluir.Size = new System.Drawing.Size(90, 25);
             this.btIncluir.Text = "Incluir";
             this.btIncluir.Click += new System.EventHandler(this.btIncluir_Click);
-            // 
-            // btGravar
-            // 
             this.btGravar.Location = new System.Drawing.Point(104, 8);
             this.btGravar.Name = "btGravar";
             this.btGravar.Size = new System.Drawing.Size(90, 25);
             this.btGravar.Text = "Gravar";
             this.btGravar.Click += new System.EventHandler(this.btGravar_Click);
-            // 
-            // btExcluir
-            // 
             this.btExcluir.Location = new System.Drawing.Point(200, 8);
             this.btExcluir.Name = "btExcluir";
             this.btExcluir.Size = new System.Drawing.Size(90, 25);
             this.btExcluir.Text = "Excluir";
             this.btExcluir.Click += new System.EventHandler(this.btExcluir_Click);
-            // 
-            // lblStatus
-            // 
             this.lblStatus.AutoSize = true;
             this.lblStatus.Location = new System.Drawing.Point(306, 14);
             this.lblStatus.Name = "lblStatus";
-            // 
-            // pnlBotoes
-            // 
             this.pnlBotoes.Controls.Add(this.btIncluir);
             this.pnlBotoes.Controls.Add(this.btGravar);
             this.pnlBotoes.Controls.Add(this.btExcluir);
@@ -156,9 +106,6 @@ namespace Condominio_Desk
             this.pnlBotoes.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlBotoes.Name = "pnlBotoes";
             this.pnlBotoes.Size = new System.Drawing.Size(900, 40);
-            // 
-            // FrmPacotes
-            // 
             this.ClientSize = new System.Drawing.Size(900, 461);
             this.Controls.Add(this.dgvPacotes);
             this.Controls.Add(this.pnlBotoes);

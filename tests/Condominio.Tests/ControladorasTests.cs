@@ -69,9 +69,10 @@ namespace Condominio.Tests
         /// <summary>A stand-in panel (folder and info, as Paineis.Novo makes them) on a fresh address.</summary>
         string NovoPainel()
         {
-            string ip = Ip(), n = ip.Substring(6).Replace(".", "");
+            string ip = Ip();
+            int[] o = ip.Split('.').Select(int.Parse).ToArray();
             Directory.CreateDirectory(Path.Combine(Paineis.Dir, ip));
-            File.WriteAllText(Path.Combine(Paineis.Dir, ip, "info"), $"MAC=00:17:62:{n.Substring(0, 2)}:{n.Substring(2, 2)}:{n.Substring(4).PadLeft(2, '0')}\nSN=DGE{n}\nDevice=C3-400\nVer=AC Ver 4.3.4\n");
+            File.WriteAllText(Path.Combine(Paineis.Dir, ip, "info"), $"MAC=00:17:62:00:{o[2]:X2}:{o[3]:X2}\nSN=DGE{o[2]}{o[3]:000}\nDevice=C3-400\nVer=AC Ver 4.3.4\n");
             return ip;
         }
 
@@ -178,6 +179,9 @@ namespace Condominio.Tests
             Assert.Equal(new object[] { a.local, a.sn }, new[] { Grade(a.ip).Cells["f_Local"].Value, Grade(a.ip).Cells["f_ControllerSN"].Value });
             Espera(() => Threads("Pinga CTRs") > 0 && Threads("CRZKTC3 Escuta") > 0);
             Assert.True(Threads("Pinga CTRs") > 0 && Threads("CRZKTC3 Escuta") > 0);
+            ClassControladoras.StopEscuta();
+            Espera(() => Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta") == 0);
+            Assert.Equal(0, Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta"));
 
             ComoServidor(ClassControladoras.CriaCtrsFromBD);
             foreach (Painel p in new[] { a, b })
@@ -186,10 +190,6 @@ namespace Condominio.Tests
                 Assert.False(ClassControladoras.GetCtr(p.ip).LogouOffine);
                 Assert.Equal(p.local, Grade(p.ip).Cells["f_Local"].Value);
             }
-
-            ClassControladoras.StopEscuta();
-            Espera(() => Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta") == 0);
-            Assert.Equal(0, Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta"));
         }
 
         [Fact]

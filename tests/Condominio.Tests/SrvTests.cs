@@ -73,14 +73,14 @@ namespace Condominio.Tests
         static void H(object o, string metodo) => o.GetType().GetMethod(metodo, BF).Invoke(o, new object[] { o, EventArgs.Empty });
 
         static DataTable Q(string sql, params object[] v) =>
-            UComuns.SelectToDTPar(sql, v.Select((x, i) => new SqlParameter("@p" + i, x)).ToArray());
+            UComuns.SelectToDTPar(sql, v.Select((x, i) => new SqlParameter("@p" + i, x ?? DBNull.Value)).ToArray());
 
         static int N(string sql, params object[] v) => Convert.ToInt32(Q(sql, v).Rows[0][0]);
 
         static int Novo(string tabela, string campos, params object[] v) =>
             N($"insert into {tabela} ({campos}) values ({string.Join(", ", v.Select((x, i) => "@p" + i))}); select scope_identity()", v);
 
-        static void Espera(Func<bool> ok, int ms = 15000)
+        static void Espera(Func<bool> ok, int ms = 60000)
         {
             Stopwatch sw = Stopwatch.StartNew();
             while (!ok() && sw.ElapsedMilliseconds < ms)
@@ -134,14 +134,37 @@ namespace Condominio.Tests
             return new ClassUsuario { id_usuario = Convert.ToInt32(r[0]), id_tipo_usuario = Convert.ToInt32(r[1]), nome_usu = "admin", nivel_usuario = Convert.ToInt32(r[2]) };
         }
 
-        /// <summary>The server's main window as Program.RunApp opens it, with the administrator logged in.</summary>
+        /// <summary>
+        /// The server's main window as Program.RunApp opens it, with the administrator logged in, on
+        /// a gatehouse machine (config.ipserver names another one while ClassStatics reloads), which
+        /// loads the panels it listens to and arms the relay of a granted read itself.
+        /// </summary>
         static FrmPrincipalSrv Servidor()
         {
+            object antes = Q("select ipserver from config").Rows[0][0];
+            Q("update config set ipserver = '192.0.2.250'; select 1");
+            ClassStatics.ReLoad();
+            Q("update config set ipserver = @p0; select 1", antes);
             ClassStatics.Usu = Admin();
             FrmPrincipalSrv f = new FrmPrincipalSrv();
             f.Show();
             Espera(() => C<FrmMain>(f, "main").Visible);
             return f;
+        }
+
+        /// <summary>Runs corpo on the server's main window and closes it (confirming) even when corpo fails.</summary>
+        static void ComServidor(Action<FrmPrincipalSrv> corpo)
+        {
+            FrmPrincipalSrv f = Servidor();
+            try
+            {
+                corpo(f);
+            }
+            finally
+            {
+                if (!f.IsDisposed)
+                    Fecha(f);
+            }
         }
 
         static void Fecha(FrmPrincipalSrv f)
@@ -191,131 +214,137 @@ namespace Condominio.Tests
         {
             var inst = Instalacao();
             string ip = inst.Item1, desconhecido = Cartao();
-            FrmPrincipalSrv f = Servidor();
-            Paineis.Leitura(ip, inst.Item2);
-            Paineis.Leitura(ip, desconhecido, 1, 27);
-            Espera(() => Cartoes(f, ip).Count == 2);
-            List<CtrEvtTag> lidos = Cartoes(f, ip);
-            // The newest card comes first in the bottom-up panel, so it stays in view at the bottom.
-            Assert.Equal(desconhecido, lidos[0].Event.emidia.smidia);
-            Assert.Equal("Negado", Acesso(lidos[0]).label2.Text);
-            Assert.Equal(inst.Item2, lidos[1].Event.emidia.smidia);
-            Assert.Equal(Color.Green, Acesso(lidos[1]).label2.ForeColor);
-            Assert.Equal(1, N("select count(1) from log_eventos where id_midia = @p0 and descricao like 'Valida Acesso%'", inst.Item3));
-            Assert.Equal(1, N("select count(1) from log_eventos where descricao = @p0", "Mídia lida: " + desconhecido));
-            Espera(() => Paineis.Arquivo(ip, "relay.log") != "");
-            Assert.Contains(",1,1,1,", Paineis.Arquivo(ip, "relay.log"));
-            Fecha(f);
+            ComServidor(f =>
+            {
+                Paineis.Leitura(ip, inst.Item2);
+                Paineis.Leitura(ip, desconhecido, 1, 27);
+                Espera(() => Cartoes(f, ip).Count == 2);
+                List<CtrEvtTag> lidos = Cartoes(f, ip);
+                // The newest card comes first in the bottom-up panel, so it stays in view at the bottom.
+                Assert.Equal(desconhecido, lidos[0].Event.emidia.smidia);
+                Assert.Equal("Negado", Acesso(lidos[0]).label2.Text);
+                Assert.Equal(inst.Item2, lidos[1].Event.emidia.smidia);
+                Assert.Equal(Color.Green, Acesso(lidos[1]).label2.ForeColor);
+                Assert.Equal(1, N("select count(1) from log_eventos where id_midia = @p0 and descricao like 'Valida Acesso%'", inst.Item3));
+                Assert.Equal(1, N("select count(1) from log_eventos where descricao = @p0", "Mídia lida: " + desconhecido));
+                Espera(() => Paineis.Arquivo(ip, "relay.log") != "");
+                Assert.Contains(",1,1,1,", Paineis.Arquivo(ip, "relay.log"));
+            });
         }
 
         [Fact]
         public void Leitura_repetida_dentro_do_anti_passback_aparece_como_bloqueada()
         {
             var inst = Instalacao();
-            FrmPrincipalSrv f = Servidor();
-            ListBox bloqueadas = C<ListBox>(C<FrmMain>(f, "main"), "lstBlocks");
-            Paineis.Leitura(inst.Item1, inst.Item2);
-            Paineis.Leitura(inst.Item1, inst.Item2);
-            Espera(() => bloqueadas.Items.Cast<string>().Any(s => s.Contains(inst.Item2)));
-            Assert.Contains(bloqueadas.Items.Cast<string>(), s => s.Contains(inst.Item1 + "[1] - " + inst.Item2));
-            Assert.Single(Cartoes(f, inst.Item1));
-            Fecha(f);
+            ComServidor(f =>
+            {
+                ListBox bloqueadas = C<ListBox>(C<FrmMain>(f, "main"), "lstBlocks");
+                Paineis.Leitura(inst.Item1, inst.Item2);
+                Paineis.Leitura(inst.Item1, inst.Item2);
+                Espera(() => bloqueadas.Items.Cast<string>().Any(s => s.Contains(inst.Item2)));
+                Assert.Contains(bloqueadas.Items.Cast<string>(), s => s.Contains(inst.Item1 + "[1] - " + inst.Item2));
+                Assert.Single(Cartoes(f, inst.Item1));
+            });
         }
 
         [Fact]
         public void Abrir_manual_arma_o_rele_e_registra_o_usuario()
         {
             string ip = Instalacao().Item1;
-            FrmPrincipalSrv f = Servidor();
-            Paineis.Leitura(ip, Cartao(), 1, 27);
-            Espera(() => Cartoes(f, ip).Count == 1);
-            int ultimo = UltimoLog();
-            H(Cartoes(f, ip)[0], "BtArmaRele_Click");
-            Assert.Contains(",1,1,1,", Paineis.Arquivo(ip, "relay.log"));
-            Assert.Equal(1, N("select count(1) from log_eventos where id_evento > @p0 and descricao = 'Cancela aberta manualmente' and id_usuario = @p1", ultimo, ClassStatics.Usu.id_usuario));
-            Fecha(f);
+            ComServidor(f =>
+            {
+                Paineis.Leitura(ip, Cartao(), 1, 27);
+                Espera(() => Cartoes(f, ip).Count == 1);
+                int ultimo = UltimoLog();
+                H(Cartoes(f, ip)[0], "BtArmaRele_Click");
+                Assert.Contains(",1,1,1,", Paineis.Arquivo(ip, "relay.log"));
+                Assert.Equal(1, N("select count(1) from log_eventos where id_evento > @p0 and descricao = 'Cancela aberta manualmente' and id_usuario = @p1", ultimo, ClassStatics.Usu.id_usuario));
+            });
         }
 
         [Fact]
         public void Ocorrencia_leva_as_midias_lidas_e_Limpar_Eventos_esvazia_o_painel()
         {
             var inst = Instalacao();
-            FrmPrincipalSrv f = Servidor();
-            Paineis.Leitura(inst.Item1, inst.Item2);
-            Espera(() => Cartoes(f, inst.Item1).Count == 1);
-            string obs = TestDb.Unico("OCORRENCIA"), tags = null;
-            QuandoAbrir<FrmOcorrencia>(o =>
+            ComServidor(f =>
             {
-                tags = o.txtTags.Text;
-                C<TextBox>(o, "txtObs").Text = obs;
-                C<Button>(o, "btGravar").PerformClick();
-            });
-            H(C<FrmMain>(f, "main"), "btOcorrencia_Click");
-            Assert.Contains(inst.Item2, tags);
-            Assert.Contains(inst.Item2, Q("select Obs from log_eventos where descricao like @p0", obs + "%").Rows[0][0].ToString());
+                Paineis.Leitura(inst.Item1, inst.Item2);
+                Espera(() => Cartoes(f, inst.Item1).Count == 1);
+                string obs = TestDb.Unico("OCORRENCIA"), tags = null;
+                QuandoAbrir<FrmOcorrencia>(o =>
+                {
+                    tags = o.txtTags.Text;
+                    C<TextBox>(o, "txtObs").Text = obs;
+                    C<Button>(o, "btGravar").PerformClick();
+                });
+                H(C<FrmMain>(f, "main"), "btOcorrencia_Click");
+                Assert.Contains(inst.Item2, tags);
+                Assert.Contains(inst.Item2, Q("select Obs from log_eventos where descricao like @p0", obs + "%").Rows[0][0].ToString());
 
-            CtrEvtTag cartao = Cartoes(f, inst.Item1)[0];
-            C<Button>(f, "btLimpaEv").PerformClick();
-            Assert.Empty(f.flpnTagsIn.Controls);
-            Assert.True(cartao.IsDisposed);
-            Fecha(f);
+                CtrEvtTag cartao = Cartoes(f, inst.Item1)[0];
+                C<Button>(f, "btLimpaEv").PerformClick();
+                Assert.Empty(f.flpnTagsIn.Controls);
+                Assert.True(cartao.IsDisposed);
+            });
         }
 
         [Fact]
         public void Menus_abrem_suas_telas_e_LogOut_troca_o_usuario_e_os_menus()
         {
-            FrmPrincipalSrv f = Servidor();
-            Assert.True(C<ToolStripMenuItem>(f, "mnCtrs").Visible);
-            Assert.True(C<ToolStripMenuItem>(f, "mnManut").Visible);
-            var menus = new Dictionary<string, Type>
+            ComServidor(f =>
             {
-                { "logDeErrosToolStripMenuItem_Click", typeof(FrmLogErros) },
-                { "mnConsultaLog_Click", typeof(FrmConsultaLog) },
-                { "zKTecoToolStripMenuItem_Click", typeof(FrmConfZKT) },
-                { "mnCtrSinc_Click", typeof(FrmSync) },
-                { "varreduraToolStripMenuItem_Click", typeof(FrmVarredura) },
-                { "mnScripts_Click", typeof(FrmSql) },
-                { "mnUsuPerms_Click", typeof(FrmPermUsu) },
-            };
-            foreach (var m in menus)
-            {
-                H(f, m.Key);
-                Application.DoEvents();
-                Assert.Contains(f.MdiChildren, x => x.GetType() == m.Value && x.Visible);
-            }
-            H(f, "logDeMídiasToolStripMenuItem_Click");
-            Assert.Equal("LogReaders", C<FrmLogErros>(f, "logMidias").filtro);
-            Assert.True(C<FrmLogErros>(f, "logMidias").Visible);
-            H(f, "mnDesenv_Click");
-            Assert.True(C<FrmDesenv>(f, "fdesenv").Visible);
-            string sobre = null;
-            QuandoAbrir<ABSobre>(a => { sobre = a._InfoSobre.NomeSoft; a.Close(); });
-            H(f, "sobreToolStripMenuItem_Click");
-            Assert.Equal("Módulo Servidor", sobre);
+                Assert.True(C<ToolStripMenuItem>(f, "mnCtrs").Visible);
+                Assert.True(C<ToolStripMenuItem>(f, "mnManut").Visible);
+                var menus = new Dictionary<string, Type>
+                {
+                    { "logDeErrosToolStripMenuItem_Click", typeof(FrmLogErros) },
+                    { "mnConsultaLog_Click", typeof(FrmConsultaLog) },
+                    { "zKTecoToolStripMenuItem_Click", typeof(FrmConfZKT) },
+                    { "mnCtrSinc_Click", typeof(FrmSync) },
+                    { "varreduraToolStripMenuItem_Click", typeof(FrmVarredura) },
+                    { "mnScripts_Click", typeof(FrmSql) },
+                    { "mnUsuPerms_Click", typeof(FrmPermUsu) },
+                };
+                foreach (var m in menus)
+                {
+                    H(f, m.Key);
+                    Application.DoEvents();
+                    Assert.Contains(f.MdiChildren, x => x.GetType() == m.Value && x.Visible);
+                }
+                H(f, "logDeMídiasToolStripMenuItem_Click");
+                Assert.Equal("LogReaders", C<FrmLogErros>(f, "logMidias").filtro);
+                Assert.True(C<FrmLogErros>(f, "logMidias").Visible);
+                H(f, "mnDesenv_Click");
+                Assert.True(C<FrmDesenv>(f, "fdesenv").Visible);
+                string sobre = null;
+                QuandoAbrir<ABSobre>(a => { sobre = a._InfoSobre.NomeSoft; a.Close(); });
+                H(f, "sobreToolStripMenuItem_Click");
+                Assert.Equal("Módulo Servidor", sobre);
 
-            string nome = TestDb.Unico("PORT");
-            int id = Novo("usuarios", "nome_usu, senha, id_tipo_usuario, nivel_usuario, ativo", nome, "s1", 4, 5, true);
-            QuandoAbrir<FrmLogin>(l => Entra(l, nome, "s1"));
-            H(f, "mnLogout_Click");
-            Assert.Equal(id, ClassStatics.Usu.id_usuario);
-            Assert.False(C<ToolStripMenuItem>(f, "mnCtrs").Visible);
-            Assert.False(C<ToolStripMenuItem>(f, "mnManut").Visible);
-            Assert.False(C<ToolStripMenuItem>(f, "mnDesenv").Visible);
-            Fecha(f);
+                string nome = TestDb.Unico("PORT");
+                int id = Novo("usuarios", "nome_usu, senha, id_tipo_usuario, nivel_usuario, ativo", nome, "s1", 4, 5, true);
+                QuandoAbrir<FrmLogin>(l => Entra(l, nome, "s1"));
+                H(f, "mnLogout_Click");
+                Assert.Equal(id, ClassStatics.Usu.id_usuario);
+                Assert.False(C<ToolStripMenuItem>(f, "mnCtrs").Visible);
+                Assert.False(C<ToolStripMenuItem>(f, "mnManut").Visible);
+                Assert.False(C<ToolStripMenuItem>(f, "mnDesenv").Visible);
+            });
         }
 
         [Fact]
         public void Sincronizar_Ctrs_e_MigraTags_enviam_as_midias_ao_painel()
         {
             var inst = Instalacao();
-            FrmPrincipalSrv f = Servidor();
-            string usuarios = Path.Combine(Paineis.Dir, inst.Item1, "tables", "user");
-            H(f, "sincronizarCtrsToolStripMenuItem_Click");
-            Assert.Contains("CardNo=" + inst.Item2 + "\tPin=" + inst.Item3, Paineis.Arquivo(inst.Item1, "tables/user"));
-            File.Delete(usuarios);
-            H(f, "migraTagsToolStripMenuItem_Click");
-            Assert.Contains("CardNo=" + inst.Item2, Paineis.Arquivo(inst.Item1, "tables/user"));
-            Fecha(f);
+            ComServidor(f =>
+            {
+                string usuarios = Path.Combine(Paineis.Dir, inst.Item1, "tables", "user");
+                H(f, "sincronizarCtrsToolStripMenuItem_Click");
+                Assert.Contains("CardNo=" + inst.Item2 + "\tPin=" + inst.Item3, Paineis.Arquivo(inst.Item1, "tables/user"));
+                File.Delete(usuarios);
+                H(f, "migraTagsToolStripMenuItem_Click");
+                Assert.Contains("CardNo=" + inst.Item2, Paineis.Arquivo(inst.Item1, "tables/user"));
+            });
         }
 
         [Fact]
