@@ -115,6 +115,7 @@ namespace Condominio.Tests
         Painel Mapa(string ip, string portaria, bool antiPb = false)
         {
             Painel p = new Painel { ip = ip, local = TestDb.Unico("CTR") };
+            meus.Add(ip);
             p.sn = "SN" + p.local;
             p.id_local = Novo("local", "descricao", p.local);
             p.ctr = Novo("controladoras", "id_modelo_controladora, id_tipo_controladora, descricao, ip, ip_portaria, serial, porta", 5, 1, p.local, ip, portaria, p.sn, 4370);

@@ -35,9 +35,10 @@ namespace Condominio.Tests
             TestDb.Init();
         }
 
-        /// <summary>Waits for the controller threads to stop, then drops this test's panels.</summary>
+        /// <summary>Waits for the controller threads to stop, drops this test's panels and reloads this machine's settings.</summary>
         public void Dispose()
         {
+            ClassStatics.ReLoad();
             ClassControladoras.StopEscuta();
             Espera(() => Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta") == 0, 60000);
             foreach (string ip in meus)
@@ -119,7 +120,7 @@ namespace Condominio.Tests
         {
             string ip = NovoPainel(), n = TestDb.Unico("SRV"), cartao = Cartao();
             int l = Novo("local", "descricao", n);
-            int c = Novo("controladoras", "id_modelo_controladora, id_tipo_controladora, descricao, ip, ip_portaria, serial", 5, 1, n, ip, ClassStatics.IpLocal.ToString(), "SN" + n);
+            int c = Novo("controladoras", "id_modelo_controladora, id_tipo_controladora, descricao, ip, ip_portaria, serial", 5, 1, n, ip, Portaria, "SN" + n);
             int pa = Novo("ponto_acesso", "descricao, id_local, id_controladora, porta, id_tipo_acesso", "Entrada", l, c, 1, 2);
             Novo("leitoras", "id_tipo_leitora, id_controladora, id_modelo_leitora, porta, anti_pb, conta_vaga, tempo_anti_pb", 2, c, 1, 1, true, false, 60);
             int p = Novo("pessoas", "nome, id_tipo_pessoa", n, 1);
@@ -134,17 +135,24 @@ namespace Condominio.Tests
             return new ClassUsuario { id_usuario = Convert.ToInt32(r[0]), id_tipo_usuario = Convert.ToInt32(r[1]), nome_usu = "admin", nivel_usuario = Convert.ToInt32(r[2]) };
         }
 
+        /// <summary>The gatehouse machine the server tests run as: only their own controllers name it.</summary>
+        const string Portaria = "192.0.2.201";
+
+        static void ComoPortaria()
+        {
+            ClassStatics.IpLocal = System.Net.IPAddress.Parse(Portaria);
+            ClassStatics.SouServ = false;
+            ClassStatics.CleanConsLogIp();
+        }
+
         /// <summary>
         /// The server's main window as Program.RunApp opens it, with the administrator logged in, on
-        /// a gatehouse machine (config.ipserver names another one while ClassStatics reloads), which
-        /// loads the panels it listens to and arms the relay of a granted read itself.
+        /// the gatehouse machine Portaria (not the server), which loads the panels it listens to and
+        /// arms the relay of a granted read itself.
         /// </summary>
         static FrmPrincipalSrv Servidor()
         {
-            object antes = Q("select ipserver from config").Rows[0][0];
-            Q("update config set ipserver = '192.0.2.250'; select 1");
-            ClassStatics.ReLoad();
-            Q("update config set ipserver = @p0; select 1", antes);
+            ComoPortaria();
             ClassStatics.Usu = Admin();
             FrmPrincipalSrv f = new FrmPrincipalSrv();
             f.Show();
@@ -446,6 +454,7 @@ namespace Condominio.Tests
         {
             var inst = Instalacao();
             File.AppendAllText(Path.Combine(Paineis.Dir, inst.Item1, "info"), "ClockOffset=3600\n");
+            ComoPortaria();
             ClassControladoras.Atualiza();
             FrmSync f = new FrmSync();
             f.Show();
