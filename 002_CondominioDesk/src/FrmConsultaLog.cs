@@ -29,8 +29,13 @@ namespace Condominio_Desk
             return t.Text.Trim() == "" ? (object)DBNull.Value : t.Text.Trim();
         }
 
+        /// <summary>
+        /// The row is cleared first, so a filter another screen left in it (the person of
+        /// FrmCadPessoas' log tab) does not narrow this query.
+        /// </summary>
         private void btPesquisar_Click(object sender, EventArgs e)
         {
+            UComuns.LimpaConsultaLog("ConsLog", ClassStatics.IpLocal);
             UComuns.UpInsDelPar("update param_consulta set dhini = @dhini, dhfim = @dhfim, nome = @nome, placa = @placa, midia = @midia, local = @local, unidade = @unidade, pa = @pa, descricao = @descricao, tipo_int = @tipo_int, tipo_ext = @tipo_ext, tipo_sist = @tipo_sist" + wh,
                 new SqlParameter("@dhini", dtpIni.Value.Date), new SqlParameter("@dhfim", dtpFim.Value.Date),
                 new SqlParameter("@nome", Texto(txtNome)), new SqlParameter("@placa", Texto(txtPlaca)),
@@ -47,7 +52,6 @@ namespace Condominio_Desk
 
         private void btLimpar_Click(object sender, EventArgs e)
         {
-            UComuns.LimpaConsultaLog("ConsLog", ClassStatics.IpLocal);
             foreach (TextBox t in new[] { txtNome, txtPlaca, txtMidia, txtLocal, txtUnidade, txtPA, txtDescricao })
                 t.Clear();
             chkMoradores.Checked = chkVisitantes.Checked = chkSistema.Checked = false;

@@ -24,19 +24,22 @@ namespace Condominio_Desk
             // 
             // lstArquivos
             // 
-            this.lstArquivos.Dock = System.Windows.Forms.DockStyle.Left;
+            this.lstArquivos.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
+            this.lstArquivos.IntegralHeight = false;
+            this.lstArquivos.Location = new System.Drawing.Point(0, 28);
             this.lstArquivos.Name = "lstArquivos";
-            this.lstArquivos.Size = new System.Drawing.Size(260, 400);
+            this.lstArquivos.Size = new System.Drawing.Size(260, 398);
             this.lstArquivos.SelectedIndexChanged += new System.EventHandler(this.lstArquivos_SelectedIndexChanged);
             // 
             // txtLog
             // 
+            this.txtLog.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtLog.Location = new System.Drawing.Point(264, 28);
             this.txtLog.Multiline = true;
-            this.txtLog.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtLog.Name = "txtLog";
             this.txtLog.ReadOnly = true;
-            this.txtLog.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.txtLog.WordWrap = false;
+            this.txtLog.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.txtLog.Size = new System.Drawing.Size(436, 398);
             // 
             // btAtualizar
             // 

@@ -33,7 +33,7 @@ namespace Condominio.Tests
             Maquina("192.0.2.250");
         }
 
-        /// <summary>Stops the controller threads and waits for them (a pass polls every loaded board), then drops this test's panels.</summary>
+        /// <summary>Stops the controller threads, waits for their last pass, drops this test's panels.</summary>
         public void Dispose()
         {
             ClassControladoras.StopEscuta();
@@ -49,10 +49,7 @@ namespace Condominio.Tests
 
         static int prox = new Random().Next(0, 20000);
 
-        /// <summary>
-        /// A loopback address no panel folder and no controller row use yet (Paineis.Novo starts at
-        /// the same few addresses in every run, and the shared database keeps older rows of them).
-        /// </summary>
+        /// <summary>A loopback address no panel folder and no controller row use yet (Paineis.Novo repeats addresses across runs).</summary>
         string Ip()
         {
             string ip;
@@ -170,7 +167,7 @@ namespace Condominio.Tests
         [Fact]
         public void Mapa_carrega_os_paineis_da_portaria_ou_todos_no_servidor_e_StopEscuta_para_as_threads()
         {
-            Painel a = Mapa(NovoPainel(), Eu), b = Mapa(NovoPainel(), "192.0.2.77");
+            Painel a = Mapa(NovoPainel(), Eu), b = Mapa(NovoPainel(), "192.0.2.77"), nome = Mapa(TestDb.Unico("painel-") + ".invalid", "192.0.2.77");
             ClassControladoras.Atualiza();
             basePlaca pa = ClassControladoras.GetCtr(a.ip);
             Assert.True(pa.Online);
@@ -184,6 +181,7 @@ namespace Condominio.Tests
             Espera(() => Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta") == 0);
             Assert.Equal(0, Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta"));
 
+            // On the server every row loads, a name that does not resolve as an offline board; the boards of the last load are disconnected.
             ComoServidor(ClassControladoras.CriaCtrsFromBD);
             foreach (Painel p in new[] { a, b })
             {
@@ -191,6 +189,8 @@ namespace Condominio.Tests
                 Assert.False(ClassControladoras.GetCtr(p.ip).LogouOffine);
                 Assert.Equal(p.local, Grade(p.ip).Cells["f_Local"].Value);
             }
+            Assert.False(ClassControladoras.GetCtr(nome.ip).Online);
+            Assert.Equal(IntPtr.Zero, C<Condominio_Lib.CoreZKTC3.ZK_PullSdk>(pa, "zK_PullSdk")._handle);
         }
 
         [Fact]
@@ -410,7 +410,6 @@ namespace Condominio.Tests
             finally
             {
                 f.Close();
-                ClassControladoras.StopEscuta();
             }
         }
 

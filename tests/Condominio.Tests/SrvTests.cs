@@ -396,6 +396,8 @@ namespace Condominio.Tests
             string nome = TestDb.Unico("LOG"), ip = ClassStatics.IpLocal.ToString();
             int p = Novo("pessoas", "nome, id_tipo_pessoa", nome, 1);
             new Logs().GravaLogUser(ClassStatics.Usu, "Evento de " + nome, ip, "", p, 3, 0);
+            // The person another screen (FrmCadPessoas' log tab) left in the row.
+            Q("update param_consulta set id_pessoa = -1 where tabela = 'ConsLog' and ip = @p0; select 1", ip);
             FrmConsultaLog f = new FrmConsultaLog();
             f.Show();
             C<TextBox>(f, "txtNome").Text = nome;
