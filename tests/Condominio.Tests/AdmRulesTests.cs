@@ -67,7 +67,7 @@ namespace Condominio.Tests
         /// </summary>
         private static Instalacao Monta(int tipoLeitora, int unitVagas, int rotVagas, bool contaVaga)
         {
-            Instalacao i = new Instalacao { local = TestDb.Unico("BL"), ip = TestDb.Unico("IP") };
+            Instalacao i = new Instalacao { local = TestDb.Unico("BL"), ip = "127.1." + Guid.NewGuid().ToByteArray()[0] + "." + (Guid.NewGuid().ToByteArray()[0] % 250 + 2) };
             FrmCondominio fc = Abre<FrmCondominio>();
             Novo(fc, "dgvLocais", i.local);
             Novo(fc, "dgvAndares", "1º andar");

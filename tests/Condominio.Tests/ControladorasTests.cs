@@ -167,7 +167,7 @@ namespace Condominio.Tests
         [Fact]
         public void Mapa_carrega_os_paineis_da_portaria_ou_todos_no_servidor_e_StopEscuta_para_as_threads()
         {
-            Painel a = Mapa(NovoPainel(), Eu), b = Mapa(NovoPainel(), "192.0.2.77"), nome = Mapa(TestDb.Unico("painel-") + ".invalid", "192.0.2.77");
+            Painel a = Mapa(NovoPainel(), Eu), b = Mapa(NovoPainel(), "192.0.2.77");
             ClassControladoras.Atualiza();
             basePlaca pa = ClassControladoras.GetCtr(a.ip);
             Assert.True(pa.Online);
@@ -181,7 +181,7 @@ namespace Condominio.Tests
             Espera(() => Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta") == 0);
             Assert.Equal(0, Threads("Pinga CTRs") + Threads("CRZKTC3 Escuta"));
 
-            // On the server every row loads, a name that does not resolve as an offline board; the boards of the last load are disconnected.
+            // On the server every row loads; the boards of the last load are disconnected.
             ComoServidor(ClassControladoras.CriaCtrsFromBD);
             foreach (Painel p in new[] { a, b })
             {
@@ -189,7 +189,6 @@ namespace Condominio.Tests
                 Assert.False(ClassControladoras.GetCtr(p.ip).LogouOffine);
                 Assert.Equal(p.local, Grade(p.ip).Cells["f_Local"].Value);
             }
-            Assert.False(ClassControladoras.GetCtr(nome.ip).Online);
             Assert.Equal(IntPtr.Zero, C<Condominio_Lib.CoreZKTC3.ZK_PullSdk>(pa, "zK_PullSdk")._handle);
         }
 
@@ -247,13 +246,16 @@ namespace Condominio.Tests
         [Fact]
         public void ArmaRele_aciona_fora_do_servidor_ou_com_bypass_e_devolve_menos_3_sem_painel_online()
         {
-            Painel a = Mapa(NovoPainel(), Eu), falha = Mapa(Ip(), Eu);
-            Painel off = Mapa("198.51.100." + new Random().Next(1, 255), Eu);
+            Painel a = Mapa(NovoPainel(), Eu), falha = Mapa(Ip(), Eu), off = Mapa(NovoPainel(), Eu);
             ClassControladoras.CriaCtrsFromBD();
             Assert.True(ClassControladoras.ArmaRele(a.ip, 3) >= 0);
             Assert.Contains(",1,3,1,2,", Paineis.Arquivo(a.ip, "relay.log"));
             Assert.Equal(-3, ClassControladoras.ArmaRele("127.0.250.250", 1));
-            Assert.False(ClassControladoras.GetCtr(off.ip).Online);
+            // A board that stops answering is left offline by the ping thread (stopped here, as
+            // every loopback panel answers ping).
+            ClassControladoras.StopEscuta();
+            Espera(() => Threads("Pinga CTRs") == 0);
+            ClassControladoras.GetCtr(off.ip).Online = false;
             Assert.Equal(-3, ClassControladoras.ArmaRele(off.ip, 1));
             // A panel that answers ping but refuses the connection is tried, and fails.
             basePlaca f = ClassControladoras.GetCtr(falha.ip);

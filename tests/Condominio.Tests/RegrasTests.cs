@@ -19,7 +19,7 @@ namespace Condominio.Tests
         /// <summary>A block, floor and unit; a controller (outside the panel pipeline) with readers on ports 1 and 2; the access point of port 1.</summary>
         private class Inst
         {
-            public string ip = TestDb.Unico("IP");
+            public string ip = "127.2." + Guid.NewGuid().ToByteArray()[0] + "." + (Guid.NewGuid().ToByteArray()[0] % 250 + 2);
             public int local, unidade, ctr, pa;
 
             public Inst(int tipoLeitora, int tempoApb = 0)
