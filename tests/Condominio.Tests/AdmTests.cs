@@ -10,6 +10,7 @@ using Condominio_Desk;
 using Condominio_Desk.Telas;
 using Condominio_Lib;
 using Xunit;
+using static Condominio.Tests.Bd;
 
 namespace Condominio.Tests
 {
@@ -32,14 +33,8 @@ namespace Condominio.Tests
 
         static void H(object o, string metodo) => o.GetType().GetMethod(metodo, BF).Invoke(o, new object[] { o, EventArgs.Empty });
 
-        static DataTable Q(string sql, params object[] v) =>
-            UComuns.SelectToDTPar(sql, v.Select((x, i) => new SqlParameter("@p" + i, x)).ToArray());
 
-        static int N(string sql, params object[] v) => Convert.ToInt32(Q(sql, v).Rows[0][0]);
 
-        /// <summary>Inserts one row and returns its identity.</summary>
-        static int Novo(string tabela, string campos, params object[] v) =>
-            N($"insert into {tabela} ({campos}) values ({string.Join(", ", v.Select((x, i) => "@p" + i))}); select scope_identity()", v);
 
         /// <summary>Answers the next message box with r.</summary>
         static void Responde(DialogResult r)

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using Condominio_Lib;
 using Xunit;
 using static Condominio_Lib.cEvent;
+using static Condominio.Tests.Bd;
 
 namespace Condominio.Tests
 {
@@ -79,11 +80,7 @@ namespace Condominio.Tests
 
         static void H(object o, string metodo) => o.GetType().GetMethod(metodo, BF).Invoke(o, new object[] { o, EventArgs.Empty });
 
-        static DataTable Q(string sql, params object[] v) =>
-            UComuns.SelectToDTPar(sql, v.Select((x, i) => new SqlParameter("@p" + i, x ?? DBNull.Value)).ToArray());
 
-        static int Novo(string tabela, string campos, params object[] v) =>
-            Convert.ToInt32(Q($"insert into {tabela} ({campos}) values ({string.Join(", ", v.Select((x, i) => "@p" + i))}); select scope_identity()", v).Rows[0][0]);
 
         static void Espera(Func<bool> ok, int ms = 90000)
         {

@@ -13,6 +13,7 @@ using Condominio_Desk;
 using Condominio_Desk.DataSource;
 using Condominio_Lib;
 using Xunit;
+using static Condominio.Tests.Bd;
 
 namespace Condominio.Tests
 {
@@ -38,10 +39,7 @@ namespace Condominio.Tests
         /// <summary>Calls the event handler metodo as the control that raises it would.</summary>
         static void H(object o, string metodo) => M(o, metodo, o, EventArgs.Empty);
 
-        static DataTable Q(string sql, params object[] v) =>
-            UComuns.SelectToDTPar(sql, v.Select((x, i) => new SqlParameter("@p" + i, x)).ToArray());
 
-        static int N(string sql, params object[] v) => Convert.ToInt32(Q(sql, v).Rows[0][0]);
 
         static void Espera(Func<bool> ok, int ms = 8000)
         {

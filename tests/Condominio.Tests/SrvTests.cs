@@ -14,6 +14,7 @@ using Condominio_Lib;
 using Condominio_Lib.Telas;
 using Condominio_Srv;
 using Xunit;
+using static Condominio.Tests.Bd;
 
 namespace Condominio.Tests
 {
@@ -73,13 +74,8 @@ namespace Condominio.Tests
 
         static void H(object o, string metodo) => o.GetType().GetMethod(metodo, BF).Invoke(o, new object[] { o, EventArgs.Empty });
 
-        static DataTable Q(string sql, params object[] v) =>
-            UComuns.SelectToDTPar(sql, v.Select((x, i) => new SqlParameter("@p" + i, x ?? DBNull.Value)).ToArray());
 
-        static int N(string sql, params object[] v) => Convert.ToInt32(Q(sql, v).Rows[0][0]);
 
-        static int Novo(string tabela, string campos, params object[] v) =>
-            N($"insert into {tabela} ({campos}) values ({string.Join(", ", v.Select((x, i) => "@p" + i))}); select scope_identity()", v);
 
         static void Espera(Func<bool> ok, int ms = 60000)
         {
