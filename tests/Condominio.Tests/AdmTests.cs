@@ -389,7 +389,8 @@ namespace Condominio.Tests
                 Assert.Contains(explorer, File.ReadAllText(log));
 
                 // The clock backs up in the second the config time begins.
-                DateTime alvo = DateTime.Now.AddMinutes(1).AddSeconds(-DateTime.Now.Second).AddMilliseconds(-DateTime.Now.Millisecond);
+                DateTime agora = DateTime.Now;
+                DateTime alvo = new DateTime(agora.Year, agora.Month, agora.Day, agora.Hour, agora.Minute, 0).AddMinutes(1);
                 ClassStatics.horaBackup = alvo.ToString("HH:mm");
                 System.Threading.Thread.Sleep(alvo - DateTime.Now + TimeSpan.FromMilliseconds(100));
                 H(f, "timerTempo_Tick");
