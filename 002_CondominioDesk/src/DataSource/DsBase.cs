@@ -42,14 +42,18 @@ namespace Condominio_Desk.DataSource
     /// <summary>
     /// Base of the hand-written table adapters: Fill reads the columns the typed table declares, with
     /// the filter values as parameters @p0, @p1, ...; Update writes the added, changed and deleted rows
-    /// of a table with a key through parameterized commands, reading back the identity of new rows.
+    /// of a table with a key through parameterized commands (a changed row all columns but the key and
+    /// the read-only ones), reading back the identity of new rows into ChavesNovas as well.
     /// </summary>
     public class DsAdapter : Component
     {
-        private readonly string tabela;
+        private readonly string tabela, chave;
         private SqlConnection conexao;
 
         public bool ClearBeforeFill { get; set; } = true;
+
+        /// <summary>After Update: the key each new row had in the table (negative) and the one the database gave it.</summary>
+        public Dictionary<int, int> ChavesNovas = new Dictionary<int, int>();
 
         public SqlConnection Connection
         {
@@ -57,9 +61,11 @@ namespace Condominio_Desk.DataSource
             set { conexao = value; }
         }
 
-        protected DsAdapter(string tabela)
+        /// <summary>chave names the key column; without it the table's primary key is used.</summary>
+        protected DsAdapter(string tabela, string chave = null)
         {
             this.tabela = tabela;
+            this.chave = chave;
         }
 
         protected int FillBy(DataTable t, string where, params object[] vals)
@@ -80,29 +86,40 @@ namespace Condominio_Desk.DataSource
             return Update(ds.Tables[tabela]);
         }
 
-        public int Update(DataTable t)
+        public virtual int Update(DataTable t)
         {
-            DataColumn key = t.PrimaryKey[0];
+            return Update(t, t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Unchanged).ToArray());
+        }
+
+        /// <summary>Writes only the given rows of the table (new, changed or deleted).</summary>
+        public int Update(DataTable t, DataRow[] rows)
+        {
+            DataColumn key = chave != null ? t.Columns[chave] : t.PrimaryKey[0];
             DataColumn[] cols = t.Columns.Cast<DataColumn>().Where(c => c != key).ToArray();
+            DataColumn[] editaveis = cols.Where(c => !c.ReadOnly).ToArray();
             string nomes = string.Join(", ", cols.Select(c => c.ColumnName));
             using (SqlDataAdapter da = new SqlDataAdapter())
             {
-                da.InsertCommand = Comando($"insert into {tabela} ({nomes}) values ({string.Join(", ", cols.Select(c => "@" + c.ColumnName))}); select scope_identity() {key.ColumnName}", cols);
+                da.InsertCommand = Comando($"insert into {tabela} ({nomes}) values ({string.Join(", ", cols.Select(c => "@" + c.ColumnName))}); select scope_identity() {key.ColumnName}", cols, key);
                 da.InsertCommand.UpdatedRowSource = UpdateRowSource.FirstReturnedRecord;
-                da.UpdateCommand = Comando($"update {tabela} set {string.Join(", ", cols.Select(c => c.ColumnName + " = @" + c.ColumnName))} where {key.ColumnName} = @{key.ColumnName}", cols.Concat(new[] { key }));
-                da.DeleteCommand = Comando($"delete from {tabela} where {key.ColumnName} = @{key.ColumnName}", new[] { key });
-                return da.Update(t);
+                da.UpdateCommand = Comando($"update {tabela} set {string.Join(", ", editaveis.Select(c => c.ColumnName + " = @" + c.ColumnName))} where {key.ColumnName} = @{key.ColumnName}", editaveis.Concat(new[] { key }), key);
+                da.DeleteCommand = Comando($"delete from {tabela} where {key.ColumnName} = @{key.ColumnName}", new[] { key }, key);
+                int temp = 0;
+                ChavesNovas.Clear();
+                da.RowUpdating += (s, e) => { if (e.StatementType == StatementType.Insert) temp = e.Row[key] == DBNull.Value ? 0 : Convert.ToInt32(e.Row[key]); };
+                da.RowUpdated += (s, e) => { if (e.StatementType == StatementType.Insert && e.Errors == null) ChavesNovas[temp] = Convert.ToInt32(e.Row[key]); };
+                return da.Update(rows);
             }
         }
 
-        private SqlCommand Comando(string sql, IEnumerable<DataColumn> cols)
+        private SqlCommand Comando(string sql, IEnumerable<DataColumn> cols, DataColumn key)
         {
             SqlCommand cmd = new SqlCommand(sql, Connection);
             foreach (DataColumn c in cols)
             {
                 SqlParameter p = cmd.Parameters.Add("@" + c.ColumnName, TipoSql(c.DataType));
                 p.SourceColumn = c.ColumnName;
-                p.SourceVersion = c.Table.PrimaryKey[0] == c ? DataRowVersion.Original : DataRowVersion.Current;
+                p.SourceVersion = c == key ? DataRowVersion.Original : DataRowVersion.Current;
                 if (c.DataType == typeof(byte[]) || c.DataType == typeof(string))
                     p.Size = -1;
             }

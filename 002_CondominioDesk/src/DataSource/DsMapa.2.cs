@@ -271,89 +271,35 @@ namespace Condominio_Desk.DataSource
 namespace Condominio_Desk.DataSource.DsMapaTableAdapters
 {
     /// <summary>
-    /// Table adapter: fills a table from its query (with @parameters) and writes the columns of
-    /// the table back to `tabela` with parameterized commands: a new row all columns but the key,
-    /// which it gets from the database's identity; a changed row all but the key and the
-    /// read-only ones. The screens of the map also use it for tables DsMapa has no typed table for.
+    /// Table adapter of the map screens: fills a table from its query (with @parameters) and
+    /// writes it back to `tabela` through DsAdapter. The screens of the map also use it for tables
+    /// DsMapa has no typed table for.
     /// </summary>
     [DesignerCategory("code")]
-    public class TabelaTableAdapter : Component
+    public class TabelaTableAdapter : DsAdapter
     {
-        private readonly string tabela, chave, sqlSelect;
+        private readonly string sqlSelect;
 
-        public TabelaTableAdapter(string tabela, string chave, string sqlSelect)
+        public TabelaTableAdapter(string tabela, string chave, string sqlSelect) : base(tabela, chave)
         {
-            this.tabela = tabela;
-            this.chave = chave;
             this.sqlSelect = sqlSelect;
-            ClearBeforeFill = true;
         }
-
-        public bool ClearBeforeFill { get; set; }
-
-        /// <summary>After Update: the key each new row had in the table (negative) and the one the database gave it.</summary>
-        public Dictionary<int, int> ChavesNovas = new Dictionary<int, int>();
-
-        internal SqlConnection Connection => new SqlConnection(Properties.Settings.Default.CondConnectionString);
 
         public int Fill(DataTable dataTable, params SqlParameter[] pars)
         {
             if (ClearBeforeFill)
                 dataTable.Clear();
-            using (SqlConnection cnn = Connection)
-            using (SqlDataAdapter da = new SqlDataAdapter(sqlSelect, cnn))
+            using (SqlDataAdapter da = new SqlDataAdapter(sqlSelect, Connection))
             {
                 da.SelectCommand.Parameters.AddRange(pars);
                 return da.Fill(dataTable);
             }
         }
 
-        private static SqlParameter Par(DataColumn col, DataRowVersion versao = DataRowVersion.Current)
-        {
-            Type t = col.DataType;
-            SqlDbType tp = t == typeof(string) ? SqlDbType.NVarChar : t == typeof(bool) ? SqlDbType.Bit : t == typeof(DateTime) ? SqlDbType.DateTime
-                : t == typeof(decimal) ? SqlDbType.Decimal : t == typeof(TimeSpan) ? SqlDbType.Time : t == typeof(byte[]) ? SqlDbType.VarBinary : SqlDbType.Int;
-            return new SqlParameter("@" + col.ColumnName, tp) { SourceColumn = col.ColumnName, SourceVersion = versao };
-        }
-
-        public int Update(DataTable dataTable)
+        /// <summary>The table's new, changed and deleted rows, in the table's key order.</summary>
+        public override int Update(DataTable dataTable)
         {
             return Update(dataTable, dataTable.Select(null, null, DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted));
-        }
-
-        /// <summary>Writes only the given rows of the table (new, changed or deleted).</summary>
-        public int Update(DataTable dataTable, DataRow[] rows)
-        {
-            using (SqlConnection cnn = Connection)
-            using (SqlDataAdapter da = new SqlDataAdapter())
-            {
-                string cols = "", vals = "", sets = "";
-                da.InsertCommand = new SqlCommand("", cnn);
-                da.UpdateCommand = new SqlCommand("", cnn);
-                foreach (DataColumn col in dataTable.Columns)
-                {
-                    if (col.ColumnName == chave)
-                        continue;
-                    cols += (cols == "" ? "" : ", ") + col.ColumnName;
-                    vals += (vals == "" ? "" : ", ") + "@" + col.ColumnName;
-                    da.InsertCommand.Parameters.Add(Par(col));
-                    if (col.ReadOnly)
-                        continue;
-                    sets += (sets == "" ? "" : ", ") + col.ColumnName + " = @" + col.ColumnName;
-                    da.UpdateCommand.Parameters.Add(Par(col));
-                }
-                da.InsertCommand.CommandText = $"insert into {tabela} ({cols}) values ({vals}); select SCOPE_IDENTITY() {chave}";
-                da.InsertCommand.UpdatedRowSource = UpdateRowSource.FirstReturnedRecord;
-                da.UpdateCommand.CommandText = $"update {tabela} set {sets} where {chave} = @{chave}";
-                da.UpdateCommand.Parameters.Add(Par(dataTable.Columns[chave], DataRowVersion.Original));
-                da.DeleteCommand = new SqlCommand($"delete from {tabela} where {chave} = @{chave}", cnn);
-                da.DeleteCommand.Parameters.Add(Par(dataTable.Columns[chave], DataRowVersion.Original));
-                int temp = 0;
-                ChavesNovas.Clear();
-                da.RowUpdating += (s, e) => { if (e.StatementType == StatementType.Insert) temp = e.Row[chave] == DBNull.Value ? 0 : Convert.ToInt32(e.Row[chave]); };
-                da.RowUpdated += (s, e) => { if (e.StatementType == StatementType.Insert && e.Errors == null) ChavesNovas[temp] = Convert.ToInt32(e.Row[chave]); };
-                return da.Update(rows);
-            }
         }
     }
 
