@@ -1,6 +1,6 @@
-# Environment shared by the tests and the programs' start commands: Mono maps the code's
-# backslash paths, the host stand-ins (stubs/bin) come first on PATH and the panel stand-ins
-# keep their panels in one folder.
+# Environment shared by the tests and the programs' start commands: Mono maps the backslashes of
+# the relative paths of the files the code opens (see the README), the host stand-ins (stubs/bin)
+# come first on PATH and the panel stand-ins keep their panels in one folder.
 _ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 export MONO_IOMAP=all
 export PATH="$_ROOT/stubs/bin:$PATH"

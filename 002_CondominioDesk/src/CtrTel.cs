@@ -13,7 +13,7 @@ namespace Condominio_Desk
         private DsTels dsTels = new DsTels();
         private telefonesTableAdapter telefonesTableAdapter = new telefonesTableAdapter();
         private DataGridView dgvTels;
-        private DataGridViewComboBoxColumn colTipo = new DataGridViewComboBoxColumn { DataPropertyName = "id_tipo_telefone", HeaderText = "Tipo", DisplayMember = "descricao", ValueMember = "id_tipo_telefone", Width = 140 };
+        private DataGridViewComboBoxColumn colTipo = new ColunaLista { DataPropertyName = "id_tipo_telefone", HeaderText = "Tipo", DisplayMember = "descricao", ValueMember = "id_tipo_telefone", Width = 140 };
 
         public CtrTel()
         {

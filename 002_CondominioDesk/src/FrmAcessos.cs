@@ -76,7 +76,7 @@ namespace Condominio_Desk
 
         private void InitializeComponent()
         {
-            this.colPA = new DataGridViewComboBoxColumn { DataPropertyName = "id_ponto_acesso", HeaderText = "Ponto de acesso", DisplayMember = "descricao", ValueMember = "id_ponto_acesso", Width = 220 };
+            this.colPA = new ColunaLista { DataPropertyName = "id_ponto_acesso", HeaderText = "Ponto de acesso", DisplayMember = "descricao", ValueMember = "id_ponto_acesso", Width = 220 };
             this.SuspendLayout();
             this.dgvAcessos = Tela.GradeEdicao(this, this.acesso, this.Gravar, out Panel barra, this.colPA,
                 new DataGridViewCheckBoxColumn { DataPropertyName = "permitido", HeaderText = "Permitido", Width = 60 },

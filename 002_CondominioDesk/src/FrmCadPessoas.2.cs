@@ -368,9 +368,10 @@ namespace Condominio_Desk
             {
                 // The snapshot is written to a fixed path relative to the working folder, so each
                 // capture overwrites the last one. BtGravar_Click reads the bytes back from this
-                // path.
-                pbxCaptura.Image.Save("temp\\test.jpg", ImageFormat.Jpeg);
-                pbxSaved.ImageLocation = "temp\\test.jpg";
+                // path, built with the system's separator so the preview finds the same file.
+                string snap = System.IO.Path.Combine("temp", "test.jpg");
+                pbxCaptura.Image.Save(snap, ImageFormat.Jpeg);
+                pbxSaved.ImageLocation = snap;
             }
         }
         private void CboDispositivo_SelectedIndexChanged(object sender, EventArgs e)

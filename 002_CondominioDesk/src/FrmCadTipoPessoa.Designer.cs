@@ -22,6 +22,8 @@ namespace Condominio_Desk
             this.lbTipoVeiculo = new System.Windows.Forms.Label();
             this.dgvTipoVeiculo = new System.Windows.Forms.DataGridView();
             this.btGravar = new System.Windows.Forms.Button();
+            this.btIncluirPessoa = new System.Windows.Forms.Button();
+            this.btIncluirVeiculo = new System.Windows.Forms.Button();
             this.lblMsg = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgvTipoPessoa)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvTipoVeiculo)).BeginInit();
@@ -35,6 +37,7 @@ namespace Condominio_Desk
             // 
             // dgvTipoPessoa
             // 
+            this.dgvTipoPessoa.AllowUserToAddRows = false;
             this.dgvTipoPessoa.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.dgvTipoPessoa.Location = new System.Drawing.Point(12, 27);
             this.dgvTipoPessoa.Name = "dgvTipoPessoa";
@@ -49,6 +52,7 @@ namespace Condominio_Desk
             // 
             // dgvTipoVeiculo
             // 
+            this.dgvTipoVeiculo.AllowUserToAddRows = false;
             this.dgvTipoVeiculo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.dgvTipoVeiculo.Location = new System.Drawing.Point(545, 27);
             this.dgvTipoVeiculo.Name = "dgvTipoVeiculo";
@@ -67,6 +71,28 @@ namespace Condominio_Desk
             this.btGravar.UseVisualStyleBackColor = true;
             this.btGravar.Click += new System.EventHandler(this.btGravar_Click);
             // 
+            // btIncluirPessoa
+            // 
+            this.btIncluirPessoa.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btIncluirPessoa.Location = new System.Drawing.Point(457, 417);
+            this.btIncluirPessoa.Name = "btIncluirPessoa";
+            this.btIncluirPessoa.Size = new System.Drawing.Size(75, 23);
+            this.btIncluirPessoa.TabIndex = 3;
+            this.btIncluirPessoa.Text = "Incluir";
+            this.btIncluirPessoa.UseVisualStyleBackColor = true;
+            this.btIncluirPessoa.Click += new System.EventHandler(this.btIncluir_Click);
+            // 
+            // btIncluirVeiculo
+            // 
+            this.btIncluirVeiculo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btIncluirVeiculo.Location = new System.Drawing.Point(545, 417);
+            this.btIncluirVeiculo.Name = "btIncluirVeiculo";
+            this.btIncluirVeiculo.Size = new System.Drawing.Size(75, 23);
+            this.btIncluirVeiculo.TabIndex = 4;
+            this.btIncluirVeiculo.Text = "Incluir";
+            this.btIncluirVeiculo.UseVisualStyleBackColor = true;
+            this.btIncluirVeiculo.Click += new System.EventHandler(this.btIncluir_Click);
+            // 
             // lblMsg
             // 
             this.lblMsg.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
@@ -80,7 +106,7 @@ namespace Condominio_Desk
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(860, 452);
             this.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.lbTipoPessoa, this.dgvTipoPessoa, this.lbTipoVeiculo, this.dgvTipoVeiculo, this.btGravar, this.lblMsg});
+            this.lbTipoPessoa, this.dgvTipoPessoa, this.lbTipoVeiculo, this.dgvTipoVeiculo, this.btGravar, this.btIncluirPessoa, this.btIncluirVeiculo, this.lblMsg});
             this.Name = "FrmCadTipoPessoa";
             this.Text = "Tipos de pessoa e de veículo";
             this.Load += new System.EventHandler(this.FrmCadTipoPessoa_Load);
@@ -97,6 +123,8 @@ namespace Condominio_Desk
         private System.Windows.Forms.Label lbTipoVeiculo;
         private System.Windows.Forms.DataGridView dgvTipoVeiculo;
         private System.Windows.Forms.Button btGravar;
+        private System.Windows.Forms.Button btIncluirPessoa;
+        private System.Windows.Forms.Button btIncluirVeiculo;
         private System.Windows.Forms.Label lblMsg;
     }
 }

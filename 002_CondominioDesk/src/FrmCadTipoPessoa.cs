@@ -12,7 +12,7 @@ namespace Condominio_Desk
     /// <summary>
     /// Person types (tipo_pessoa: tipo_int 1 resident / 0 visitor, minutes a visit may stay and
     /// its tolerance) and vehicle types (tipo_veiculo: whether the vehicle takes a parking space),
-    /// edited in their grids and written with Gravar.
+    /// edited in their grids (Incluir adds a row) and written with Gravar.
     /// </summary>
     public partial class FrmCadTipoPessoa : Form
     {
@@ -64,6 +64,13 @@ namespace Condominio_Desk
         {
             return t.Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState == DataRowState.Deleted &&
                 UComuns.SelectToDTPar("select count(1) from " + tabela + " where " + chave + " = @id", new SqlParameter("@id", r[chave, DataRowVersion.Original])).Rows[0][0].ToString() != "0");
+        }
+
+        /// <summary>A new row in the grid under the button: Mono's grid cannot add one itself.</summary>
+        private void btIncluir_Click(object sender, EventArgs e)
+        {
+            DataTable t = sender == btIncluirVeiculo ? (DataTable)tipoVeiculo : tipoPessoa;
+            t.Rows.Add(t.NewRow());
         }
 
         private void btGravar_Click(object sender, EventArgs e)

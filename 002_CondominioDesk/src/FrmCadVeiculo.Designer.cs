@@ -35,7 +35,7 @@ namespace Condominio_Desk
             this.pbFoto = new System.Windows.Forms.PictureBox();
             this.btFoto = new System.Windows.Forms.Button();
             this.dgvMidias = new System.Windows.Forms.DataGridView();
-            this.colTipoMidia = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colTipoMidia = new ColunaLista();
             this.btIncluir = new System.Windows.Forms.Button();
             this.btGravar = new System.Windows.Forms.Button();
             this.btFechar = new System.Windows.Forms.Button();

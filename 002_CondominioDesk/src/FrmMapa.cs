@@ -217,8 +217,11 @@ namespace Condominio_Desk
             return Acha(value, ValueMember, DisplayMember) ?? base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
         }
 
+        /// <summary>An emptied choice is no value (DBNull), which the table refuses where its column needs one.</summary>
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
         {
+            if (string.IsNullOrEmpty(formattedValue as string))
+                return DBNull.Value;
             return Acha(formattedValue, DisplayMember, ValueMember) ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
 

@@ -729,6 +729,10 @@ INSERT INTO permissoes (form, recurso, id_tipo_usuario, enabled, visible) VALUES
 INSERT INTO permissoes (form, recurso, id_tipo_usuario, enabled, visible) VALUES ('FrmPrincipalAdm', 'mnCads', 3, 1, 1)
 INSERT INTO permissoes (form, recurso, id_tipo_usuario, enabled, visible) VALUES ('FrmPrincipalAdm', 'mnAdmin', 2, 1, 1)
 INSERT INTO permissoes (form, recurso, id_tipo_usuario, enabled, visible) VALUES ('FrmPrincipalAdm', 'mnConfigs', 1, 1, 1)
+-- the person record's buttons disabled in its designer (IP camera, the person's reports), for the administrators
+INSERT INTO permissoes (form, recurso, id_tipo_usuario, enabled, visible) VALUES ('FrmCadPessoas', 'btIpCam', 1, 1, 1)
+INSERT INTO permissoes (form, recurso, id_tipo_usuario, enabled, visible) VALUES ('FrmCadPessoas', 'btPrintFicha', 1, 1, 1)
+INSERT INTO permissoes (form, recurso, id_tipo_usuario, enabled, visible) VALUES ('FrmCadPessoas', 'btPrintLog', 1, 1, 1)
 
 INSERT INTO tipo_evento (descricao) VALUES (N'Leitura de mídia')
 INSERT INTO tipo_evento (descricao) VALUES ('Visita')

@@ -313,9 +313,10 @@ namespace Condominio_Lib
                     cnn.Open();
                     _ret.ok = true;
                     // Only a successful test of the current database, not the old one, stores the
-                    // connection string that PrepSql and PrepCmd use later. The string comes from
-                    // GetStringBD even when old is true.
+                    // connection string that PrepSql and PrepCmd use later, and then reads the
+                    // config row with it. The string comes from GetStringBD even when old is true.
                     ClassStatics.BdString = BdString;
+                    ClassStatics.ReLoad();
                 }
                 catch (Exception myerror)
                 {

@@ -81,6 +81,7 @@ namespace Condominio_Srv
             this.Name = "FrmMain";
             this.Text = "Início";
             this.Load += new System.EventHandler(this.FrmMain_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMain_FormClosing);
             this.pnlTopo.ResumeLayout(false);
             this.ResumeLayout(false);
 

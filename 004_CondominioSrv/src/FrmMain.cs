@@ -31,6 +31,16 @@ namespace Condominio_Srv
             tmrEscuta.Enabled = true;
         }
 
+        /// <summary>
+        /// Mono shows a close box on the maximized child despite ControlBox = false: the user may not
+        /// close this screen, whose timer drains the reads; closing the program still closes it.
+        /// </summary>
+        private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+                e.Cancel = true;
+        }
+
         private void tmrEscuta_Tick(object sender, EventArgs e)
         {
             // The grid is shared with FrmSync and FrmVarredura: it comes back when they close or

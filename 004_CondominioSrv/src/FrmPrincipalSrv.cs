@@ -41,8 +41,8 @@ namespace Condominio_Srv
             {
                 // Any failure here is only written to the text log and swallowed, so the menu
                 // click shows nothing.
-                oform.Show();
                 oform.MdiParent = this;
+                oform.Show();
                 oform.BringToFront();
                 oform.WindowState = FormWindowState.Maximized;
             }

@@ -243,6 +243,13 @@ namespace Condominio.Tests
             string nome = TestDb.Unico("PAC");
             FrmPacotes fp = Abre<FrmPacotes>();
             Ctl<Button>(fp, "btIncluir").PerformClick();
+            // An optional list cell emptied by the user (any empty text) is no value, and the grid takes it.
+            DataGridView g = Ctl<DataGridView>(fp, "dgvPacotes");
+            foreach (string col in new[] { "colDia", "colPA" })
+            {
+                DataGridViewCell c = g.CurrentRow.Cells[Campo<DataGridViewColumn>(fp, col).Index];
+                Assert.Equal(DBNull.Value, c.ParseFormattedValue(string.Copy(""), c.InheritedStyle, null, null));
+            }
             DataRowView r = (DataRowView)Campo<BindingSource>(fp, "pacotesBindingSource").Current;
             r["descricao"] = nome;
             r["valor"] = 150.5m;

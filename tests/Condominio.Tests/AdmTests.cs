@@ -261,10 +261,18 @@ namespace Condominio.Tests
             string n = TestDb.Unico("TIPO");
             FrmCadTipoPessoa f = new FrmCadTipoPessoa();
             f.Show();
-            DataTable tp = (DataTable)C<DataGridView>(f, "dgvTipoPessoa").DataSource;
-            DataTable tv = (DataTable)C<DataGridView>(f, "dgvTipoVeiculo").DataSource;
-            tp.Rows.Add(null, n, 0, 90, 15);
-            tv.Rows.Add(null, n, false);
+            DataGridView gp = C<DataGridView>(f, "dgvTipoPessoa"), gv = C<DataGridView>(f, "dgvTipoVeiculo");
+            DataTable tp = (DataTable)gp.DataSource;
+            // Rows come from Incluir (Mono's grid ends the program when it adds one itself), typed in the grid.
+            C<Button>(f, "btIncluirPessoa").PerformClick();
+            C<Button>(f, "btIncluirVeiculo").PerformClick();
+            DataGridViewRow np = gp.Rows[gp.Rows.Count - 1], nv = gv.Rows[gv.Rows.Count - 1];
+            np.Cells["descricao"].Value = n;
+            np.Cells["tipo_int"].Value = 0;
+            np.Cells["tempo_perm"].Value = 90;
+            np.Cells["tempo_tole"].Value = 15;
+            nv.Cells["descricao"].Value = n;
+            nv.Cells["conta_vaga"].Value = false;
             H(f, "btGravar_Click");
             Assert.Equal(1, N("select count(1) from tipo_pessoa where descricao = @p0 and tipo_int = 0 and tempo_perm = 90 and tempo_tole = 15", n));
             Assert.Equal(1, N("select count(1) from tipo_veiculo where descricao = @p0 and conta_vaga = 0", n));

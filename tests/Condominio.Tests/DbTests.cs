@@ -123,15 +123,17 @@ namespace Condominio.Tests
         }
 
         [Fact]
-        public void ReLoad_le_a_config_e_CleanConsLogIp_deixa_uma_linha_por_consulta_desta_maquina()
+        public void TestBd_le_a_config_e_CleanConsLogIp_deixa_uma_linha_por_consulta_desta_maquina()
         {
             string cartao = TestDb.Unico("M");
             int id_midia = Bd.Novo("midias", "midia, id_tipo_midia", cartao, 1);
-            object antes = Bd.Q("select id_midia_master from config").Rows[0][0];
+            DataRow antes = Bd.Q("select id_midia_master, ipserver from config").Rows[0];
             try
             {
-                Bd.Exec("update config set id_midia_master = @p0", id_midia);
-                ClassStatics.ReLoad();
+                Bd.Exec("update config set id_midia_master = @p0, ipserver = @p1", id_midia, UComuns.GetMyIP().ToString());
+                // As at each program's start: the connection test is what reads the config row.
+                Assert.True(UComuns.TestBd().ok);
+                Assert.True(ClassStatics.SouServ);
                 Assert.Equal(id_midia, ClassStatics.id_midia_master);
                 Assert.Equal(cartao, ClassStatics.midia_master);
                 DataRow c = Bd.Q("select horario_BK, residencial, leitora_pref, id_pessoa from config").Rows[0];
@@ -142,7 +144,7 @@ namespace Condominio.Tests
             }
             finally
             {
-                Bd.Exec("update config set id_midia_master = @p0 where id_midia_master = @p1", antes, id_midia);
+                Bd.Exec("update config set id_midia_master = @p0, ipserver = @p1 where id_midia_master = @p2", antes[0], antes[1], id_midia);
                 ClassStatics.ReLoad();
             }
 
@@ -192,15 +194,19 @@ namespace Condominio.Tests
             };
             Func<Form, string, Control> ctl = (f, n) => f.Controls.Find(n, true)[0];
 
-            Form g = abre(2), o = abre(3);
+            Form g = abre(2), o = abre(3), ninguem = abre(2);
             Assert.True(ctl(g, "btGerente").Visible && ctl(g, "btGerente").Enabled);
             Assert.False(ctl(o, "btGerente").Visible);
+            // Before a login (ClassUsuario's own type) no permission applies.
+            UComuns.AplicaSeguranca(ninguem, new ClassUsuario());
+            Assert.False(ctl(ninguem, "btGerente").Visible);
             Assert.True(ctl(o, "btLivre").Visible);
             // Rows of a higher type reach the lower ones: the Operador tab is disabled for both.
             Assert.False(ctl(g, "tbcAbas").Controls[0].Enabled);
             Assert.False(ctl(o, "tbcAbas").Controls[0].Enabled);
             g.Close();
             o.Close();
+            ninguem.Close();
         }
 
         [Fact]

@@ -182,7 +182,14 @@ namespace Condominio.Tests
             C<CheckBox>(f, "checkResponsavel").Checked = true;
             H(f, "BtcaptFoto_Click");
             Espera(() => C<PictureBox>(f, "pbxCaptura").Image != null);
+            DateTime t0 = DateTime.Now.AddSeconds(-1);
             H(f, "pbxCaptura_Click");
+            // The preview shows the snapshot just saved, the one Gravar stores.
+            PictureBox salva = C<PictureBox>(f, "pbxSaved");
+            Assert.True(File.GetLastWriteTime(salva.ImageLocation) >= t0);
+            byte[] foto = File.ReadAllBytes(salva.ImageLocation);
+            Espera(() => salva.Image != null);
+            Assert.NotNull(salva.Image);
             CtrInsPessoa ci = C<CtrInsPessoa>(f, "ctrins");
             Escolhe(ci.cunidades, u);
             ci.cveicQuick.tbPlaca.Text = placa;
@@ -205,7 +212,7 @@ namespace Condominio.Tests
             Assert.Equal("F", p["sexo"]);
             Assert.Equal(2, p["id_tipo_pessoa"]);
             Assert.True((bool)p["proprietario"]);
-            Assert.NotEmpty((byte[])p["foto"]);
+            Assert.Equal(foto, (byte[])p["foto"]);
             Assert.Equal(u[2], N("select id_unidade from pessoa_unidade where id_pessoa = @p0", id));
             DataRow v = Q("select id_veiculo, cor, foto from veiculos where id_pessoa = @p0 and placa = @p1", id, placa).Rows[0];
             Assert.Equal("PRATA", v["cor"]);
@@ -332,6 +339,30 @@ namespace Condominio.Tests
         }
 
         [Fact]
+        public void Telefones_Excluir_apaga_o_escolhido_depois_de_mudar_o_tipo_de_outro()
+        {
+            int p = NovaPessoa(TestDb.Unico("TL"));
+            Novo("telefones", "id_pessoa, DDD, numero", p, "11", "11111111");
+            Novo("telefones", "id_pessoa, DDD, numero", p, "22", "22222222");
+            FrmCadPessoas f = Abre(p);
+            Aba(f, "tabPageTels");
+            CtrTel ct = C<CtrTel>(f, "ctTel");
+            DataGridView g = C<DataGridView>(ct, "dgvTels");
+            Func<string, Button> bt = n => (Button)ct.Controls.Find(n, true)[0];
+            // The second phone's type picked in its list cell (Comercial) and saved, then the first chosen.
+            g.CurrentCell = g.Rows[1].Cells[2];
+            g.BeginEdit(true);
+            ((ComboBox)g.EditingControl).SelectedIndex = 2;
+            bt("btGravar").PerformClick();
+            g.CurrentCell = g.Rows[0].Cells[1];
+            bt("btExcluir").PerformClick();
+            Assert.Equal(new object[] { "22222222", 3 }, Q("select numero, id_tipo_telefone from telefones where id_pessoa = @p0", p).Rows.Cast<DataRow>().Single().ItemArray);
+            g.CurrentCell = g.Rows[0].Cells[1];
+            Assert.Equal(0, g.CurrentCell.RowIndex);
+            f.Close();
+        }
+
+        [Fact]
         public void Parentesco_gravado_dos_dois_lados_com_o_seletor()
         {
             int[] u = NovaUnidade();
@@ -413,8 +444,14 @@ namespace Condominio.Tests
             int logs = -1;
             RelPessoasFichaPreview ficha = null;
             RelLogPreview rlog = null;
+            bool botoes = false;
+            ClassUsuario antes = ClassStatics.Usu;
+            // A new database grants the administrators the person record's buttons disabled in its designer.
+            DataRow adm = Q("select id_usuario, id_tipo_usuario from usuarios where nome_usu = 'admin'").Rows[0];
+            ClassStatics.Usu = new ClassUsuario { id_usuario = (int)adm[0], id_tipo_usuario = (int)adm[1], nome_usu = "admin" };
             QuandoAbrir<FrmCadPessoas>(f =>
             {
+                botoes = new[] { "btPrintFicha", "btPrintLog", "btIpCam" }.All(b => C<Button>(f, b).Enabled);
                 Aba(f, "tabLog");
                 logs = C<BindingSource>(f, "vwConsLogBindingSource").Count;
                 QuandoAbrir<RelPessoasFichaPreview>(r => { ficha = r; r.Close(); });
@@ -425,6 +462,8 @@ namespace Condominio.Tests
             });
             M(cg, "dgvPessoas_CellDoubleClick", cg, new DataGridViewCellEventArgs(1, 0));
             cg.Close();
+            ClassStatics.Usu = antes;
+            Assert.True(botoes);
             Assert.Equal(1, logs);
             Assert.Contains(ficha.linhas, l => l.Length > 1 && l[1] == nome);
             Assert.NotEmpty(ficha.paginas);

@@ -337,6 +337,28 @@ namespace Condominio.Tests
         }
 
         [Fact]
+        public void ZKTeco_do_menu_conecta_e_mostra_o_painel_com_reles_relogio_e_tabelas()
+        {
+            string ip = NovoPainel();
+            ComServidor(f =>
+            {
+                H(f, "zKTecoToolStripMenuItem_Click");
+                FrmConfZKT z = f.MdiChildren.OfType<FrmConfZKT>().Single();
+                C<TextBox>(z, "txtIP").Text = ip;
+                C<Button>(z, "btnTCPConnect").PerformClick();
+                Application.DoEvents();
+                Button rele = C<Button>(z, "btRele1");
+                // The hidden panel must get its window once shown, or none of its buttons can be used.
+                Assert.True(C<Panel>(z, "pnlC3Online").IsHandleCreated && rele.IsHandleCreated && rele.Visible);
+                rele.PerformClick();
+                Assert.Contains(",1,1,1,2", Paineis.Arquivo(ip, "relay.log"));
+                File.AppendAllText(Path.Combine(Paineis.Dir, ip, "info"), "ClockOffset=600\n");
+                C<Button>(z, "btnSYNCTime").PerformClick();
+                Assert.Contains("ClockOffset=0", Paineis.Arquivo(ip, "info"));
+            });
+        }
+
+        [Fact]
         public void Sincronizar_Ctrs_e_MigraTags_enviam_as_midias_ao_painel()
         {
             var inst = Instalacao();
@@ -355,13 +377,18 @@ namespace Condominio.Tests
         public void Fechar_pede_confirmacao_registra_e_para_as_threads_das_controladoras()
         {
             FrmPrincipalSrv f = Servidor();
+            // The home screen, whose timer drains the reads, cannot be closed by the user.
+            FrmMain main = C<FrmMain>(f, "main");
+            main.Close();
+            Application.DoEvents();
+            Assert.False(main.IsDisposed);
             QuandoAbrir<Form>(m => m.DialogResult = DialogResult.No, "MessageBoxForm");
             f.Close();
             Application.DoEvents();
             Assert.False(f.IsDisposed);
             int ultimo = UltimoLog();
             Fecha(f);
-            Assert.True(f.IsDisposed);
+            Assert.True(f.IsDisposed && main.IsDisposed);
             Assert.Equal(1, N("select count(1) from log_eventos where id_evento > @p0 and descricao = 'Fechamento do sistema' and id_usuario = @p1", ultimo, ClassStatics.Usu.id_usuario));
             Assert.False((bool)typeof(ClassCRZKTC3).GetField("cListen", BF).GetValue(null));
             Assert.False((bool)typeof(ClassControladoras).GetField("pinga", BF).GetValue(null));
