@@ -34,7 +34,6 @@ namespace Condominio_Desk
         public FrmCadVeiculo()
         {
             InitializeComponent();
-            Tela.TextoDosCombos(dgvMidias);
             midias.Columns["ativo"].DefaultValue = true;
             midias.Columns["master"].DefaultValue = false;
             midias.Columns["id_tipo_midia"].DefaultValue = 2;

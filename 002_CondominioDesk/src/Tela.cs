@@ -80,38 +80,6 @@ namespace Condominio_Desk
         }
 
         /// <summary>
-        /// Shows the text (DisplayMember) of the combo columns' values and writes the value
-        /// (ValueMember) of the item the user picks: Mono's combo cells map neither way.
-        /// </summary>
-        public static void TextoDosCombos(DataGridView g)
-        {
-            DataRow Item(DataGridViewColumn col, string membro, object v) =>
-                col is DataGridViewComboBoxColumn c && c.DataSource is DataTable lk
-                    ? lk.Rows.Cast<DataRow>().FirstOrDefault(r => Equals(r[membro], v)) : null;
-            g.CellFormatting += (s, e) =>
-            {
-                if (g.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn c && Item(c, c.ValueMember, e.Value) is DataRow r)
-                {
-                    e.Value = r[c.DisplayMember];
-                    e.FormattingApplied = true;
-                }
-            };
-            EventHandler escolheu = (s, e) =>
-            {
-                if (g.CurrentCell?.OwningColumn is DataGridViewComboBoxColumn c && Item(c, c.DisplayMember, ((ComboBox)s).Text) is DataRow r)
-                    g.CurrentCell.Value = r[c.ValueMember];
-            };
-            g.EditingControlShowing += (s, e) =>
-            {
-                if (e.Control is ComboBox cb)
-                {
-                    cb.SelectionChangeCommitted -= escolheu;
-                    cb.SelectionChangeCommitted += escolheu;
-                }
-            };
-        }
-
-        /// <summary>
         /// An editable grid of the table t with the given columns, over a bar with Incluir (a new row),
         /// Excluir (deletes the current row and saves) and Gravar (gravar); the bar is returned in barra.
         /// </summary>
@@ -124,7 +92,6 @@ namespace Condominio_Desk
             g.AutoGenerateColumns = false;
             g.Columns.AddRange(cols);
             g.DataSource = t;
-            TextoDosCombos(g);
             Botao(barra, "Incluir", 3, 3, (s, e) => t.Rows.Add(t.NewRow())).Name = "btIncluir";
             Botao(barra, "Excluir", 99, 3, (s, e) =>
             {
