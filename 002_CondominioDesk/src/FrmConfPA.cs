@@ -23,6 +23,7 @@ namespace Condominio_Desk
             tipo_acessoTableAdapter.Fill(dsMapa.tipo_acesso);
             dsMapa.ponto_acesso.Columns["id_tipo_acesso"].DefaultValue = 2;
             ponto_acessoTableAdapter.Fill(dsMapa.ponto_acesso);
+            dgvPA.CellEndEdit += FrmMapa.Vazio;
         }
 
         private void btGravar_Click(object sender, EventArgs e)

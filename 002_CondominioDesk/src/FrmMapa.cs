@@ -31,6 +31,8 @@ namespace Condominio_Desk
             foreach (string c in new[] { "anti_pb", "conta_vaga", "anti_pb_prox" })
                 dsMapa.leitoras.Columns[c].DefaultValue = c == "anti_pb";
             dsMapa.leitoras.Columns["tempo_anti_pb"].DefaultValue = 0;
+            foreach (DataGridView g in new[] { dgvLocais, dgvControladoras, dgvLeitoras })
+                g.CellEndEdit += Vazio;
             Carrega();
         }
 
@@ -168,7 +170,8 @@ namespace Condominio_Desk
 
         /// <summary>
         /// Binds the grids to their lists again once the lists are loaded or replaced: Mono's grid
-        /// keeps the columns of the list it was first bound to and would show empty cells.
+        /// keeps the columns of the list it was first bound to and would show empty cells. A cell
+        /// left empty in them is no value (Vazio).
         /// </summary>
         internal static void Religa(params DataGridView[] grades)
         {
@@ -177,7 +180,20 @@ namespace Condominio_Desk
                 object fonte = g.DataSource;
                 g.DataSource = null;
                 g.DataSource = fonte;
+                g.CellEndEdit -= Vazio;
+                g.CellEndEdit += Vazio;
             }
+        }
+
+        /// <summary>
+        /// A cell whose edit ends with no text is no value (the style's DataSourceNullValue), as .NET
+        /// parses a text equal to the style's NullValue; Mono's grid stores the empty text.
+        /// </summary>
+        internal static void Vazio(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell c = ((DataGridView)sender)[e.ColumnIndex, e.RowIndex];
+            if ("".Equals(c.Value))
+                c.Value = c.InheritedStyle.DataSourceNullValue;
         }
 
         private void dgv_DataError(object sender, DataGridViewDataErrorEventArgs e)

@@ -92,6 +92,7 @@ namespace Condominio_Desk
             g.AutoGenerateColumns = false;
             g.Columns.AddRange(cols);
             g.DataSource = t;
+            g.CellEndEdit += FrmMapa.Vazio;
             Botao(barra, "Incluir", 3, 3, (s, e) => t.Rows.Add(t.NewRow())).Name = "btIncluir";
             Botao(barra, "Excluir", 99, 3, (s, e) =>
             {

@@ -379,6 +379,34 @@ namespace Condominio.Tests
         }
 
         [Fact]
+        public void Pacote_incluido_sem_nome_e_recusado_e_nao_deixa_linha()
+        {
+            ClassUsuario antes = ClassStatics.Usu;
+            ClassStatics.Usu = new ClassUsuario { id_usuario = 1, id_tipo_usuario = 1, nome_usu = "admin", nivel_usuario = 1 };
+            FrmPrincipalAdm f = new FrmPrincipalAdm();
+            try
+            {
+                f.Show();
+                H(f, "mnAdmPacAcess_Click");
+                Application.DoEvents();
+                FrmPacotes p = f.MdiChildren.OfType<FrmPacotes>().Single();
+                int linhas = N("select count(1) from pacotes");
+                C<Button>(p, "btIncluir").PerformClick();
+                Assert.True(C<DataGridView>(p, "dgvPacotes").IsCurrentCellInEditMode);
+                // Clicking Gravar takes the focus from the grid, which ends the edit with no text.
+                C<Button>(p, "btGravar").Focus();
+                C<Button>(p, "btGravar").PerformClick();
+                Assert.StartsWith("Erro", C<Label>(p, "lblStatus").Text);
+                Assert.Equal(linhas, N("select count(1) from pacotes"));
+            }
+            finally
+            {
+                f.Dispose();
+                ClassStatics.Usu = antes;
+            }
+        }
+
+        [Fact]
         public void Backup_imediato_abre_a_pasta_e_o_agendado_roda_na_hora_da_config()
         {
             string log = Environment.GetEnvironmentVariable("HOST_STANDIN_LOG") ?? "/tmp/host-standin.log";
