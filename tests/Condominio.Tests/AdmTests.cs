@@ -323,16 +323,30 @@ namespace Condominio.Tests
             t.Start();
         }
 
-        [Fact]
-        public void Adm_abre_com_o_cliente_no_titulo_o_menu_do_usuario_e_cada_tela()
+        /// <summary>Runs corpo on Condominio_Adm's main window shown to the administrator, then closes it and puts the user back.</summary>
+        static void ComAdm(Action<FrmPrincipalAdm> corpo)
         {
             ClassUsuario antes = ClassStatics.Usu;
-            ClassStatics.Usu = new ClassUsuario { id_usuario = 1, id_tipo_usuario = 1, nome_usu = "admin", nivel_usuario = 1 };
-            ClassStatics.InternalVer = "2024-09-02";
+            ClassStatics.Usu = SrvTests.Admin();
             FrmPrincipalAdm f = new FrmPrincipalAdm();
             try
             {
                 f.Show();
+                corpo(f);
+            }
+            finally
+            {
+                f.Dispose();
+                ClassStatics.Usu = antes;
+            }
+        }
+
+        [Fact]
+        public void Adm_abre_com_o_cliente_no_titulo_o_menu_do_usuario_e_cada_tela()
+        {
+            ClassStatics.InternalVer = "2024-09-02";
+            ComAdm(f =>
+            {
                 Application.DoEvents();
                 Assert.StartsWith("Condominio_Adm [" + UComuns.SingleLineStr("select nome_cliente from config") + "]", f.Text);
                 Assert.Equal("IP: " + ClassStatics.IpLocal, C<ToolStripMenuItem>(f, "iPToolStripMenuItem").Text);
@@ -370,23 +384,14 @@ namespace Condominio.Tests
                 f.GetType().GetMethod("FrmPrincipalAdm_FormClosing", BF).Invoke(f, new object[] { f, sim });
                 Assert.False(sim.Cancel);
                 Assert.Equal(fechamentos + 1, N("select count(1) from log_eventos where descricao = 'Fechamento do sistema'"));
-            }
-            finally
-            {
-                f.Dispose();
-                ClassStatics.Usu = antes;
-            }
+            });
         }
 
         [Fact]
         public void Pacote_incluido_sem_nome_e_recusado_e_nao_deixa_linha()
         {
-            ClassUsuario antes = ClassStatics.Usu;
-            ClassStatics.Usu = new ClassUsuario { id_usuario = 1, id_tipo_usuario = 1, nome_usu = "admin", nivel_usuario = 1 };
-            FrmPrincipalAdm f = new FrmPrincipalAdm();
-            try
+            ComAdm(f =>
             {
-                f.Show();
                 H(f, "mnAdmPacAcess_Click");
                 Application.DoEvents();
                 FrmPacotes p = f.MdiChildren.OfType<FrmPacotes>().Single();
@@ -398,12 +403,7 @@ namespace Condominio.Tests
                 C<Button>(p, "btGravar").PerformClick();
                 Assert.StartsWith("Erro", C<Label>(p, "lblStatus").Text);
                 Assert.Equal(linhas, N("select count(1) from pacotes"));
-            }
-            finally
-            {
-                f.Dispose();
-                ClassStatics.Usu = antes;
-            }
+            });
         }
 
         [Fact]

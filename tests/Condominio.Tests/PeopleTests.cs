@@ -447,8 +447,7 @@ namespace Condominio.Tests
             bool botoes = false;
             ClassUsuario antes = ClassStatics.Usu;
             // A new database grants the administrators the person record's buttons disabled in its designer.
-            DataRow adm = Q("select id_usuario, id_tipo_usuario from usuarios where nome_usu = 'admin'").Rows[0];
-            ClassStatics.Usu = new ClassUsuario { id_usuario = (int)adm[0], id_tipo_usuario = (int)adm[1], nome_usu = "admin" };
+            ClassStatics.Usu = SrvTests.Admin();
             QuandoAbrir<FrmCadPessoas>(f =>
             {
                 botoes = new[] { "btPrintFicha", "btPrintLog", "btIpCam" }.All(b => C<Button>(f, b).Enabled);

@@ -125,7 +125,7 @@ namespace Condominio.Tests
             return Tuple.Create(ip, cartao, m);
         }
 
-        static ClassUsuario Admin()
+        internal static ClassUsuario Admin()
         {
             DataRow r = Q("select id_usuario, id_tipo_usuario, nivel_usuario from usuarios where nome_usu = 'admin'").Rows[0];
             return new ClassUsuario { id_usuario = Convert.ToInt32(r[0]), id_tipo_usuario = Convert.ToInt32(r[1]), nome_usu = "admin", nivel_usuario = Convert.ToInt32(r[2]) };
