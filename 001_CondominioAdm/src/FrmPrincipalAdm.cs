@@ -272,15 +272,16 @@ namespace Condominio_Adm
             }
             else
             {
-                // A failed or cancelled login ends the whole application. Application.Exit raises
-                // FormClosing, so the close confirmation is still asked.
+                // A failed or cancelled login ends the whole application, signed out: with nobody
+                // signed in FormClosing asks no confirmation, so the close cannot be cancelled.
+                ClassStatics.Usu = new ClassUsuario();
                 Application.Exit();
             }
         }
 
         private void FrmPrincipalAdm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (MessageBox.Show("Confirma o fechamento da aplicação?", "Confirmação", MessageBoxButtons.YesNo) == DialogResult.No)
+            if (ClassStatics.Usu.id_usuario != 999 && MessageBox.Show("Confirma o fechamento da aplicação?", "Confirmação", MessageBoxButtons.YesNo) == DialogResult.No)
             {
                 e.Cancel = true;
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
@@ -105,12 +106,13 @@ namespace Condominio_Desk
 
         /// <summary>
         /// Called on the capture thread for every frame. The frame is copied because the source
-        /// reuses its buffer once the handler returns.
+        /// reuses its buffer once the handler returns; the copy is shown on the UI thread, which
+        /// releases the frame it replaces.
         /// </summary>
         private void VideoSourceNewFrame(object sender, NewFrameEventArgs eventArgs)
         {
             Bitmap bitmap = new Bitmap(eventArgs.Frame);
-            pbxCaptura.Image = bitmap;
+            pbxCaptura.BeginInvoke((MethodInvoker)delegate { Image antes = pbxCaptura.Image; pbxCaptura.Image = bitmap; antes?.Dispose(); });
         }
         private void PodeGravar()
         {
@@ -147,7 +149,7 @@ namespace Condominio_Desk
                     videoSource.Stop();
                 }
 
-                videoSource.NewFrame += null;
+                videoSource.NewFrame -= VideoSourceNewFrame;
                 videoSources = null;
             }
         }
@@ -166,7 +168,7 @@ namespace Condominio_Desk
         private void BtSelecionar_Click(object sender, EventArgs e)
         {
             drcon = (DataRowView)conspessoasBindingSource.Current;
-            id_pessoa = Convert.ToInt16(drcon["id_pessoa"]);
+            id_pessoa = Convert.ToInt32(drcon["id_pessoa"]);
             nome = drcon["nome"].ToString();
             Close();
         }
@@ -258,7 +260,7 @@ namespace Condominio_Desk
                     // unset.
                     if (!ClassStatics.residencial)
                     {
-                        if (cunidades.cmbDepto.SelectedValue != DBNull.Value)
+                        if (ctrins.cunidades.cmbDepto.SelectedValue != DBNull.Value)
                         {
                             drin["id_departamento"] = ctrins.cunidades.cmbDepto.SelectedValue;
                         }
@@ -381,8 +383,13 @@ namespace Condominio_Desk
                 // The index matches the order of videoSources, because the combo was filled from
                 // that collection in BtcaptFoto_Click.
                 var moniker = videoSources[cboDispositivo.SelectedIndex].MonikerString;
+                // The device in use is stopped and let go; the new one starts if it was running.
+                bool rodando = false;
                 if (videoSource != null)
                 {
+                    rodando = videoSource.IsRunning;
+                    videoSource.Stop();
+                    videoSource.NewFrame -= VideoSourceNewFrame;
                     videoSource = null;
                 }
 
@@ -390,6 +397,8 @@ namespace Condominio_Desk
                 // camera's frames reach pbxCaptura.
                 videoSource = new VideoCaptureDevice(moniker);
                 videoSource.NewFrame += VideoSourceNewFrame;
+                if (rodando)
+                    videoSource.Start();
             }
         }
         private void TbcPesqCad_SelectedIndexChanged(object sender, EventArgs e)
@@ -662,8 +671,8 @@ namespace Condominio_Desk
         
         private void BtLoadFoto_Click(object sender, EventArgs e)
         {
-            ofdFoto.ShowDialog();
-            if (ofdFoto.FileName != "")
+            DialogResult escolha = ofdFoto.ShowDialog();
+            if (escolha == DialogResult.OK && ofdFoto.FileName != "")
             {
                 pbxSaved.ImageLocation = ofdFoto.FileName;
             }
@@ -688,7 +697,7 @@ namespace Condominio_Desk
             btEdParent.Enabled = pessoasparentescoBindingSource.Count > 0;
 
             btAddParent.Enabled = (!insed);
-            btEdParent.Enabled = (!insed);
+            btEdParent.Enabled = (!insed) && pessoasparentescoBindingSource.Count > 0;
             pnlEdicaoParent.Visible = insed;
             dgvParent.Enabled = (!insed);
         }
@@ -708,6 +717,7 @@ namespace Condominio_Desk
             lblMaster.Text = dr["parente"].ToString();
             id_master = Convert.ToInt32(dr["id_pessoa_parente"]);
             cmbParente.SelectedValue = Convert.ToInt32(dr["id_tipo_parentesco"]);
+            pessoasparentescoBindingSource.Position = pessoasparentescoBindingSource.Find("id_pessoa_parentesco", dr["id_pessoa_parentesco"]);
             dr.BeginEdit();
             StatBtParent(true);
             // When editing, the related person is already known, so save is enabled at once. On
@@ -748,11 +758,10 @@ namespace Condominio_Desk
             }
             else
             {
-                DataRowView drnew = (DataRowView)pessoasparentescoBindingSource.Current;
-                drnew.BeginEdit();
-                drnew["id_tipo_parentesco"] = drpar["id_tipo_inverso"];
-                drnew["id_pessoa_parente"] = id_master;
-                drnew.EndEdit();
+                // The mirror row is stored under the relative the row had before this edit.
+                UComuns.UpInsDelPar("update pessoas_parentesco set id_tipo_parentesco = @tipo, id_pessoa = @master where id_pessoa = @antes and id_pessoa_parente = @pessoa",
+                    new SqlParameter("@tipo", drpar["id_tipo_inverso"]), new SqlParameter("@master", id_master),
+                    new SqlParameter("@antes", dr.Row["id_pessoa_parente", DataRowVersion.Original]), new SqlParameter("@pessoa", id_pessoa));
             }
             pessoas_parentescoTableAdapter.Update(dSCads);
             cons_ParentescoTableAdapter.Fill(dSMain.Cons_Parentesco, id_pessoa);
@@ -910,7 +919,7 @@ namespace Condominio_Desk
             DataRowView dr = (DataRowView)pessoasBindingSource.Current;
             // The file name is built from the person's id inside the temp folder, so each person's
             // export overwrites only its own file.
-            pbxSaved.Image.Save(string.Format("temp\\{0}_pic.jpg", dr["id_pessoa"]), ImageFormat.Jpeg);
+            pbxSaved.Image?.Save(string.Format("temp\\{0}_pic.jpg", dr["id_pessoa"]), ImageFormat.Jpeg);
 
         }
 

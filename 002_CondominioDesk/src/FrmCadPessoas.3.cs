@@ -12,9 +12,9 @@ namespace Condominio_Desk
     {
         private void button1_Click(object sender, EventArgs e)
         {
-            ofdFoto.ShowDialog();
-            // The upload runs only when the dialog holds a file name.
-            if (ofdFoto.FileName != "")
+            DialogResult escolha = ofdFoto.ShowDialog();
+            // The upload runs only when a file was chosen in this dialog.
+            if (escolha == DialogResult.OK && ofdFoto.FileName != "")
             {
                 int iIdfinger;
                 // The new finger id is one above the highest idfinger in pessoas; with a current
@@ -60,7 +60,7 @@ namespace Condominio_Desk
                     picDedos.DataBindings.Add("Image", dedosBindingSource, "imgdedo", true);
                 }
 
-                picDedos.Image.Save($"temp\\{drva["id_pessoa"]}_Finger.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                picDedos.Image?.Save($"temp\\{drva["id_pessoa"]}_Finger.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
             }
         }
 

@@ -117,8 +117,7 @@ namespace Condominio_Lib
         }
         public static void RemoveExpirados(MidiaAP midia)
         {
-            // The first search uses <= and the loop's search uses <, so an entry expiring exactly
-            // at the read time is removed only if it is the first one found.
+            // Every entry expiring at or before the read time is removed.
             MidiaAP mEncontrada = tagsAPB.Find((MidiaAP x) => x.ExpiraDate <= midia.ReadDate);
             while (mEncontrada != null)
             {
@@ -126,13 +125,13 @@ namespace Condominio_Lib
                 statAPB.Add(auxs);
                 resumoAPB.Add(auxs);
                 tagsAPB.Remove(mEncontrada);
-                mEncontrada = tagsAPB.Find((MidiaAP x) => x.ExpiraDate < midia.ReadDate);
+                mEncontrada = tagsAPB.Find((MidiaAP x) => x.ExpiraDate <= midia.ReadDate);
             }
         }
         public static void AddLista(MidiaAP mid, string stat, string resumo)
         {
             bool ja = false;
-            MidiaAP mEncontrada = tagsAPB.Find((MidiaAP x) => x.midia == mid.midia);
+            MidiaAP mEncontrada = tagsAPB.Find((MidiaAP x) => x.midia == mid.midia && (mid.id_leitora == x.id_leitora || mid.id_leitora == x.id_leitora_prox));
             if (mEncontrada != null)
             {
                 // A repeat at the same reader or its paired reader is ignored until the stored
@@ -257,11 +256,11 @@ namespace Condominio_Lib
             xx = xx + "\r\napbprox : " + tagpb.apb_prox;
             if (tagpb.apb_local || tagpb.apb_prox)
             {
-                MidiaAP mEncontrada = tagsAPB.Find((MidiaAP x) => x.midia == tagpb.midia);
+                // The earlier read of the card that counts is one at this same reader (local rule)
+                // or at the reader this one is paired with (paired rule).
+                MidiaAP mEncontrada = tagsAPB.Find((MidiaAP x) => x.midia == tagpb.midia && ((tagpb.apb_local && tagpb.id_leitora == x.id_leitora) || (tagpb.apb_prox && tagpb.id_leitora == x.id_leitora_prox)));
                 if (mEncontrada != null)
                 {
-                    // A match counts when the earlier read was at this same reader (local rule) or
-                    // at the reader this one is paired with (paired rule).
                     if ((tagpb.apb_local && tagpb.id_leitora == mEncontrada.id_leitora) || (tagpb.apb_prox && tagpb.id_leitora == mEncontrada.id_leitora_prox))
                     {
                         encontrou = true;

@@ -150,13 +150,14 @@ namespace Condominio_Lib
 
                     }
                 }
-                AddCtrsToDgv();
             }
             catch (Exception E)
             {
                 Logs Erro = new Logs();
                 Erro.GravaLogTxt(E.Message, "");
             }
+            // The boards loaded so far are shown and pinged even when loading stopped on an error.
+            AddCtrsToDgv();
 
         }
         /// <summary>
@@ -540,9 +541,9 @@ namespace Condominio_Lib
                         array[2],
                         Convert.ToDateTime(array[0]));
 
-                    // This enqueue is made without the lock on qEvtTriggers that the reader in
-                    // ClassControladoras takes.
-                    ClassCRZKTC3.qEvtTriggers.Enqueue(newEvtTrigger);
+                    // Under the same lock on qEvtTriggers that the reader in ClassControladoras takes.
+                    lock (ClassCRZKTC3.qEvtTriggers)
+                        ClassCRZKTC3.qEvtTriggers.Enqueue(newEvtTrigger);
 
                 }
             }

@@ -118,10 +118,15 @@ namespace Condominio_Lib
             Msg = "CtrVaga em modo passivo";
             if (!ModoPassivo)
             {
-                id_result = 1;
+                id_result = 0;
+                Msg = "Não há vaga livre no rotativo";
                 string sql = string.Format("update vagas_local set ocupada = 1, dh_entrada = GETDATE(), id_veiculo = {0} where id_vagas_local = (select min(id_vagas_local) from vagas_local where id_local = {1} and ocupada = 0)", evRot.veiculo.id_veiculo, evRot.PA.id_local);
-                UComuns.UpInsDel(sql, false, false);
-                Msg = "Vaga do rotativo disponível";
+                // The space is granted only when the update took one.
+                if (UComuns.UpInsDel(sql, false, false) > 0)
+                {
+                    id_result = 1;
+                    Msg = "Vaga do rotativo disponível";
+                }
             }
         }
 

@@ -62,9 +62,9 @@ namespace Condominio_Lib
                         //pega as vagas existentes para a mesma unidade e retorna a placa e a dh_entrada
                         ArrayList Ret = UComuns.SingleLineArray("select v.placa, vu.dh_entrada from veiculos v inner join pessoa_unidade pu on pu.id_pessoa = v.id_pessoa inner join vagas_unidade vu on vu.id_unidade = pu.id_unidade and v.id_veiculo = vu.id_veiculo where pu.id_unidade = " + evUnid.unidade.id_unidade.ToString());
 
-                        // Ret[0] is indexed without a count check, so this line expects the unit
-                        // to have at least one occupied space when QtdVagas is zero.
-                        OutraVaga = "Veículo na vaga: " + Ret[0].ToString() + " desde " + Ret[1]?.ToString();
+                        // The vehicle holding the unit's space is named only when the query found it.
+                        if (Ret.Count > 0)
+                            OutraVaga = "Veículo na vaga: " + Ret[0].ToString() + " desde " + Ret[1]?.ToString();
 
                         id_result = 0;
                     }

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Net;
-using System.Threading;
+using System.Threading.Tasks;
 
 namespace Condominio_Lib
 {
@@ -10,33 +10,43 @@ namespace Condominio_Lib
         private static Bitmap loadedBitmap;
 
         /// <summary>
-        /// Fires the request asynchronously and waits a fixed 500 ms; if the camera answers later,
-        /// the bitmap from a previous call (or null) is returned.
+        /// Fires the request and waits for the camera's answer, up to the request's timeout; the
+        /// picture of this call is returned, or null when the camera gave none.
         /// </summary>
         public static Bitmap GetPicHik(string pag, string porta, string add, string user, string pwd)
         {
             WebRequest requestPic = WebRequest.Create("http://" + pag + ":" + porta + "/" + add);
             requestPic.Credentials = new NetworkCredential(user, pwd);
             requestPic.Proxy = null;
-            requestPic.BeginGetResponse(new AsyncCallback(finishRequestFrame), requestPic);
+            // Begun on a pool thread, so the request never needs this (UI) thread while it waits.
+            IAsyncResult ar = Task.Run(() => requestPic.BeginGetResponse(null, requestPic)).Result;
 
-            Thread.Sleep(500);
+            if (!ar.AsyncWaitHandle.WaitOne(requestPic.Timeout))
+                requestPic.Abort();
+            finishRequestFrame(ar);
             return loadedBitmap;
         }
 
         private static void finishRequestFrame(IAsyncResult result)
         {
             var req = (HttpWebRequest)result.AsyncState;
-            var resp = (HttpWebResponse)req.EndGetResponse(result);
-
-            using (Bitmap loadedBits = new Bitmap(resp.GetResponseStream()))
+            try
             {
-                if (loadedBits != null)
+                using (var resp = (HttpWebResponse)req.EndGetResponse(result))
+                using (Bitmap loadedBits = new Bitmap(resp.GetResponseStream()))
                 {
-                    // Cloned because loadedBits is disposed when the using block ends, together
-                    // with its stream.
-                    loadedBitmap = (Bitmap)loadedBits.Clone();
+                    if (loadedBits != null)
+                    {
+                        // Cloned because loadedBits is disposed when the using block ends, together
+                        // with its stream.
+                        loadedBitmap = (Bitmap)loadedBits.Clone();
+                    }
                 }
+            }
+            catch (Exception)
+            {
+                // An offline camera, refused credentials or a body that is no picture give none.
+                loadedBitmap = null;
             }
         }
     }

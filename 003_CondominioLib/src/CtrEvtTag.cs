@@ -26,6 +26,7 @@ namespace Condominio_Lib
          linha.label1.ForeColor = fcor;
          linha.label2.ForeColor = fcor;
          linha.BackColor = bcor;
+         linha.label1.Font = linha.label2.Font = new Font(linha.label1.Font, dfs);
       }
 
       public void AbreMidia(Object sender, EventArgs e)
@@ -42,6 +43,7 @@ namespace Condominio_Lib
                tf.Text = "Mídia de " + Event.veiculo.placa;
             }
             tf.ShowDialog();
+            tf.Dispose();
          }
       }
 
@@ -124,7 +126,7 @@ namespace Condominio_Lib
             ClassValidaPacote.ResultPacote rp = cvp.ValidaPacote(_event);
             if (rp.concedido || rp.negado)
             {
-               if (rp.concedido)
+               if (rp.concedido && _event.emidia.ativa)
                {
                   MsgAcesso = rp.motivoCon;
                }
@@ -145,7 +147,8 @@ namespace Condominio_Lib
          {
             pbAcesso.Image = imageListAcesso.Images[0];
          }
-         if (rs.Concedido)
+         // An inactive tag keeps its own reason.
+         if (rs.Concedido && _event.emidia.ativa)
          {
             MsgAcesso = rs.motivoCon;
          }

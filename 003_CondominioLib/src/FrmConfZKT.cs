@@ -342,7 +342,8 @@ namespace Condominio_Lib
         private void btnDevControl_Click(object sender, EventArgs e)
         {
             // get Open Duration(ot)
-            int dot = Convert.ToInt32(txtDoorAction.Text);
+            if (!int.TryParse(txtDoorAction.Text, out int dot))
+                return;
 
             _zK_PullSdk.ControlDevice_Pull(1, 1, 1, dot);
         }

@@ -79,7 +79,7 @@ namespace Condominio_Lib
 
             // Returns the property value of the i-th item (1-based) as text. It walks the whole
             // list for every cell, so a table costs rows squared times columns lookups. A null
-            // value throws on ToString.
+            // value gives an empty cell.
             string ProcessData(IList<T> dados, int i, string date1)
             {
                 string ret = string.Empty;
@@ -88,7 +88,7 @@ namespace Condominio_Lib
                 {
                     if (i == _ii)
                     {
-                        ret = typeof(T).GetProperty(date1).GetValue(currentItem).ToString();
+                        ret = Convert.ToString(typeof(T).GetProperty(date1).GetValue(currentItem));
                     }
                     _ii++;
                 }
@@ -199,7 +199,7 @@ namespace Condominio_Lib
 
         /// <summary>
         /// Renders the PDF, writes it to the temp folder (desktop) or the codegen folder (web), and
-        /// opens it with the default handler. A file of the same name is overwritten.
+        /// on the desktop opens it with the default handler. A file of the same name is overwritten.
         /// </summary>
         private static string DocPubli(CPdf pdf, HtmlToPdfConverter pdfGen)
         {
@@ -219,7 +219,8 @@ namespace Condominio_Lib
             byte[] pdfBytes = pdfGen.GeneratePdf(pdf._Text);
             pdfName = Path.Combine(_filename, pdfName);
             File.WriteAllBytes(pdfName, pdfBytes);
-            UComuns.AbreNoHost(pdfName);
+            if (pdf.eorigem == Eorigem.oDesk)
+                UComuns.AbreNoHost(pdfName);
 
             return pdfName;
         }

@@ -87,15 +87,15 @@ namespace Condominio_Lib
 
             int pos = Tag.Length;
             string zeroEsq = Tag.Substring(pos - 4);
-            // Substring's second argument is a length, so pos - 4 is 2 only when Tag is 6
-            // characters long. A 5-character tag would throw here, which is why ConvTag pads to 6
+            // The high part is the two hex digits before the low four, so a 7-character tag drops
+            // its top digit. A 5-character tag would throw here, which is why ConvTag pads to 6
             // first.
-            string zeroDir = Tag.Substring(pos - 6, pos - 4);
+            string zeroDir = Tag.Substring(pos - 6, 2);
             int zeroDireita = 0;
 
-            // This counts leading '0' characters in the low four hex digits. The count becomes the
-            // zero fill placed between the two decimal parts, because converting to decimal loses
-            // those zeros.
+            // This counts leading '0' characters in the low four hex digits. The zero fill placed
+            // between the two decimal parts is set below from the low part's decimal length,
+            // because converting to decimal loses those zeros.
             for (int i = 0; i < zeroEsq.Length; i++)
             {
                 if (zeroEsq[i] != '0')
@@ -103,12 +103,11 @@ namespace Condominio_Lib
                 zeroDireita += 1;
             }
             UInt64 retDezEsq = (UInt64)Convert.ToUInt64(zeroEsq, 16);
-            if (retDezEsq.ToString().Length < 5 && zeroDireita == 0)
+            if (retDezEsq.ToString().Length < 5)
             {
-                // Used only when the low part has no leading zeros. It pads the decimal of the low
-                // part to five digits. Example: low "0123" has a leading zero, so zeroDireita is
-                // already 1 and this branch does not run.
-                zeroDireita += 5 - retDezEsq.ToString().Length;
+                // The fill pads the decimal of the low part to five digits, whatever its hex zeros.
+                // Example: low "0123" is 291, so the fill is "00".
+                zeroDireita = 5 - retDezEsq.ToString().Length;
             }
             UInt64 retDezDir = Convert.ToUInt64(zeroDir, 16);
             string fill = "";
@@ -324,6 +323,7 @@ namespace Condominio_Lib
                     ObjLog.GravaLogTxt($"{BDchoice}\r\n\r\n{myerror}", "testeBD");
                     _ret.notOk = "BD: " + BDchoice + "\r\n\r\n" + myerror.Message;
                 }
+                cnn.Dispose();
             };
             frm.ShowDialog();
             frm.Dispose();
@@ -352,8 +352,9 @@ namespace Condominio_Lib
 
         /// <summary>
         /// Every call opens a new connection and starts a transaction on it. Callers must commit or
-        /// roll back through rscmd.Transaction. If opening fails, the error is logged and the
-        /// command is left without a connection, so the caller's Execute throws.
+        /// roll back through rscmd.Transaction and dispose rscmd.Connection. If opening fails, the
+        /// error is logged and the command is left without a connection, so the caller's Execute
+        /// throws.
         /// </summary>
         static public void PrepSql(SqlCommand rscmd, string rssql, bool old = false)
         {
@@ -441,7 +442,7 @@ namespace Condominio_Lib
             try
             {
                 // This reads inside the transaction PrepSql opened, and that transaction is never
-                // committed here.
+                // committed here; disposing the connection below rolls it back.
                 dt.Load(cmdSql.ExecuteReader());
             }
             catch (Exception myerror)
@@ -449,6 +450,7 @@ namespace Condominio_Lib
                 Logs ObjLog = new Logs();
                 ObjLog.GravaLogTxt(myerror.ToString(), sql);
             }
+            cmdSql.Connection?.Dispose();
             cmdSql.Dispose();
             return dt;
         }
@@ -479,6 +481,7 @@ namespace Condominio_Lib
                 Logs ObjLog = new Logs();
                 ObjLog.GravaLogTxt(myerror.ToString(), sql);
             }
+            cmdSql.Connection?.Dispose();
             cmdSql.Dispose();
             return ret;
         }
@@ -506,6 +509,7 @@ namespace Condominio_Lib
                 Logs ObjLog = new Logs();
                 ObjLog.GravaLogTxt(myerror.ToString(), sql);
             }
+            cmdSql.Connection?.Dispose();
             cmdSql.Dispose();
             return retstr;
         }
@@ -561,6 +565,7 @@ namespace Condominio_Lib
                     ObjLog2.GravaLogTxt(erro.ToString(), sql);
                 }
             }
+            cmdSql.Connection?.Dispose();
             cmdSql.Dispose();
             return ret;
         }
@@ -596,6 +601,7 @@ namespace Condominio_Lib
                     ObjLog2.GravaLogTxt(erro.ToString(), sql);
                 }
             }
+            cmdSql.Connection?.Dispose();
             cmdSql.Dispose();
             return ret;
         }
@@ -819,6 +825,7 @@ namespace Condominio_Lib
                 BinaryReader br = new BinaryReader(fs);
                 // The cast to int limits files to 2 GB.
                 bytes = br.ReadBytes((int)numBytes);
+                br.Close();
             }
             return bytes;
         }
@@ -978,9 +985,9 @@ namespace Condominio_Lib
         public static void AbreNoHost(string alvo)
         {
             if (Environment.OSVersion.Platform == PlatformID.Unix)
-                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + alvo + "\"") { UseShellExecute = false });
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + alvo + "\"") { UseShellExecute = false })?.Dispose();
             else
-                System.Diagnostics.Process.Start(alvo);
+                System.Diagnostics.Process.Start(alvo)?.Dispose();
         }
 
         public static string FormatStrDate(string v)

@@ -165,8 +165,9 @@ namespace Condominio_Srv
             }
             else
             {
-                // A failed or cancelled login ends the application. Application.Exit still raises
-                // FormClosing, so the close confirmation below is shown here too.
+                // A failed or cancelled login ends the application, signed out: with nobody signed
+                // in FormClosing asks no confirmation, so the close cannot be cancelled.
+                ClassStatics.Usu = new ClassUsuario();
                 Application.Exit();
             }
         }
@@ -184,7 +185,7 @@ namespace Condominio_Srv
         private void FrmPrincipalSrv_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Answering No cancels the close. Yes records the shutdown in the user log first.
-            if (MessageBox.Show("Confirma o fechamento da aplicação?", "Confirmação", MessageBoxButtons.YesNo) == DialogResult.No)
+            if (ClassStatics.Usu.id_usuario != 999 && MessageBox.Show("Confirma o fechamento da aplicação?", "Confirmação", MessageBoxButtons.YesNo) == DialogResult.No)
             {
                 e.Cancel = true;
             }

@@ -42,7 +42,6 @@ namespace Condominio.Tests
         public DbTests()
         {
             TestDb.Init();
-            GC.Collect(); // lets the pool take back the connections UComuns leaves open (see RegrasTests.Inst.Le)
         }
 
         [Fact]
@@ -93,6 +92,10 @@ namespace Condominio.Tests
             Assert.Equal(nome + "-2", UComuns.SingleLineStr($"select descricao from local where id_local = {id}"));
             Assert.Equal(1, UComuns.UpInsDel($"delete from local where id_local = {id}"));
             Assert.Equal(0, UComuns.SingleLineInt($"select count(1) from local where id_local = {id}"));
+
+            // Each call hands its connection back, so more calls than the pool holds (100) all run.
+            for (int i = 0; i < 120; i++)
+                Assert.Equal(1, UComuns.SingleLineInt("select 1"));
         }
 
         [Fact]

@@ -17,8 +17,10 @@ namespace Condominio.Tests
         {
             // 1715004 = 0x1A2B3C: high byte 26, low 16 bits 11068.
             Assert.Equal("02611068", UComuns.ConvTag("1715004"));
-            // Low part with leading zeros (0x0A0123) keeps them between the two halves.
-            Assert.Equal("00100291", UComuns.ConvTag(Convert.ToUInt64("0A0123", 16).ToString()));
+            // The low part is padded to five decimal digits (0x0A0123: 10 and 00291), and a
+            // seven-digit hex tag drops its top digit (0x1234567: 0x23 = 35, 0x4567 = 17767).
+            Assert.Equal("01000291", UComuns.ConvTag(Convert.ToUInt64("0A0123", 16).ToString()));
+            Assert.Equal("03517767", UComuns.ConvTag(Convert.ToUInt64("1234567", 16).ToString()));
             Assert.Equal("", UComuns.ConvTag("   "));
             Assert.Equal("", UComuns.ConvTag("abc"));
         }

@@ -181,7 +181,18 @@ namespace Condominio.Tests
             C<ComboBox>(f, "cmbTipoPessoa").SelectedValue = 2;
             C<CheckBox>(f, "checkResponsavel").Checked = true;
             H(f, "BtcaptFoto_Click");
-            Espera(() => C<PictureBox>(f, "pbxCaptura").Image != null);
+            PictureBox cap = C<PictureBox>(f, "pbxCaptura");
+            Espera(() => cap.Image != null);
+            // Each frame shown releases the one it replaces.
+            Image primeira = cap.Image;
+            Espera(() => cap.Image != primeira);
+            Assert.Throws<ArgumentException>(() => primeira.Width);
+            // The camera chosen again (as a tab change does) stops the device in use and goes on with the new one.
+            var antes = C<AForge.Video.DirectShow.VideoCaptureDevice>(f, "videoSource");
+            H(f, "TbcPesqCad_SelectedIndexChanged");
+            var agora = C<AForge.Video.DirectShow.VideoCaptureDevice>(f, "videoSource");
+            Assert.False(antes.IsRunning);
+            Assert.True(agora.IsRunning);
             DateTime t0 = DateTime.Now.AddSeconds(-1);
             H(f, "pbxCaptura_Click");
             // The preview shows the snapshot just saved, the one Gravar stores.
@@ -370,6 +381,10 @@ namespace Condominio.Tests
             int a = NovaPessoa(nome, 1, u[2]), b = NovaPessoa(TestDb.Unico("PB"), 1, u[2]);
             FrmCadPessoas f = Abre(a);
             Aba(f, "tabPageParent");
+            // With no kinship yet, a cancelled add leaves nothing to edit.
+            H(f, "BtAddParent_Click");
+            H(f, "BtCancParent_Click");
+            Assert.False(C<Button>(f, "btEdParent").Enabled);
             H(f, "BtAddParent_Click");
             C<ComboBox>(f, "cmbParente").SelectedValue = 2;
             QuandoAbrir<FrmConsultaGeral>(s =>
@@ -384,6 +399,12 @@ namespace Condominio.Tests
             int inverso = N("select id_tipo_inverso from tipo_parentesco where id_tipo_parentesco = 2");
             Assert.Equal(1, N("select count(1) from pessoas_parentesco where id_pessoa = @p0 and id_pessoa_parente = @p1 and id_tipo_parentesco = 2", a, b));
             Assert.Equal(1, N("select count(1) from pessoas_parentesco where id_pessoa = @p0 and id_pessoa_parente = @p1 and id_tipo_parentesco = @p2", b, a, inverso));
+            // An edited kinship changes this side and its mirror.
+            H(f, "BtEdParent_Click");
+            C<ComboBox>(f, "cmbParente").SelectedValue = 5;
+            H(f, "BtGravaParent_Click");
+            Assert.Equal(5, N("select id_tipo_parentesco from pessoas_parentesco where id_pessoa = @p0 and id_pessoa_parente = @p1", a, b));
+            Assert.Equal(N("select id_tipo_inverso from tipo_parentesco where id_tipo_parentesco = 5"), N("select id_tipo_parentesco from pessoas_parentesco where id_pessoa = @p0 and id_pessoa_parente = @p1", b, a));
             Assert.Equal(DBNull.Value, Q("select id_unidade from param_consulta where tabela = 'ConsGeral' and ip = @p0", ClassStatics.IpLocal.ToString()).Rows[0][0]);
             C<TextBox>(f, "tbNome").Text = nome + " X";
             H(f, "BtGravar_Click");
@@ -478,16 +499,30 @@ namespace Condominio.Tests
             FrmCadPessoas f = Abre(p);
             Aba(f, "tabPageDedos");
             C<OpenFileDialog>(f, "ofdFoto").FileName = Jpeg();
+            QuandoAbrir<Form>(d => d.Controls.OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick(), "DialogForm");
+            H(f, "button1_Click");
+            // The dialog opened again and cancelled adds nothing.
             QuandoAbrir<Form>(d => d.Close(), "DialogForm");
             H(f, "button1_Click");
+            Assert.Equal(1, N("select count(1) from dedos where id_pessoa = @p0", p));
             DataRow d0 = Q("select idfinger, id_tipo_dedo, imgdedo from dedos where id_pessoa = @p0", p).Rows[0];
             Assert.Equal(7, d0["id_tipo_dedo"]);
             Assert.NotEmpty((byte[])d0["imgdedo"]);
             Assert.Equal(d0["idfinger"], Q("select idfinger from pessoas where id_pessoa = @p0", p).Rows[0][0]);
-            PictureBox cap = C<PictureBox>(f, "pbxCaptura");
-            Espera(() => { H(f, "btIpCam_Click"); return cap.Image != null; });
-            Assert.NotNull(cap.Image);
+            // The first click shows the camera's picture; a camera that answers with no picture gives none.
+            H(f, "btIpCam_Click");
+            Assert.NotNull(C<PictureBox>(f, "pbxCaptura").Image);
+            Assert.Null(ClassIpCam.GetPicHik("127.0.0.1", "8089", "CheckVersion?app=Condominio_Adm", "admin", "x"));
             f.Close();
+
+            // A finger row without a picture and a person without a photo: the double clicks save nothing.
+            int q = NovaPessoa(TestDb.Unico("DS"));
+            Novo("dedos", "id_pessoa, id_tipo_dedo, idfinger", q, 7, 1);
+            FrmCadPessoas g = Abre(q);
+            Aba(g, "tabPageDedos");
+            H(g, "picDedos_DoubleClick");
+            H(g, "pbPessoa_DoubleClick");
+            g.Close();
         }
     }
 }

@@ -40,14 +40,9 @@ namespace Condominio.Tests
                 return p;
             }
 
-            /// <summary>
-            /// The read as the server resolves it. The first commit opens a connection per query and
-            /// never closes it; a collection first lets the pool take the dropped ones back, as the
-            /// program's own allocations do over time (else a test stalls on the pool's 100).
-            /// </summary>
+            /// <summary>The read as the server resolves it.</summary>
             public cEvent.CevtMidia Le(string cartao, int porta = 1, DateTime? dh = null)
             {
-                GC.Collect();
                 return new cEvent().Fill(new cEvent.EventTrigger(ip, "SN", porta, cartao, dh ?? DateTime.Now));
             }
         }
@@ -179,6 +174,19 @@ namespace Condominio.Tests
                 Assert.Equal("1 Vaga do rotativo liberada", es(b, 2));
                 Assert.Equal(0, Bd.N("select count(1) from vagas_unidade where id_unidade = @p0 and ocupada = 1", i.unidade)
                     + Bd.N("select count(1) from vagas_local where id_local = @p0 and ocupada = 1", i.local));
+
+                // The unit's space held by a vehicle of no one in the unit: refused, naming none.
+                regra.SetValue(null, 0);
+                Bd.Q("update vagas_unidade set ocupada = 1, id_veiculo = @p1 where id_unidade = @p0; select 1", i.unidade, Carro(Bd.Novo("pessoas", "nome, id_tipo_pessoa", "Outro", 1), "VGC0003"));
+                ClassCtrVaga.OutraVaga = "";
+                Assert.Equal("0 Não há vaga livre para a unidade", es(a, 1));
+                Assert.Equal("", ClassCtrVaga.OutraVaga);
+
+                // A reader of no access point (place 0) counts the free spaces of every place, but
+                // only a space it can take is granted.
+                ClassCtrVagaRot rot = new ClassCtrVagaRot { evRot = i.Le(Cartao(2, null, Carro(Bd.Novo("pessoas", "nome, id_tipo_pessoa", "Sem unidade", 1), "VGD0004")), 2) };
+                rot.Evento_ES();
+                Assert.Equal("0 Não há vaga livre no rotativo", rot.id_result + " " + rot.Msg);
             }
             finally
             {
@@ -193,9 +201,10 @@ namespace Condominio.Tests
             ClassAntiPB.Inicializa();
             string c = NumCartao();
             DateTime t = DateTime.Now;
-            // At the exit reader (port 2) of a controller with two readers.
+            // At the exit reader (port 2) of a controller with two readers, after a read at port 1.
             Func<int, bool> bloqueia = seg => ClassAntiPB.Block(new cEvent.EventTrigger(i.ip, "SN", 2, c, t.AddSeconds(seg)));
 
+            Assert.False(ClassAntiPB.Block(new cEvent.EventTrigger(i.ip, "SN", 1, c, t)));
             Assert.False(bloqueia(0));
             Assert.True(bloqueia(30));
             Assert.False(bloqueia(61));

@@ -396,6 +396,40 @@ namespace Condominio.Tests
         }
 
         [Fact]
+        public void LogOut_com_login_cancelado_encerra_sem_usuario_e_sem_perguntar()
+        {
+            FrmPrincipalSrv f = Servidor();
+            bool perguntou = false;
+            // Any close confirmation is counted and refused, as a user answering No would.
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "MessageBoxForm");
+                if (m != null)
+                {
+                    perguntou = true;
+                    m.DialogResult = DialogResult.No;
+                }
+            };
+            t.Start();
+            int ultimo = UltimoLog();
+            try
+            {
+                QuandoAbrir<FrmLogin>(l => C<Button>(l, "btSair").PerformClick());
+                H(f, "mnLogout_Click");
+                Application.DoEvents();
+            }
+            finally
+            {
+                t.Dispose();
+                f.Dispose();
+            }
+            Assert.False(perguntou);
+            Assert.Equal(999, ClassStatics.Usu.id_usuario);
+            Assert.Equal(1, N("select count(1) from log_eventos where id_evento > @p0 and descricao = 'Fechamento do sistema'", ultimo));
+        }
+
+        [Fact]
         public void LogErros_lista_os_logs_do_filtro_do_mais_novo_ao_mais_velho_e_mostra_o_escolhido()
         {
             string msg = TestDb.Unico("ERRO");

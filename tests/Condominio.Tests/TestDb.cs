@@ -3,7 +3,6 @@ using System.IO;
 using Condominio_Lib;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-[assembly: Condominio.Tests.LiberaConexoes]
 
 namespace Condominio.Tests
 {
@@ -49,20 +48,6 @@ namespace Condominio.Tests
         public static string Unico(string prefixo = "T")
         {
             return prefixo + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
-        }
-    }
-
-    /// <summary>
-    /// UComuns opens a connection per query and never closes it, as the programs do; between
-    /// tests the collector hands those back to the pool, which a long-running program gets from
-    /// its idle time.
-    /// </summary>
-    public class LiberaConexoesAttribute : Xunit.Sdk.BeforeAfterTestAttribute
-    {
-        public override void Before(System.Reflection.MethodInfo methodUnderTest)
-        {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
         }
     }
 }

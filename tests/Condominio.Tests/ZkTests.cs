@@ -82,5 +82,17 @@ namespace Condominio.Tests
             Assert.StartsWith("DGD", kem.GetDeviceSN());
             kem.Disconnect();
         }
+
+        [Fact]
+        public void ZkemKeeprHelper_reinicia_o_painel_e_conecta_de_novo()
+        {
+            string ip = Paineis.Novo();
+            var zk = new ZkemKeeprHelper();
+            var saida = new System.Windows.Forms.ListBox();
+            Assert.Equal(1, zk.ConnectTCP(saida, ip, 4370, "0"));
+            Assert.Equal(1, zk.RestartDevice(saida));
+            Assert.False(zk.GetConnectState());
+            Assert.Equal(1, zk.ConnectTCP(saida, ip, 4370, "0"));
+        }
     }
 }

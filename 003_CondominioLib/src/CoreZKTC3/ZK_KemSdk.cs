@@ -48,14 +48,16 @@ namespace Condominio_Lib.CoreZKTC3
             nMonth = 0, nDay = 0,
             nHour = 0, nMinute = 0, nSecond = 0;
 
-            axCZKEM1.GetDeviceTime(1, ref nYear, ref nMonth, ref nDay,
-                ref nHour, ref nMinute, ref nSecond);
+            // A failed read gives DateTime.MinValue.
+            if (!axCZKEM1.GetDeviceTime(1, ref nYear, ref nMonth, ref nDay,
+                ref nHour, ref nMinute, ref nSecond))
+                return DateTime.MinValue;
 
             sDeviceTime = string.Format("{0}/{1}/{2} {3}:{4}:{5}", 
                 nYear, nMonth, nDay, nHour, nMinute, nSecond);
 
             // Parses with the current culture, so a year/month/day order it does not accept
-            // throws; zeros left by a failed read also throw.
+            // throws.
             return DateTime.Parse(sDeviceTime);
         }
         /// <summary>

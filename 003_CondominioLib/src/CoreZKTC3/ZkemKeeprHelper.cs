@@ -59,7 +59,7 @@ namespace Condominio_Lib.CoreZKTC3
         }
 
         /// <summary>
-        /// Acts only while flagged connected and leaves bIsConnected unchanged.
+        /// Acts only while flagged connected, and clears the flag.
         /// </summary>
         public void DisConnect()
         {
@@ -67,6 +67,7 @@ namespace Condominio_Lib.CoreZKTC3
             {
                 axCZKEM1.Disconnect();
                 UnRegRealTime();
+                SetConnectState(false);
 
             }
         }
