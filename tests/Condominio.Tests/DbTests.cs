@@ -93,9 +93,18 @@ namespace Condominio.Tests
             Assert.Equal(1, UComuns.UpInsDel($"delete from local where id_local = {id}"));
             Assert.Equal(0, UComuns.SingleLineInt($"select count(1) from local where id_local = {id}"));
 
-            // Each call hands its connection back, so more calls than the pool holds (100) all run.
-            for (int i = 0; i < 120; i++)
-                Assert.Equal(1, UComuns.SingleLineInt("select 1"));
+            // Each call hands its connection back, so more calls than a pool of five holds all run.
+            string bd = ClassStatics.BdString;
+            ClassStatics.BdString = bd + ";Max Pool Size=5;Connect Timeout=2";
+            try
+            {
+                for (int i = 0; i < 8; i++)
+                    Assert.Equal(1, UComuns.SingleLineInt("select 1"));
+            }
+            finally
+            {
+                ClassStatics.BdString = bd;
+            }
         }
 
         [Fact]
