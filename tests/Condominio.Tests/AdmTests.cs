@@ -342,6 +342,14 @@ namespace Condominio.Tests
         }
 
         [Fact]
+        public void LogOut_com_login_cancelado_encerra_sem_usuario_e_sem_perguntar()
+        {
+            bool perguntou = true;
+            ComAdm(f => perguntou = SrvTests.LogOutCancelado(f));
+            Assert.False(perguntou);
+        }
+
+        [Fact]
         public void Adm_abre_com_o_cliente_no_titulo_o_menu_do_usuario_e_cada_tela()
         {
             ClassStatics.InternalVer = "2024-09-02";

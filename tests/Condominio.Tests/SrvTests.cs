@@ -395,12 +395,13 @@ namespace Condominio.Tests
             Assert.False(ClassControladoras.dgvControllers.IsDisposed);
         }
 
-        [Fact]
-        public void LogOut_com_login_cancelado_encerra_sem_usuario_e_sem_perguntar()
+        /// <summary>
+        /// LogOut of the main window f with the login left through Sair; tells whether a close
+        /// confirmation was asked (answered No, as a user keeping the program open would).
+        /// </summary>
+        internal static bool LogOutCancelado(Form f)
         {
-            FrmPrincipalSrv f = Servidor();
             bool perguntou = false;
-            // Any close confirmation is counted and refused, as a user answering No would.
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
@@ -412,7 +413,6 @@ namespace Condominio.Tests
                 }
             };
             t.Start();
-            int ultimo = UltimoLog();
             try
             {
                 QuandoAbrir<FrmLogin>(l => C<Button>(l, "btSair").PerformClick());
@@ -422,8 +422,17 @@ namespace Condominio.Tests
             finally
             {
                 t.Dispose();
-                f.Dispose();
             }
+            return perguntou;
+        }
+
+        [Fact]
+        public void LogOut_com_login_cancelado_encerra_sem_usuario_e_sem_perguntar()
+        {
+            FrmPrincipalSrv f = Servidor();
+            int ultimo = UltimoLog();
+            bool perguntou = LogOutCancelado(f);
+            f.Dispose();
             Assert.False(perguntou);
             Assert.Equal(999, ClassStatics.Usu.id_usuario);
             Assert.Equal(1, N("select count(1) from log_eventos where id_evento > @p0 and descricao = 'Fechamento do sistema'", ultimo));
