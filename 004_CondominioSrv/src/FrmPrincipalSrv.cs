@@ -184,7 +184,8 @@ namespace Condominio_Srv
 
         private void FrmPrincipalSrv_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Answering No cancels the close. Yes records the shutdown in the user log first.
+            // Asked only while someone is signed in. Answering No cancels the close. Yes records the
+            // shutdown in the user log first.
             if (ClassStatics.Usu.id_usuario != 999 && MessageBox.Show("Confirma o fechamento da aplicação?", "Confirmação", MessageBoxButtons.YesNo) == DialogResult.No)
             {
                 e.Cancel = true;

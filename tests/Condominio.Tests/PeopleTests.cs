@@ -115,9 +115,10 @@ namespace Condominio.Tests
             cu.cmbUnidade.SelectedValue = u[2];
         }
 
+        /// <summary>A picture alone in a folder of its own, so a file dialog opened on it lists nothing else.</summary>
         static string Jpeg()
         {
-            string arq = Path.Combine(Path.GetTempPath(), TestDb.Unico("F") + ".jpg");
+            string arq = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), TestDb.Unico("F"))).FullName, "foto.jpg");
             using (Bitmap b = new Bitmap(40, 30))
                 b.Save(arq, ImageFormat.Jpeg);
             return arq;
@@ -511,9 +512,10 @@ namespace Condominio.Tests
             Assert.Equal(d0["idfinger"], Q("select idfinger from pessoas where id_pessoa = @p0", p).Rows[0][0]);
             // The first click shows the camera's picture; a camera that answers with no picture gives none.
             H(f, "btIpCam_Click");
-            Assert.NotNull(C<PictureBox>(f, "pbxCaptura").Image);
-            Assert.Null(ClassIpCam.GetPicHik("127.0.0.1", "8089", "CheckVersion?app=Condominio_Adm", "admin", "x"));
+            Image foto = C<PictureBox>(f, "pbxCaptura").Image;
             f.Close();
+            Assert.NotNull(foto);
+            Assert.Null(ClassIpCam.GetPicHik("127.0.0.1", "8089", "CheckVersion?app=Condominio_Adm", "admin", "x"));
 
             // A finger row without a picture and a person without a photo: the double clicks save nothing.
             int q = NovaPessoa(TestDb.Unico("DS"));
