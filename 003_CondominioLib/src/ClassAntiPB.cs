@@ -132,27 +132,20 @@ namespace Condominio_Lib
         {
             bool ja = false;
             MidiaAP mEncontrada = tagsAPB.Find((MidiaAP x) => x.midia == mid.midia && (mid.id_leitora == x.id_leitora || mid.id_leitora == x.id_leitora_prox));
+            // A repeat at the same reader or its paired reader is ignored until the stored entry
+            // expires. Any other reader adds a second entry for the same card.
             if (mEncontrada != null)
             {
-                // A repeat at the same reader or its paired reader is ignored until the stored
-                // entry expires. Any other reader adds a second entry for the same card.
-                if (mid.id_leitora == mEncontrada.id_leitora || mid.id_leitora == mEncontrada.id_leitora_prox)
+                ja = true;
+                if (mid.ReadDate >= mEncontrada.ExpiraDate)
                 {
-                    ja = true;
-                    if (mid.ReadDate >= mEncontrada.ExpiraDate)
-                    {
-                        ja = false;
-                    }
-                    else
-                    {
-                        string auxs = $"\r\nJaTem: {mid.midia}: {mid.IP}: {mid.ReaderNo} / {mid.ReaderNoProx}: {mid.ReadDate:HH:mm:ss} > {mid.ExpiraDate:HH:mm:ss}";
-                        stat += auxs;
-                        resumo += auxs;
-                    }
+                    ja = false;
                 }
                 else
                 {
-                    ja = false;
+                    string auxs = $"\r\nJaTem: {mid.midia}: {mid.IP}: {mid.ReaderNo} / {mid.ReaderNoProx}: {mid.ReadDate:HH:mm:ss} > {mid.ExpiraDate:HH:mm:ss}";
+                    stat += auxs;
+                    resumo += auxs;
                 }
             }
             if (!ja)
@@ -261,21 +254,18 @@ namespace Condominio_Lib
                 MidiaAP mEncontrada = tagsAPB.Find((MidiaAP x) => x.midia == tagpb.midia && ((tagpb.apb_local && tagpb.id_leitora == x.id_leitora) || (tagpb.apb_prox && tagpb.id_leitora == x.id_leitora_prox)));
                 if (mEncontrada != null)
                 {
-                    if ((tagpb.apb_local && tagpb.id_leitora == mEncontrada.id_leitora) || (tagpb.apb_prox && tagpb.id_leitora == mEncontrada.id_leitora_prox))
+                    encontrou = true;
+                    xx += "\r\nAchou tag";
+                    xx = xx + "\r\nexpira:    " + mEncontrada.ExpiraDate.ToString("HH:mm:ss");
+                    tagPB = tagpb.ReadDate < mEncontrada.ExpiraDate;
+                    expi = tagpb.ReadDate >= mEncontrada.ExpiraDate;
+                    xx = xx + "\r\n    apb: " + tagPB;
+                    xx = xx + "\r\n    exp: " + expi;
+                    if (expi)
                     {
-                        encontrou = true;
-                        xx += "\r\nAchou tag";
-                        xx = xx + "\r\nexpira:    " + mEncontrada.ExpiraDate.ToString("HH:mm:ss");
-                        tagPB = tagpb.ReadDate < mEncontrada.ExpiraDate;
-                        expi = tagpb.ReadDate >= mEncontrada.ExpiraDate;
-                        xx = xx + "\r\n    apb: " + tagPB;
-                        xx = xx + "\r\n    exp: " + expi;
-                        if (expi)
-                        {
-                            xx += "\r\nExpirado - ";
-                            xx += "\r\nReAdd";
-                            AddLista(tagpb, xx, auxs);
-                        }
+                        xx += "\r\nExpirado - ";
+                        xx += "\r\nReAdd";
+                        AddLista(tagpb, xx, auxs);
                     }
                 }
                 // With no earlier read, or one at an unrelated reader, the card is recorded and

@@ -93,20 +93,12 @@ namespace Condominio_Lib
             string zeroDir = Tag.Substring(pos - 6, 2);
             int zeroDireita = 0;
 
-            // This counts leading '0' characters in the low four hex digits. The zero fill placed
-            // between the two decimal parts is set below from the low part's decimal length,
-            // because converting to decimal loses those zeros.
-            for (int i = 0; i < zeroEsq.Length; i++)
-            {
-                if (zeroEsq[i] != '0')
-                    break;
-                zeroDireita += 1;
-            }
             UInt64 retDezEsq = (UInt64)Convert.ToUInt64(zeroEsq, 16);
             if (retDezEsq.ToString().Length < 5)
             {
-                // The fill pads the decimal of the low part to five digits, whatever its hex zeros.
-                // Example: low "0123" is 291, so the fill is "00".
+                // The zero fill placed between the two decimal parts pads the low part's decimal to
+                // five digits, which converting to decimal loses. Example: low "0123" is 291, so
+                // the fill is "00".
                 zeroDireita = 5 - retDezEsq.ToString().Length;
             }
             UInt64 retDezDir = Convert.ToUInt64(zeroDir, 16);
