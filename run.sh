@@ -9,7 +9,7 @@ source stubs/env.sh
 stubs/SqlServer/start.sh
 stubs/web/start.sh
 case "${1:-}" in
-  srv) cd 004_CondominioSrv/bin/Debug && exec mono Condominio_Srv.exe ;;
-  adm) cd 001_CondominioAdm/bin/Debug && exec mono Condominio_Adm.exe ;;
+  srv) cd Condominio_Srv/bin/Debug && exec mono Condominio_Srv.exe ;;
+  adm) cd Condominio_Adm/bin/Debug && exec mono Condominio_Adm.exe ;;
   *) echo "usage: $0 srv|adm"; exit 2 ;;
 esac

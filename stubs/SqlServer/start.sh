@@ -7,7 +7,7 @@ HERE="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
 DIR="${SQLSTANDIN_DIR:-/tmp/condominio-sqlstandin}"
 PGBIN="${SQLSTANDIN_PGBIN:-/usr/lib/postgresql/15/bin}"
 export SQLSTANDIN_PGHOST="$DIR/run" SQLSTANDIN_PGPORT="${SQLSTANDIN_PGPORT:-5433}" SQLSTANDIN_PGBIN="$PGBIN"
-export SQLSTANDIN_SCRIPT="${SQLSTANDIN_SCRIPT:-$HERE/../../003_CondominioLib/Scripts/Controller.sql}"
+export SQLSTANDIN_SCRIPT="${SQLSTANDIN_SCRIPT:-$HERE/../../Condominio_Lib/Scripts/Controller.sql}"
 PORT="${SQLSTANDIN_PORT:-1433}"
 RESET="${SQLSTANDIN_RESET:-0}"; [[ "${1:-}" == "--reset" ]] && RESET=1
 as_pg() { if [[ $(id -u) == 0 ]]; then runuser -u postgres -- "$@"; else "$@"; fi; }
