@@ -421,7 +421,7 @@ namespace Condominio_Adm
         private Condominio_Desk.FrmCondominio fcond = new Condominio_Desk.FrmCondominio();
         private Condominio_Desk.FrmMapa mapa = new Condominio_Desk.FrmMapa();
         private Condominio_Desk.FrmConfig config = new Condominio_Desk.FrmConfig();
-        private Condominio_Desk.FrmCadTipoPessoa facdtipopess = new Condominio_Desk.FrmCadTipoPessoa();
+        private Condominio_Desk.FrmCadTipoPessoa fcadtipopess = new Condominio_Desk.FrmCadTipoPessoa();
         private Condominio_Desk.Telas.FrmFinanceiro frmFinanceiro = new Condominio_Desk.Telas.FrmFinanceiro();
 
         private Condominio_Lib.FrmWait wait = new Condominio_Lib.FrmWait();

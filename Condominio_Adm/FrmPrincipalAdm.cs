@@ -17,11 +17,10 @@ namespace Condominio_Adm
         private void FrmPrincipalAdm_Load(object sender, EventArgs e)
         {
             string nomeCond = UComuns.SingleLineStr("select nome_cliente from config", false);
-            string internalVer = ClassStatics.InternalVer;
             this.Text = "Condominio_Adm [" + nomeCond + "]";
             iPToolStripMenuItem.Text = string.Format("IP: {0}", ClassStatics.IpLocal);
             bDToolStripMenuItem.Text = "BD: " + UComuns.BDchoice;
-            versaoToolStripMenuItem.Text = "Versão: " + internalVer;
+            versaoToolStripMenuItem.Text = "Versão: " + ClassStatics.InternalVer;
 
             UComuns.AplicaSeguranca(this, ClassStatics.Usu);
 
@@ -242,11 +241,11 @@ namespace Condominio_Adm
         private void mnCadTipoPessoa_Click(object sender, EventArgs e)
         {
             this.ToFull();
-            if (facdtipopess.IsDisposed)
+            if (fcadtipopess.IsDisposed)
             {
-                facdtipopess = new FrmCadTipoPessoa();
+                fcadtipopess = new FrmCadTipoPessoa();
             }
-            this.MostraForm(facdtipopess);
+            this.MostraForm(fcadtipopess);
         }
         private void mnLogout_Click(object sender, EventArgs e)
         {
