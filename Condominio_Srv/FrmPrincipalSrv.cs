@@ -29,8 +29,7 @@ namespace Condominio_Srv
         {
             ClassControladoras.Atualiza();
             string cliente = UComuns.SingleLineStr("select nome_cliente from config", false);
-            string ver = ClassStatics.InternalVer;
-            this.Text = String.Format("Condominio_Srv [{0}] - Versão: {1} - IP: {2}", cliente,ver, ClassStatics.IpLocal);
+            this.Text = String.Format("Condominio_Srv [{0}] - Versão: {1} - IP: {2}", cliente, ClassStatics.InternalVer, ClassStatics.IpLocal);
             // The same call runs again after each successful login.
             UComuns.AplicaSeguranca(this, ClassStatics.Usu);
             MostraForm(main);

@@ -1,8 +1,6 @@
 using System;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 using Condominio_Lib;
-using Condominio_Srv;
 using Microsoft.AspNet.SignalR;
 using Condominio_Desk;
 using static Condominio_Lib.cEvent;
