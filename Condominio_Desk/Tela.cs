@@ -10,7 +10,7 @@ using Condominio_Lib;
 namespace Condominio_Desk
 {
     /// <summary>
-    /// Small layout and lookup helpers shared by the people screens' controls.
+    /// Small layout and lookup helpers shared by the screens and the people screens' controls.
     /// </summary>
     internal static class Tela
     {
@@ -24,7 +24,7 @@ namespace Condominio_Desk
             return c;
         }
 
-        public static Button Botao(Control pai, string texto, int x, int y, System.EventHandler click, int w = 90)
+        public static Button Botao(Control pai, string texto, int x, int y, EventHandler click, int w = 90)
         {
             Button b = new Button { Text = texto, Location = new Point(x, y), Size = new Size(w, 25), UseVisualStyleBackColor = true };
             b.Click += click;
