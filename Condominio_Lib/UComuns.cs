@@ -93,7 +93,7 @@ namespace Condominio_Lib
             string zeroDir = Tag.Substring(pos - 6, 2);
             int zeroDireita = 0;
 
-            UInt64 retDezEsq = (UInt64)Convert.ToUInt64(zeroEsq, 16);
+            UInt64 retDezEsq = Convert.ToUInt64(zeroEsq, 16);
             if (retDezEsq.ToString().Length < 5)
             {
                 // The zero fill placed between the two decimal parts pads the low part's decimal to
@@ -187,7 +187,7 @@ namespace Condominio_Lib
 
         public static bool PassaKey(KeyPressEventArgs e)
         {
-            if (e.KeyChar == 0x08)
+            if (e.KeyChar == (char)Keys.Back)
                 return true;
             else
                 return false;
@@ -424,7 +424,7 @@ namespace Condominio_Lib
             int max = UComuns.SingleLineInt($"select max({col}) from {tb}") + 1;
             // DBCC CHECKIDENT cannot run inside a user transaction. UpInsDel, called here with the
             // default comand = false, wraps it in one.
-            UComuns.UpInsDel($"DBCC CHECKIDENT ({tb}, RESEED, {max.ToString()})");
+            UComuns.UpInsDel($"DBCC CHECKIDENT ({tb}, RESEED, {max})");
         }
         static public DataTable SelectToDT(string sql)
         {
