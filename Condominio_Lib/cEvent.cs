@@ -245,8 +245,7 @@ namespace Condominio_Lib
             // access point lookups then search under controller 0.
             long id_controladora = UComuns.SingleLineLong($" select id_controladora from controladoras where ip = '{cevtMidia.ctr.ip?.Replace("'", "''")}'");
             cevtMidia.ctr.id_controladora = Convert.ToInt32(id_controladora);
-            ArrayList v = new ArrayList();
-            v = UComuns.SingleLineArray($"select conta_vaga , anti_pb, id_tipo_leitora , id_leitora  from leitoras  where porta = {cevtMidia.eleitora.porta} and id_controladora = {cevtMidia.ctr.id_controladora}");
+            ArrayList v = UComuns.SingleLineArray($"select conta_vaga , anti_pb, id_tipo_leitora , id_leitora  from leitoras  where porta = {cevtMidia.eleitora.porta} and id_controladora = {cevtMidia.ctr.id_controladora}");
             if (v.Count > 0)
             {
                 cevtMidia.eleitora.checa_vaga = Convert.ToBoolean(v[0]);
