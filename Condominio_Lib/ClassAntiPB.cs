@@ -100,7 +100,7 @@ namespace Condominio_Lib
                 l.local = dr[9].ToString();
                 l.PA = dr[10].ToString();
                 l.IP = dr[11].ToString();
-                l.IPProx = (dr[12].ToString());
+                l.IPProx = dr[12].ToString();
                 l.porta_leitoraProx = Convert.ToInt32(dr[13]);
                 // When several types share an id, the last match wins; a type with no match leaves
                 // tempo_tipo at 0.
@@ -161,7 +161,7 @@ namespace Condominio_Lib
             // the cache so the next read finds it.
             if (rmidia.id_controladora != 0L && rmidia.id_leitora == 0L)
             {
-                string sql = $"insert into leitoras(id_tipo_leitora, id_controladora, id_modelo_leitora, porta, anti_pb, conta_vaga, id_leitora_prox, anti_pb_prox, tempo_anti_pb)values({1}, {rmidia.id_controladora}, {1}, {rmidia.ReaderNo}, {1}, {0}, {"NULL"}, {0}, {0})";
+                string sql = $"insert into leitoras(id_tipo_leitora, id_controladora, id_modelo_leitora, porta, anti_pb, conta_vaga, id_leitora_prox, anti_pb_prox, tempo_anti_pb)values(1, {rmidia.id_controladora}, 1, {rmidia.ReaderNo}, 1, 0, NULL, 0, 0)";
                 UComuns.UpInsDel(sql, false, false);
                 rmidia.id_leitora = UComuns.SingleLineLong($"select id_leitora from leitoras where porta = {rmidia.ReaderNo} and id_controladora = {rmidia.id_controladora}");
                 rmidia.apb_local = true;
