@@ -206,9 +206,9 @@ namespace Condominio_Lib
         private static bool AntPB2(MidiaAP tagpb)
         {
             FillMidiaAp(tagpb);
-            string xx = "\r\nctr: " + tagpb.IP + "  leit:" + tagpb.ReaderNo + "  midia:" + tagpb.midia;
-            xx = xx + "\r\nid_leitora     :" + tagpb.id_leitora;
-            xx = xx + "\r\nid_leitora_prox:" + tagpb.id_leitora_prox;
+            string stat = "\r\nctr: " + tagpb.IP + "  leit:" + tagpb.ReaderNo + "  midia:" + tagpb.midia;
+            stat = stat + "\r\nid_leitora     :" + tagpb.id_leitora;
+            stat = stat + "\r\nid_leitora_prox:" + tagpb.id_leitora_prox;
             string auxs = $"\r\n{tagpb.IP}: {tagpb.ReaderNo}";
             if (tagpb.id_leitora_prox != 0)
             {
@@ -226,9 +226,9 @@ namespace Condominio_Lib
                 }
             }
             tagpb.tempo_global = ConfigAPB.tempoGlobal;
-            xx = xx + "\r\ntempoG:" + tagpb.tempo_global;
-            xx = xx + "\r\ntempoT:" + tagpb.tempo_tipo;
-            xx = xx + "\r\ntempoL:" + tagpb.tempo_leit;
+            stat = stat + "\r\ntempoG:" + tagpb.tempo_global;
+            stat = stat + "\r\ntempoT:" + tagpb.tempo_tipo;
+            stat = stat + "\r\ntempoL:" + tagpb.tempo_leit;
             // The blocking time in seconds falls back from reader to reader type to the global
             // setting, using the first non-zero value. For example, reader 0, type 30 and global
             // 60 give 30, so a read at 10:00:00 expires at 10:00:30.
@@ -243,10 +243,10 @@ namespace Condominio_Lib
             }
             tagpb.ExpiraDate = tagpb.ReadDate.AddSeconds(tempoValido);
             auxs = auxs + $" -> {tagpb.ExpiraDate:HH:mm:ss}";
-            xx = xx + $"\r\nleu   :{tagpb.ReadDate:HH:mm:ss}";
-            xx = xx + $"\r\nexpira:{tagpb.ExpiraDate:HH:mm:ss}";
-            xx = xx + "\r\napblocal: " + tagpb.apb_local;
-            xx = xx + "\r\napbprox : " + tagpb.apb_prox;
+            stat = stat + $"\r\nleu   :{tagpb.ReadDate:HH:mm:ss}";
+            stat = stat + $"\r\nexpira:{tagpb.ExpiraDate:HH:mm:ss}";
+            stat = stat + "\r\napblocal: " + tagpb.apb_local;
+            stat = stat + "\r\napbprox : " + tagpb.apb_prox;
             if (tagpb.apb_local || tagpb.apb_prox)
             {
                 // The earlier read of the card that counts is one at this same reader (local rule)
@@ -255,25 +255,25 @@ namespace Condominio_Lib
                 if (mEncontrada != null)
                 {
                     encontrou = true;
-                    xx += "\r\nAchou tag";
-                    xx = xx + "\r\nexpira:    " + mEncontrada.ExpiraDate.ToString("HH:mm:ss");
+                    stat += "\r\nAchou tag";
+                    stat = stat + "\r\nexpira:    " + mEncontrada.ExpiraDate.ToString("HH:mm:ss");
                     tagPB = tagpb.ReadDate < mEncontrada.ExpiraDate;
                     expi = tagpb.ReadDate >= mEncontrada.ExpiraDate;
-                    xx = xx + "\r\n    apb: " + tagPB;
-                    xx = xx + "\r\n    exp: " + expi;
+                    stat = stat + "\r\n    apb: " + tagPB;
+                    stat = stat + "\r\n    exp: " + expi;
                     if (expi)
                     {
-                        xx += "\r\nExpirado - ";
-                        xx += "\r\nReAdd";
-                        AddLista(tagpb, xx, auxs);
+                        stat += "\r\nExpirado - ";
+                        stat += "\r\nReAdd";
+                        AddLista(tagpb, stat, auxs);
                     }
                 }
                 // With no earlier read, or one at an unrelated reader, the card is recorded and
                 // this read is allowed.
                 if (!encontrou)
                 {
-                    xx += "\r\nAdd";
-                    AddLista(tagpb, xx, auxs);
+                    stat += "\r\nAdd";
+                    AddLista(tagpb, stat, auxs);
                 }
             }
             return tagPB;
