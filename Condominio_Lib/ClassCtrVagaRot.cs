@@ -104,7 +104,7 @@ namespace Condominio_Lib
         public void QtdVagaTot()
         {
             string sql = string.Format("select sum(vaga) qtd from vagas_local v where v.id_local = {0}", evRot.PA.id_local);
-            string ssql = string.Format("select sum(vaga) qtd from vagas_local v");
+            string ssql = "select sum(vaga) qtd from vagas_local v";
 
             if (evRot.PA.id_local != 0)
                 QtdVagasTot = UComuns.SingleLineInt(sql, false);
@@ -167,7 +167,7 @@ namespace Condominio_Lib
         {
             id_result = 1;
             Msg = "Todas as vagas do rotativo liberadas";
-            UComuns.UpInsDel(string.Format("update vagas_local set ocupada = 0, id_veiculo = null"), false, false);
+            UComuns.UpInsDel("update vagas_local set ocupada = 0, id_veiculo = null", false, false);
             ClassCtrVaga.Conta_Vagas();
         }
         #endregion

@@ -127,7 +127,7 @@ namespace Condominio_Lib
         public void QtdVagaTot()
         {
             string sql = string.Format("select sum(vaga) qtd from vagas_unidade v where v.id_unidade = {0}", evUnid.unidade.id_unidade);
-            string ssql = string.Format("select sum(vaga) qtd from vagas_unidade v where 1=1");
+            string ssql = "select sum(vaga) qtd from vagas_unidade v where 1=1";
 
             if (evUnid.unidade.id_unidade != 0)
                 QtdVagasTot = UComuns.SingleLineInt(sql, false);
@@ -180,7 +180,7 @@ namespace Condominio_Lib
             bool ret = true;
             if (!ModoPassivo)
             {
-                ret = false; ;
+                ret = false;
                 // Overwrites the event's vehicle id so MinhaVaga looks up the vehicle being
                 // released.
                 evUnid.veiculo.id_veiculo = Eid_veiculo;
