@@ -71,7 +71,7 @@ namespace Condominio_Lib
                 unid.evUnid = ev;
                 rot.evRot = ev;
                 //saida;
-                 if (ev.ES == "S")
+                if (ev.ES == "S")
                 {
                     bool r = unid.LiberaVaga(ev.veiculo.id_veiculo);
                     id_result = unid.id_result;
@@ -93,7 +93,7 @@ namespace Condominio_Lib
                     }
 
 
-                    if ( ev.veiculo.conta_vaga)
+                    if (ev.veiculo.conta_vaga)
                     {
                         if (ev.unidade.id_unidade != 0)
                         {
@@ -124,7 +124,7 @@ namespace Condominio_Lib
                 Conta_Vagas();
 
             }
-             }
+            }
             catch (Exception e)
             {
                 Logs Erro = new Logs();
