@@ -31,7 +31,7 @@ namespace Condominio_Lib
         public static string BdString = "";
         public static string BdString_Old = "";
 
-        public static string curDir = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.ToString());
+        public static string curDir = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
 
         public static bool ShowError { get; set; }
 
