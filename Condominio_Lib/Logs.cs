@@ -27,10 +27,9 @@ namespace Condominio_Lib
                         lock (ClassControladoras.qEvtsFlush)
                         {
                             var evt = ClassControladoras.qEvtsFlush.Dequeue();
-                            var str = evt.midia.ToString();
                             // The media number is left-padded with zeros to at least eight
                             // characters, so 1234 becomes 00001234. Longer values are not cut.
-                            str = str.PadLeft(8, '0');
+                            var str = evt.midia.PadLeft(8, '0');
                             s = string.Format("{0} - {1}[{2}]- {3}", evt.dhleitura, evt.IP, evt.leitora, str) + "\r\n";
                             sw.Write(s);
                         }
@@ -172,9 +171,7 @@ namespace Condominio_Lib
         /// </summary>
         private string CustomDatetime()
         {
-            DateTime dt = DateTime.Now;
-            string sdt = dt.ToString("yyyy-MM-dd HH:mm:ss");
-            return sdt;
+            return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
         public void GravaLogScripts(string script, string result)
         {
