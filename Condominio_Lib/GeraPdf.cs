@@ -67,10 +67,10 @@ namespace Condominio_Lib
                     }
 
                     // Row index ii starts at 1 to match the 1-based counter in ProcessData.
-                    string xx = ProcessData(source, ii, _meta.Name);
+                    string valor = ProcessData(source, ii, _meta.Name);
                     if (_meta.Name.ToLower() != "id" && _meta.Name.ToLower() != "cor")
                     {
-                        sb.Append("<td" + _atribalinha + ">" + color + xx + "</font></td>\n");
+                        sb.Append("<td" + _atribalinha + ">" + color + valor + "</font></td>\n");
                     }
                 }
                 sb.Append("</TR>\n");
@@ -80,7 +80,7 @@ namespace Condominio_Lib
             // Returns the property value of the i-th item (1-based) as text. It walks the whole
             // list for every cell, so a table costs rows squared times columns lookups. A null
             // value gives an empty cell.
-            string ProcessData(IList<T> dados, int i, string date1)
+            string ProcessData(IList<T> dados, int i, string propriedade)
             {
                 string ret = string.Empty;
                 int _ii = 1;
@@ -88,7 +88,7 @@ namespace Condominio_Lib
                 {
                     if (i == _ii)
                     {
-                        ret = Convert.ToString(typeof(T).GetProperty(date1).GetValue(currentItem));
+                        ret = Convert.ToString(typeof(T).GetProperty(propriedade).GetValue(currentItem));
                     }
                     _ii++;
                 }
