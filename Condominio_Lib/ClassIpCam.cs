@@ -35,12 +35,9 @@ namespace Condominio_Lib
                 using (var resp = (HttpWebResponse)req.EndGetResponse(result))
                 using (Bitmap loadedBits = new Bitmap(resp.GetResponseStream()))
                 {
-                    if (loadedBits != null)
-                    {
-                        // Cloned because loadedBits is disposed when the using block ends, together
-                        // with its stream.
-                        loadedBitmap = (Bitmap)loadedBits.Clone();
-                    }
+                    // Cloned because loadedBits is disposed when the using block ends, together
+                    // with its stream.
+                    loadedBitmap = (Bitmap)loadedBits.Clone();
                 }
             }
             catch (Exception)
