@@ -802,8 +802,7 @@ namespace Condominio_Lib
         {
             byte[] imageBytes = Convert.FromBase64String(inputString);
             MemoryStream ms = new MemoryStream(imageBytes);
-            Image image = Image.FromStream(ms);
-            return image;
+            return Image.FromStream(ms);
         }
 
         static public byte[] ConvImgByte(string caminhoImagem)
