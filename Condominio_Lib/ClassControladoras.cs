@@ -181,27 +181,14 @@ namespace Condominio_Lib
         public static void Buzz(string ip)
         {
             basePlaca placa = GetCtr(ip);
-            { _ = placa.tipo; };
-                { _ = placa.tipo; };
-                    { _ = placa.tipo; };
-                        { _ = placa.tipo; };
-                            { _ = placa.tipo; };
-                                { _ = placa.tipo; };
-
-
+            _ = placa.tipo;
         }
         public static int TrocaIp(string ip, string ipnovo)
         {
             int result = -1;
             foreach (basePlaca cr in CtrList)
             {
-                { _ = cr.tipo; };
-                    { _ = cr.tipo; };
-                        { _ = cr.tipo; };
-                            { _ = cr.tipo; };
-                                { _ = cr.tipo; };
-                                    { _ = cr.tipo; };
-
+                _ = cr.tipo;
             }
             return result;
         }
@@ -216,12 +203,6 @@ namespace Condominio_Lib
             {
                 if (cr.tipo == tipoCTR.ZKTC3)
                     result = ClassCRZKTC3.CRList[cr.id].SetDataHora(DateTime.Now);
-
-                { _ = cr.tipo; };
-                    { _ = cr.tipo; };
-                        { _ = cr.tipo; };
-                            { _ = cr.tipo; };
-
             }
             return result;
         }
@@ -241,11 +222,6 @@ namespace Condominio_Lib
                     if (crtr.tipo == tipoCTR.ZKTC3)
                         result = ClassCRZKTC3.CRList[crtr.id].ArmaRele(rele);
 
-
-                    { _ = crtr.tipo; };
-                    { _ = crtr.tipo; };
-                    { _ = crtr.tipo; };
-
                     if (result == -1)
                     {
                         Logs log = new Logs();
@@ -260,12 +236,7 @@ namespace Condominio_Lib
         {
             int result = 1;
             basePlaca crtr = GetCtr(ipCtr);
-
-                { _ = crtr.tipo; };
-                { _ = crtr.tipo; };
-                { _ = crtr.tipo; };
-                { _ = crtr.tipo; };
-                { _ = crtr.tipo; };
+            _ = crtr.tipo;
 
             return result;
         }
@@ -276,22 +247,13 @@ namespace Condominio_Lib
             if (crtr.tipo == tipoCTR.ZKTC3)
                 result = ClassCRZKTC3.CRList[crtr.id].GetMidias(edt);
 
-            { _ = crtr.tipo; };
-            { _ = crtr.tipo; };
-            { _ = crtr.tipo; };
-            { _ = crtr.tipo; };
-
             return result;
         }
         public static int GravaMidia(string ipCtr, NewTag midia)
         {
             int result = 1;
             basePlaca crtr = GetCtr(ipCtr);
-            { _ = crtr.tipo; };
-            { _ = crtr.tipo; };
-            { _ = crtr.tipo; };
-            { _ = crtr.tipo; };
-            { _ = crtr.tipo; };
+            _ = crtr.tipo;
 
             return result;
         }
