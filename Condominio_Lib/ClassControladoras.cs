@@ -121,7 +121,6 @@ namespace Condominio_Lib
 
                 foreach (DataRow R in UComuns.SelectToDT("select distinct l.descricao local, c.* from controladoras c inner join ponto_acesso a on a.id_controladora = c.id_controladora inner join local l on l.id_local = a.id_local"+ where + " order by c.id_modelo_controladora, c.ip").Rows)
                 {
-                    Convert.ToInt32(R["id_modelo_controladora"]);
                     if (Convert.ToInt32(R["id_modelo_controladora"]) == 5) //zkteco c3-100
                     {
                         // The id is read before the Add, so it equals the index the board will get
@@ -438,7 +437,7 @@ namespace Condominio_Lib
                     caracteristicas = Rsplit[i++].Split('=');
                     Ctr.MAC = caracteristicas[1];
                     caracteristicas = Rsplit[i++].Split('=');
-                    Ctr.IP = caracteristicas[1].ToString();
+                    Ctr.IP = caracteristicas[1];
                     caracteristicas = Rsplit[i++].Split('=');
                     Ctr.SN = caracteristicas[1];
                     // The fourth and fifth fields are read but not stored.
@@ -770,8 +769,7 @@ namespace Condominio_Lib
         {
             ClassStaticWait.posiProc++;
             ClassStaticWait.msgProc = "Apagando usuários [" + IP + "]";
-            int result = -1;
-            result = zK_PullSdk.DeleteDeviceData(ZK_PullSdk.Tabelas.user);
+            int result = zK_PullSdk.DeleteDeviceData(ZK_PullSdk.Tabelas.user);
             if (result >= 0)
             {
                 ClassStaticWait.posiProc++;
