@@ -13,7 +13,7 @@ namespace Condominio_Lib.CoreZKTC3
         {
             String sDeviceIp = "";
             // Evaluates to 65536 and is passed as the last argument of the UDP search.
-            int iLan = (int)(65535 + 1);
+            int iLan = 65535 + 1;
             axCZKEM1.SearchDevice("UDP", "255.255.255.255", ref sDeviceIp, iLan);
             return sDeviceIp;
         }
@@ -37,9 +37,8 @@ namespace Condominio_Lib.CoreZKTC3
         /// </summary>
         public bool SetDateTime()
         {
-            bool bIsTimeSet = false;
             // Returns the SDK result, so false means the clock was not updated.
-            return bIsTimeSet = axCZKEM1.SetDeviceTime(1);
+            return axCZKEM1.SetDeviceTime(1);
         }
         public DateTime GetDateTime()
         {
@@ -66,10 +65,10 @@ namespace Condominio_Lib.CoreZKTC3
 
         public string GetDeviceMac() {
 
-            var networkName = "";
+            var mac = "";
             // The SDK success flag is discarded, so a failed read returns an empty string.
-            _ = axCZKEM1.GetDeviceMAC(1, ref networkName);
-            return networkName;
+            _ = axCZKEM1.GetDeviceMAC(1, ref mac);
+            return mac;
         }
         /// <summary>
         /// Obtiene la version del SDK
