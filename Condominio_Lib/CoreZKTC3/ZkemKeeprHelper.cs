@@ -148,7 +148,7 @@ namespace Condominio_Lib.CoreZKTC3
         /// </summary>
         public int SYNCTime(ListBox lblOutputInfo)
         {
-            if (GetConnectState() == false)
+            if (!GetConnectState())
             {
                 lblOutputInfo.Items.Add("*Por favor, conecte primeiro!");
                 return -1024;
@@ -172,7 +172,7 @@ namespace Condominio_Lib.CoreZKTC3
         /// </summary>
         public int RestartDevice(ListBox lblOutputInfo)
         {
-            if (GetConnectState() == false)
+            if (!GetConnectState())
             {
                 lblOutputInfo.Items.Add("*Por favor, conecte primeiro!");
                 return -1024;
@@ -227,13 +227,12 @@ namespace Condominio_Lib.CoreZKTC3
         {
             try
             {
-                bool rtint = axCZKEM1.ReadRTLog(1);
-                if (rtint)
+                if (axCZKEM1.ReadRTLog(1))
                 {
                     do
                     {
                     }
-                    while ((axCZKEM1.GetRTLog(1)));
+                    while (axCZKEM1.GetRTLog(1));
                 }
             }
             catch (Exception)
