@@ -217,17 +217,14 @@ namespace Condominio_Lib.CoreZKTC3
         {
             int buffersize = 10 * 1024 * 1024;
             byte[] buffer = new byte[buffersize];
-            string itemvalues = param;
-            int num = GetDeviceParam(_handle, ref buffer[0], buffersize, itemvalues);
+            int num = GetDeviceParam(_handle, ref buffer[0], buffersize, param);
             if (num < 0)
             {
                 return "-1";
             }
-            // A one-element char array holds '\0', so this trims the unused NUL tail of the
-            // buffer.
-            char[] trimChars = new char[1];
-            string[] array = Encoding.Default.GetString(buffer).TrimEnd(trimChars).Split('=');
-            if (!(array[1] != ""))
+            // Trims the unused NUL tail of the buffer.
+            string[] array = Encoding.Default.GetString(buffer).TrimEnd('\0').Split('=');
+            if (array[1] == "")
             {
                 return "0";
             }
@@ -347,7 +344,7 @@ namespace Condominio_Lib.CoreZKTC3
                 '\t'
                 };
                 // Line breaks become tabs so fields of every device split with one separator.
-                array = (Encoding.Default.GetString(buffer).Replace("\r\n", "\t").Split(separator));
+                array = Encoding.Default.GetString(buffer).Replace("\r\n", "\t").Split(separator);
                 // Stops before the last element, which is the remainder after the final separator
                 // including the NUL padding.
                 while (num < array.Length - 1)
@@ -540,7 +537,7 @@ namespace Condominio_Lib.CoreZKTC3
         public int SetDeviceDateTime(DateTime _dateTime)
         {
             DateTime _d = new DateTime(1999, 7, 24, 0, 0, 0, 0, DateTimeKind.Local);
-            int dwMicroSecond = (int)(((TimeSpan)(_dateTime - _d)).TotalSeconds);
+            int dwMicroSecond = (int)(_dateTime - _d).TotalSeconds;
             ControllerOutput.Enqueue(string.Format("Set:{0}", dwMicroSecond));
             return SetDeviceParam(string.Format("DateTime={0}", dwMicroSecond));
         }
