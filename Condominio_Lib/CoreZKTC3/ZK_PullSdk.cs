@@ -82,7 +82,7 @@ namespace Condominio_Lib.CoreZKTC3
         private static extern int DeleteDeviceData(IntPtr h, string tablename, string data, string options);
                 
         [DllImport("plcommpro.dll", EntryPoint = "GetDeviceData")]
-        public static extern int GetDeviceData(IntPtr h, ref byte buffer, int buffersize, string tablename, string filename, string filter, string options);
+        public static extern int GetDeviceData(IntPtr h, ref byte buffer, int buffersize, string tablename, string fieldnames, string filter, string options);
         
         [DllImport("plcommpro.dll", EntryPoint = "SetDeviceParam")]
         private static extern int SetDeviceParam(IntPtr h, string itemvalues);
@@ -488,8 +488,8 @@ namespace Condominio_Lib.CoreZKTC3
             int buffersize = 1024 * 1024;
             byte[] buffer = new byte[buffersize];
             string tablename = tabela.ToString();
-            string filename = GetDelTabelas(tabela);
-            int num = GetDeviceData(_handle, ref buffer[0], buffersize, tablename, filename, filter, options);
+            string fieldnames = GetDelTabelas(tabela);
+            int num = GetDeviceData(_handle, ref buffer[0], buffersize, tablename, fieldnames, filter, options);
             if (num >= 0)
             {
                 ControllerOutput.Enqueue(string.Format("{0} {1} registros lidos", tablename, num));
@@ -537,9 +537,9 @@ namespace Condominio_Lib.CoreZKTC3
         public int SetDeviceDateTime(DateTime _dateTime)
         {
             DateTime _d = new DateTime(1999, 7, 24, 0, 0, 0, 0, DateTimeKind.Local);
-            int dwMicroSecond = (int)(_dateTime - _d).TotalSeconds;
-            ControllerOutput.Enqueue(string.Format("Set:{0}", dwMicroSecond));
-            return SetDeviceParam(string.Format("DateTime={0}", dwMicroSecond));
+            int dwSeconds = (int)(_dateTime - _d).TotalSeconds;
+            ControllerOutput.Enqueue(string.Format("Set:{0}", dwSeconds));
+            return SetDeviceParam(string.Format("DateTime={0}", dwSeconds));
         }
 
         /// <summary>
