@@ -37,8 +37,7 @@ namespace Condominio_Lib
 
         private void ArmaRele(int rele)
         {
-            int tmp = placaZKTC3.ArmaRele(rele);
-            lbSysOutputInfo.Text = tmp.ToString() + "\r\n";
+            lbSysOutputInfo.Text = placaZKTC3.ArmaRele(rele).ToString() + "\r\n";
         }
         private void btRele1_Click(object sender, EventArgs e)
         {
@@ -202,8 +201,7 @@ namespace Condominio_Lib
                     // An entry with fewer than two fields, or a field shorter than three
                     // characters, throws here.
                     string[] entry = item.ToString().Split(',');
-                    string tmp = entry[1];
-                    lstIps.Items.Add(tmp.Substring(3));
+                    lstIps.Items.Add(entry[1].Substring(3));
                 }
             this.Cursor = Cursors.Default;
         }
@@ -219,10 +217,10 @@ namespace Condominio_Lib
         {
             // A count of 1 updates the row and 0 checks the MAC before inserting. A count above 1
             // changes nothing.
-            int res = UComuns.SingleLineInt("select count(1) from controladoras where ip = '" + TextoSql(this.txtIP.Text.ToString()) + "'", false);
+            int res = UComuns.SingleLineInt("select count(1) from controladoras where ip = '" + TextoSql(this.txtIP.Text) + "'", false);
             if (res == 1)
             {
-                UComuns.UpInsDel("update controladoras set serial = '" + TextoSql(this.SN) + "', mac = '" + TextoSql(this.MAC) + "' where ip = '" + TextoSql(this.txtIP.Text.ToString()) + "'", false, false);
+                UComuns.UpInsDel("update controladoras set serial = '" + TextoSql(this.SN) + "', mac = '" + TextoSql(this.MAC) + "' where ip = '" + TextoSql(this.txtIP.Text) + "'", false, false);
             }
             if (res == 0)
             {
@@ -291,8 +289,7 @@ namespace Condominio_Lib
             }
             // Draining happens under a lock on the queue instance. Code that enqueues from another
             // thread must lock the same object.
-            Queue localQueue = _zK_PullSdk.RealTimeList;
-            lock (localQueue)
+            lock (_zK_PullSdk.RealTimeList)
             {
                 while (_zK_PullSdk.RealTimeList.Count > 0)
                 {
@@ -301,8 +298,7 @@ namespace Condominio_Lib
                 }
             }
 
-            localQueue = qtemp;
-            lock (localQueue)
+            lock (qtemp)
             {
                 while (qtemp.Count > 0)
                 {
