@@ -315,10 +315,10 @@ namespace Condominio_Desk
                     DataRowView drin = (DataRowView)documentosBindingSource.Current;
                     drin["id_pessoa"] = id_pessoa;
                     drin["id_tipo_documento"] = ctrins.cmbTipoDoc.SelectedValue;
-                    drin["numero"] = ctrins.tbNumero.Text.ToString();
-                    drin["emissor"] = ctrins.tbEmissor.Text.ToString();
-                    drin["data_validade"] = Convert.ToDateTime(ctrins.dtpValidade.Value);
-                    drin["data_emissao"] = Convert.ToDateTime(ctrins.dtpEmissao.Value);
+                    drin["numero"] = ctrins.tbNumero.Text;
+                    drin["emissor"] = ctrins.tbEmissor.Text;
+                    drin["data_validade"] = ctrins.dtpValidade.Value;
+                    drin["data_emissao"] = ctrins.dtpEmissao.Value;
 
                     drin.EndEdit();
                     documentosTableAdapter.Update(dSCads.documentos);
@@ -416,7 +416,7 @@ namespace Condominio_Desk
         {
             DataRowView drcv = (DataRowView)consveiculosBindingSource.Current;
             FrmCadVeiculo cveic = new FrmCadVeiculo();
-            cveic.id_pessoa = (int)id_pessoa;
+            cveic.id_pessoa = id_pessoa;
             cveic.id_veiculo = Convert.ToInt32(drcv["id_veiculo"]);
             cveic.Text = string.Format("Cadastro de veículo de [{0}]", tbNome.Text);
             cveic.ShowDialog();cveic.Dispose();            
@@ -510,7 +510,7 @@ namespace Condominio_Desk
         private void BtPermissoes_Click(object sender, EventArgs e)
         {
             FrmAcessos f = new FrmAcessos();
-            f.id_pessoa = (int)id_pessoa;
+            f.id_pessoa = id_pessoa;
             f.nome = tbNome.Text;
             f.ShowDialog();
             f.Dispose();
@@ -539,7 +539,7 @@ namespace Condominio_Desk
             UComuns.ResetaFiltros(this);
             if(tbcPessoasDados.SelectedTab == tabPageMidias)
             {
-                ctrMidias.id_pessoa = (int)id_pessoa;
+                ctrMidias.id_pessoa = id_pessoa;
                 ctrMidias.Fill();
             }
             if (tbcPessoasDados.SelectedTab == tabPageDedos)
@@ -555,7 +555,7 @@ namespace Condominio_Desk
                 {
                     // The cascading combos are set in order: place, then floor, then unit. Each
                     // one narrows the list of the next.
-                    cunidades.Carrega((int)id_pessoa);
+                    cunidades.Carrega(id_pessoa);
                     cunidades.cmbLocal.SelectedValue = Convert.ToInt32(drun["id_local"]);
                     cunidades.cmbAndar.SelectedValue = Convert.ToInt32(drun["id_andar"]);
                     cunidades.cmbUnidade.SelectedValue = Convert.ToInt32(drun["id_unidade"]);
@@ -657,7 +657,7 @@ namespace Condominio_Desk
         private void BtAddVeic_Click(object sender, EventArgs e)
         {
             FrmCadVeiculo cveic = new FrmCadVeiculo();
-            cveic.id_pessoa = (int)id_pessoa;
+            cveic.id_pessoa = id_pessoa;
             cveic.Add = true;
             cveic.Text = string.Format("Cadastro de NOVO veículo de [{0}]", tbNome.Text);
             cveic.ShowDialog();cveic.Dispose();
@@ -807,10 +807,10 @@ namespace Condominio_Desk
             DataRowView dr = ((DataRowView)documentosBindingSource.Current);
             dr["id_pessoa"] = id_pessoa;
             dr["id_tipo_documento"] = cmbTipoDoc.SelectedValue;
-            dr["numero"] = tbNumero.Text.ToString();
-            dr["emissor"] = tbEmissor.Text.ToString();
-            dr["data_validade"] = Convert.ToDateTime(dtpValidade.Value);
-            dr["data_emissao"] = Convert.ToDateTime(dtpEmissao.Value);
+            dr["numero"] = tbNumero.Text;
+            dr["emissor"] = tbEmissor.Text;
+            dr["data_validade"] = dtpValidade.Value;
+            dr["data_emissao"] = dtpEmissao.Value;
             dr.EndEdit();
 
             documentosTableAdapter.Update(dSCads);
@@ -906,7 +906,7 @@ namespace Condominio_Desk
         private void btAddPermPadrao_Click(object sender, EventArgs e)
         {
             FrmAcessos f = new FrmAcessos();
-            f.id_pessoa = (int)id_pessoa;
+            f.id_pessoa = id_pessoa;
             // Default permissions are added without showing the dialog. The grid is filled again
             // afterwards.
             f.AutoAdd();
