@@ -176,7 +176,7 @@ namespace Condominio_Desk
         {
             // Zero marks insert mode. BtGravar_Click uses it to tell an insert from an update.
             id_pessoa = 0;
-            FiltraFilhos(string.Format("id_pessoa = '0'"));
+            FiltraFilhos("id_pessoa = '0'");
             // The new row stays in drSel until save or cancel. Cancel calls CancelEdit on it to
             // throw it away.
             pessoasBindingSource.AddNew();
@@ -236,8 +236,7 @@ namespace Condominio_Desk
             // loaded file. A bound image alone does not replace it.
             if (pbxSaved.ImageLocation != "")
             {
-                byte[] bytes = UComuns.ConvImgByte(pbxSaved.ImageLocation);
-                drSel["foto"] = bytes;
+                drSel["foto"] = UComuns.ConvImgByte(pbxSaved.ImageLocation);
             }
 
             drSel.EndEdit();
@@ -286,8 +285,7 @@ namespace Condominio_Desk
                     drin["placa"] = ctrins.cveicQuick.tbPlaca.Text;
                     if (ctrins.pbVeiculo.ImageLocation != null)
                     {
-                        byte[] bytes = UComuns.ConvImgByte(ctrins.pbVeiculo.ImageLocation);
-                        drin["foto"] = bytes;
+                        drin["foto"] = UComuns.ConvImgByte(ctrins.pbVeiculo.ImageLocation);
                     }
                  
                     drin.EndEdit();

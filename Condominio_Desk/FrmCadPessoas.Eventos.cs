@@ -16,18 +16,16 @@ namespace Condominio_Desk
             // The upload runs only when a file was chosen in this dialog.
             if (escolha == DialogResult.OK && ofdFoto.FileName != "")
             {
-                int iIdfinger;
                 // The new finger id is one above the highest idfinger in pessoas; with a current
                 // maximum of 41 the new id is 42.
-                iIdfinger = UComuns.SingleLineInt(string.Format("select max(idfinger) from pessoas")) + 1;
+                int iIdfinger = UComuns.SingleLineInt("select max(idfinger) from pessoas") + 1;
 
                 picDedos.ImageLocation = ofdFoto.FileName;
 
                 dedosBindingSource.AddNew();
                 var drv = (System.Data.DataRowView)this.dedosBindingSource.Current;
 
-                var fotoConv = UComuns.ConvImgByte(picDedos.ImageLocation);
-                drv["imgdedo"] = fotoConv;
+                drv["imgdedo"] = UComuns.ConvImgByte(picDedos.ImageLocation);
 
                 drv["id_pessoa"] = id_pessoa;
                 drv["id_tipo_dedo"] = 7;
