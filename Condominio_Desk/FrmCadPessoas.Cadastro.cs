@@ -609,9 +609,8 @@ namespace Condominio_Desk
             {
                 pacotesTableAdapter.Fill(dsAdmin.pacotes);
                 // The due-date box starts at the current year and month in yyyy-MM form, for
-                // example "-03" for March.
-                DateTime nowD = Convert.ToDateTime(DateTime.Now.ToString());
-                txtDtVenc.Text = nowD.ToString("yyyy-MM");
+                // example "2024-03" for March 2024.
+                txtDtVenc.Text = DateTime.Now.ToString("yyyy-MM");
                 cons_ponto_acessoTableAdapter.Fill(dSMain.cons_ponto_acesso);
                 if (id_pessoa != 0)
                 {
