@@ -691,7 +691,6 @@ namespace Condominio_Desk
         void StatBtParent(bool insed)
         {
             btGravaParent.Enabled = false;
-            btEdParent.Enabled = pessoasparentescoBindingSource.Count > 0;
 
             btAddParent.Enabled = (!insed);
             btEdParent.Enabled = (!insed) && pessoasparentescoBindingSource.Count > 0;
