@@ -226,7 +226,7 @@ namespace Condominio_Desk
             }
 
             drSel["id_tipo_pessoa"] = cmbTipoPessoa.SelectedValue;
-            drSel["proprietario"] = (checkResponsavel.Checked);
+            drSel["proprietario"] = checkResponsavel.Checked;
             if (ins)
             {
                 // A new person starts with visit_in 0.
@@ -734,9 +734,9 @@ namespace Condominio_Desk
         private void BtGravaParent_Click(object sender, EventArgs e)
         {
             DataRowView dr = ((DataRowView)pessoasparentescoBindingSource.Current);
-            dr["id_pessoa"] = (id_pessoa);
+            dr["id_pessoa"] = id_pessoa;
             dr["id_pessoa_parente"] = id_master;
-            dr["id_tipo_parentesco"] = (cmbParente.SelectedValue);
+            dr["id_tipo_parentesco"] = cmbParente.SelectedValue;
             // IsNew is read before EndEdit, because EndEdit commits the row and clears that state.
             bool neww = dr.IsNew;
             dr.EndEdit();
