@@ -86,31 +86,31 @@ namespace Condominio_Lib
                 Tag = Tag.Substring(ltag - 6, 6);
 
             int pos = Tag.Length;
-            string zeroEsq = Tag.Substring(pos - 4);
+            string hexBaixo = Tag.Substring(pos - 4);
             // The high part is the two hex digits before the low four, so a 7-character tag drops
             // its top digit. A 5-character tag would throw here, which is why ConvTag pads to 6
             // first.
-            string zeroDir = Tag.Substring(pos - 6, 2);
-            int zeroDireita = 0;
+            string hexAlto = Tag.Substring(pos - 6, 2);
+            int qtdZeros = 0;
 
-            UInt64 retDezEsq = Convert.ToUInt64(zeroEsq, 16);
-            if (retDezEsq.ToString().Length < 5)
+            UInt64 dezBaixo = Convert.ToUInt64(hexBaixo, 16);
+            if (dezBaixo.ToString().Length < 5)
             {
                 // The zero fill placed between the two decimal parts pads the low part's decimal to
                 // five digits, which converting to decimal loses. Example: low "0123" is 291, so
                 // the fill is "00".
-                zeroDireita = 5 - retDezEsq.ToString().Length;
+                qtdZeros = 5 - dezBaixo.ToString().Length;
             }
-            UInt64 retDezDir = Convert.ToUInt64(zeroDir, 16);
+            UInt64 dezAlto = Convert.ToUInt64(hexAlto, 16);
             string fill = "";
-            for (int i = 0; i < zeroDireita; i++)
+            for (int i = 0; i < qtdZeros; i++)
             {
                 fill += "0";
             }
             // The result is the high byte in decimal, then the zero fill, then the low 16 bits in
             // decimal, left-padded to 8 characters. Example: hex "1A2B3C" gives high "1A" = 26 and
             // low "2B3C" = 11068, which has five digits and no fill, so the result is "02611068".
-            return (retDezDir + fill + retDezEsq).PadLeft(8, '0');
+            return (dezAlto + fill + dezBaixo).PadLeft(8, '0');
         }
         public static string ConvertStrToDateStr(string date, string format)
         {
