@@ -91,26 +91,14 @@ namespace Condominio_Lib
             // its top digit. A 5-character tag would throw here, which is why ConvTag pads to 6
             // first.
             string hexAlto = Tag.Substring(pos - 6, 2);
-            int qtdZeros = 0;
 
             UInt64 dezBaixo = Convert.ToUInt64(hexBaixo, 16);
-            if (dezBaixo.ToString().Length < 5)
-            {
-                // The zero fill placed between the two decimal parts pads the low part's decimal to
-                // five digits, which converting to decimal loses. Example: low "0123" is 291, so
-                // the fill is "00".
-                qtdZeros = 5 - dezBaixo.ToString().Length;
-            }
             UInt64 dezAlto = Convert.ToUInt64(hexAlto, 16);
-            string fill = "";
-            for (int i = 0; i < qtdZeros; i++)
-            {
-                fill += "0";
-            }
-            // The result is the high byte in decimal, then the zero fill, then the low 16 bits in
-            // decimal, left-padded to 8 characters. Example: hex "1A2B3C" gives high "1A" = 26 and
-            // low "2B3C" = 11068, which has five digits and no fill, so the result is "02611068".
-            return (dezAlto + fill + dezBaixo).PadLeft(8, '0');
+            // The result is the high byte in decimal, then the low 16 bits in decimal padded with
+            // zeros to five digits (a low "0123" is 291, written "00291"), left-padded to 8
+            // characters. Example: hex "1A2B3C" gives high "1A" = 26 and low "2B3C" = 11068, so
+            // the result is "02611068".
+            return (dezAlto + dezBaixo.ToString().PadLeft(5, '0')).PadLeft(8, '0');
         }
         public static string ConvertStrToDateStr(string date, string format)
         {
