@@ -7,8 +7,6 @@ namespace Condominio_Lib
 {
     public static class ClassIpCam
     {
-        private static Bitmap loadedBitmap;
-
         /// <summary>
         /// Fires the request and waits for the camera's answer, up to the request's timeout; the
         /// picture of this call is returned, or null when the camera gave none.
@@ -23,11 +21,10 @@ namespace Condominio_Lib
 
             if (!ar.AsyncWaitHandle.WaitOne(requestPic.Timeout))
                 requestPic.Abort();
-            finishRequestFrame(ar);
-            return loadedBitmap;
+            return finishRequestFrame(ar);
         }
 
-        private static void finishRequestFrame(IAsyncResult result)
+        private static Bitmap finishRequestFrame(IAsyncResult result)
         {
             var req = (HttpWebRequest)result.AsyncState;
             try
@@ -37,13 +34,13 @@ namespace Condominio_Lib
                 {
                     // Cloned because loadedBits is disposed when the using block ends, together
                     // with its stream.
-                    loadedBitmap = (Bitmap)loadedBits.Clone();
+                    return (Bitmap)loadedBits.Clone();
                 }
             }
             catch (Exception)
             {
                 // An offline camera, refused credentials or a body that is no picture give none.
-                loadedBitmap = null;
+                return null;
             }
         }
     }
