@@ -732,13 +732,12 @@ namespace Condominio_Lib
 
             ClearAllMidias();
 
-            string timezoneData = "";
             ClassStaticWait.posiProc++;
             ClassStaticWait.msgProc = "Atualizando TimeZone [" + IP + "]";
             zK_PullSdk.DeleteDeviceData(ZK_PullSdk.Tabelas.timezone);
             // A single timezone with id 1. Every day, including holidays, has Time1 set to 2359
             // and the other slots set to 0. Authorizations point to this zone through {b}=1.
-            timezoneData = "TimezoneId=1\tSunTime1=2359\tSunTime2=0\tSunTime3=0\tMonTime1=2359\tMonTime2=0\tMonTime3=0\tTueTime1=2359\tTueTime2=0\tTueTime3=0\tWedTime1=2359\tWedTime2=0\tWedTime3=0\tThuTime1=2359\tThuTime2=0\tThuTime3=0\tFriTime1=2359\tFriTime2=0\tFriTime3=0\tSatTime1=2359\tSatTime2=0\tSatTime3=0\tHol1Time1=2359\tHol1Time2=0\tHol1Time3=0\tHol2Time1=2359\tHol2Time2=0\tHol2Time3=0\tHol3Time1=2359\tHol3Time2=0\tHol3Time3=0";
+            string timezoneData = "TimezoneId=1\tSunTime1=2359\tSunTime2=0\tSunTime3=0\tMonTime1=2359\tMonTime2=0\tMonTime3=0\tTueTime1=2359\tTueTime2=0\tTueTime3=0\tWedTime1=2359\tWedTime2=0\tWedTime3=0\tThuTime1=2359\tThuTime2=0\tThuTime3=0\tFriTime1=2359\tFriTime2=0\tFriTime3=0\tSatTime1=2359\tSatTime2=0\tSatTime3=0\tHol1Time1=2359\tHol1Time2=0\tHol1Time3=0\tHol2Time1=2359\tHol2Time2=0\tHol2Time3=0\tHol3Time1=2359\tHol3Time2=0\tHol3Time3=0";
             zK_PullSdk.SetDeviceData(ZK_PullSdk.Tabelas.timezone, timezoneData);
             ClassStaticWait.posiProc++;
             ClassStaticWait.msgProc = "Enviando Tags [" + IP + "]";
